@@ -1,0 +1,7 @@
+namespace AlroNix
+{
+    public enum DNC_PLC_OPTION
+    {
+        DNC_PLC_OPTION_NOSYNC = 0
+    }
+}

@@ -1,0 +1,7 @@
+namespace AlroNix
+{
+    public enum DNC_PLC_TYPE
+    {
+        DNC_PLC_TYPE_MARKER = 1
+    }
+}

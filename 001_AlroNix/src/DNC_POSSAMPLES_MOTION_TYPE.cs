@@ -1,0 +1,10 @@
+namespace AlroNix
+{
+    public enum DNC_POSSAMPLES_MOTION_TYPE
+    {
+        DNC_POSSAMPLES_MOTION_CIRCULAR = 2,
+        DNC_POSSAMPLES_MOTION_COMPLEX = 0,
+        DNC_POSSAMPLES_MOTION_LINEAR = 1,
+        DNC_POSSAMPLES_MOTION_SPLINE = 3
+    }
+}

@@ -1,0 +1,33 @@
+namespace Api8070
+{
+    public enum PLC_INTERFACE_T
+    {
+        API_PLC_COMMAND_RUN = 5,
+        API_PLC_COMMAND_STOP = 6,
+        API_PLC_COMMAND_CY1 = 7,
+        API_PLC_COMMAND_CYCLE = 8,
+        API_PLC_COMMAND_CONTINUE = 9,
+        API_PLC_COMMAND_PERIOD = 10,
+        API_PLC_USERKEY1 = 11,
+        API_PLC_USERKEY2 = 12,
+        API_PLC_USERKEY3 = 13,
+        API_PLC_USERKEY4 = 14,
+        API_PLC_USERKEY5 = 15,
+        API_PLC_USERKEY6 = 16,
+        API_PLC_USERKEY7 = 17,
+        API_PLC_USERKEY8 = 18,
+        API_PLC_USERKEY9 = 19,
+        API_PLC_USERKEY10 = 20,
+        API_PLC_USERKEY11 = 21,
+        API_PLC_USERKEY12 = 22,
+        API_PLC_USERKEY13 = 23,
+        API_PLC_USERKEY14 = 24,
+        API_PLC_USERKEY15 = 25,
+        API_PLC_USERKEY16 = 26,
+        API_PLC_READ_NTIMERS = 100,
+        API_PLC_WRITE_TIMER = 101,
+        API_PLC_WRITE_COUNTER = 102,
+        API_PLC_COMPILE = 105,
+        API_PLC_STATISTICS = 108,
+    }
+}

@@ -1,0 +1,9 @@
+namespace NISensors
+{
+    public class NI9234
+    {
+        public NI9234()
+        {
+        }
+    }
+}

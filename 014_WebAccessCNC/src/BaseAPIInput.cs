@@ -1,0 +1,7 @@
+namespace WebAccessCNC
+{
+    // API 輸入的基本父類別
+    public class BaseAPIInput
+    {
+    }
+}

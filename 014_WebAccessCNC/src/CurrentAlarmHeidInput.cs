@@ -1,0 +1,9 @@
+namespace WebAccessCNC
+{
+    public class CurrentAlarmHeidInput : BaseAPIInput
+    {
+        public CurrentAlarmHeidInput()
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace WebAccessCNC
+{
+    /// <summary>
+    /// 取得現在機台報警資訊
+    /// </summary>
+    public class CurrentAlarmInput : BaseAPIInput
+    {
+        public CurrentAlarmInput()
+        {
+        }
+    }
+}

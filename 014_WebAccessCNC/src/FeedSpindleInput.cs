@@ -1,0 +1,9 @@
+namespace WebAccessCNC
+{
+    public class FeedSpindleInput : BaseAPIInput
+    {
+        public FeedSpindleInput()
+        {
+        }
+    }
+}

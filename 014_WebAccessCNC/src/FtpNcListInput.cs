@@ -1,0 +1,9 @@
+namespace WebAccessCNC
+{
+    /// <summary>
+    /// 取得機台上檔名列表Input
+    /// </summary>
+    public class FtpNcListInput : BaseAPIInput
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace WebAccessCNC
+{
+    public class HistoryAlarmHeidInput : BaseAPIInput
+    {
+        public HistoryAlarmHeidInput()
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace WebAccessCNC
+{
+    public class ImportDBLNCOutput : BaseAPIOutput
+    {
+
+    }
+}

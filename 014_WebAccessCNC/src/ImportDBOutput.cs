@@ -1,0 +1,7 @@
+namespace WebAccessCNC
+{
+    public class ImportDBOutput : BaseAPIOutput
+    {
+        public string accesscode { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace WebAccessCNC.Models
+{
+    public enum BrotherPLC
+    {
+        B00,
+        C00,
+        D00
+    }
+}

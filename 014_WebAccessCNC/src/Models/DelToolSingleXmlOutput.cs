@@ -1,0 +1,14 @@
+using System.Xml.Serialization;
+
+namespace WebAccessCNC.Models
+{
+	[XmlRoot("CNC")]
+	public class DelToolSingleXmlOutput: BaseXmlOutput
+	{
+		// Constructor
+		public DelToolSingleXmlOutput()
+			: base()
+		{
+		}
+	}
+}

@@ -1,0 +1,14 @@
+using System.Xml.Serialization;
+
+namespace WebAccessCNC.Models
+{
+	[XmlRoot("CNC")]
+	public class DeleteNcXmlOutput : BaseXmlOutput
+	{
+		// Constructor
+		public DeleteNcXmlOutput()
+			: base()
+		{
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace WebAccessCNC.Models.Interface
+{
+    public interface IDevice
+    {
+        int Id { get; set; }
+        string Name { get; set; }
+    }
+}

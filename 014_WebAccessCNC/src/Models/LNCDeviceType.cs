@@ -1,0 +1,12 @@
+namespace WebAccessCNC.Models
+{
+    public enum LNCDeviceType
+    {
+        None,
+        Lathe,
+        Milling,
+        InjectionMolding,
+        CartesianRobot,
+        ArticulatedRobot
+    }
+}

@@ -1,0 +1,9 @@
+namespace WebAccessCNC.Models
+{
+    public enum ProgramSource
+    {
+        Local = 1,
+        Memory,
+        FTP
+    }
+}

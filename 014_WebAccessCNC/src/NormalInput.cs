@@ -1,0 +1,10 @@
+namespace WebAccessCNC
+{
+    public class NormalInput : BaseAPIInput
+    {
+        public NormalInput()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace WebAccessCNC
+{
+    public class PartInput : BaseAPIInput
+    {
+        public PartInput()
+        {
+        }
+    }
+}
