@@ -152,19 +152,25 @@ namespace DatabaseManager
 
             DbDataReader dr = _cmd.ExecuteReader();
 
-            while (dr.Read())
+            try
             {
-                Dictionary<string, object> item = new Dictionary<string, object>();
-                for (int i = 0; i < dr.FieldCount; ++i)
+                while (dr.Read())
                 {
-                    if (dr[i] == DBNull.Value)
-                        item.Add(dr.GetName(i), null);
-                    else
-                        item.Add(dr.GetName(i), dr[i]);
+                    Dictionary<string, object> item = new Dictionary<string, object>();
+                    for (int i = 0; i < dr.FieldCount; ++i)
+                    {
+                        if (dr[i] == DBNull.Value)
+                            item.Add(dr.GetName(i), null);
+                        else
+                            item.Add(dr.GetName(i), dr[i]);
+                    }
+                    retList.Add(item);
                 }
-                retList.Add(item);
             }
-            dr.Close();
+            finally
+            {
+                dr.Close();
+            }
 
             return retList;
         }
@@ -194,17 +200,23 @@ namespace DatabaseManager
             }
             DbDataReader dr = _cmd.ExecuteReader();
 
-            if (dr.Read())
+            try
             {
-                for (int i = 0; i < dr.FieldCount; ++i)
+                if (dr.Read())
                 {
-                    if (dr[i] == DBNull.Value)
-                        retItem.Add(dr.GetName(i), null);
-                    else
-                        retItem.Add(dr.GetName(i), dr[i]);
+                    for (int i = 0; i < dr.FieldCount; ++i)
+                    {
+                        if (dr[i] == DBNull.Value)
+                            retItem.Add(dr.GetName(i), null);
+                        else
+                            retItem.Add(dr.GetName(i), dr[i]);
+                    }
                 }
             }
-            dr.Close();
+            finally
+            {
+                dr.Close();
+            }
 
             return retItem;
         }

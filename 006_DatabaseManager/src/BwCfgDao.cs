@@ -1622,7 +1622,7 @@ namespace DatabaseManager
 
         public List<TagVo> GetAllTagData(string ProjName, string NodeName, string TagType = null)
         {
-            string strSql = "SELECT * FROM pTag WHERE ProjNodeIdbw in (SELECT TOP 1 ProjNodeIdbw FROM pNode WHERE NodeName=? AND ProjIdbw in (SELECT TOP 1 ProjIdbw from pProject WHERE ProjName=?))";
+            string strSql = "SELECT * FROM pTag WHERE ProjNodeIdbw in (SELECT ProjNodeIdbw FROM pNode WHERE NodeName=? AND ProjIdbw in (SELECT ProjIdbw from pProject WHERE ProjName=? LIMIT 1) LIMIT 1)";
 
             Dictionary<string, object> dict = new Dictionary<string, object>();
             dict.Add("p1", NodeName);
@@ -1631,7 +1631,7 @@ namespace DatabaseManager
             if (TagType != null)
             {
                 dict.Add("p3", TagType);
-                strSql = "SELECT * FROM pTag WHERE ProjNodeIdbw in (SELECT TOP 1 ProjNodeIdbw FROM pNode WHERE NodeName=? AND ProjIdbw in (SELECT TOP 1 ProjIdbw from pProject WHERE ProjName=?)) AND TagType=?";
+                strSql = "SELECT * FROM pTag WHERE ProjNodeIdbw in (SELECT ProjNodeIdbw FROM pNode WHERE NodeName=? AND ProjIdbw in (SELECT ProjIdbw from pProject WHERE ProjName=? LIMIT 1) LIMIT 1) AND TagType=?";
             }
 
             return _manager.ExecuteQueryMultiResult(strSql, dict).ToValueObjectList<TagVo>();

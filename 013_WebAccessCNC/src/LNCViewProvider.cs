@@ -27,7 +27,7 @@ namespace WebAccessCNC
             string hwnd = request.QueryString["hwnd"];
             string user = request.QueryString["user"];
 
-            DatabaseManager.AccessSqlManager sql = new DatabaseManager.AccessSqlManager("bwdb_access");
+            DatabaseManager.OdbcSqlManager sql = new DatabaseManager.OdbcSqlManager("DSN=bwdb_access");
             DatabaseManager.BwCfgDao dao = new DatabaseManager.BwCfgDao(sql);
             dao.Open();
 
@@ -264,7 +264,7 @@ namespace WebAccessCNC
             if (lncDevice == null)
             {
                 //init
-                DatabaseManager.AccessSqlManager sql = new DatabaseManager.AccessSqlManager("bwdb_access");
+                DatabaseManager.OdbcSqlManager sql = new DatabaseManager.OdbcSqlManager("DSN=bwdb_access");
 
                 DatabaseManager.BwCfgDao dao = new DatabaseManager.BwCfgDao(sql);
                 dao.Open();

@@ -391,7 +391,7 @@ namespace WebAccessCNC.Controllers.WebAPI
         {
             ImportDBOutput output = new ImportDBOutput();
 
-            ISqlManager access = new AccessSqlManager("bwdb_access");
+            ISqlManager access = new OdbcSqlManager("DSN=bwdb_access");
             BwCfgDao dao = new BwCfgDao(access);
 
             MelraTixServices melraTixService = new MelraTixServices(dao);
