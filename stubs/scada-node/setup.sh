@@ -50,8 +50,8 @@ type="string">$dir/node/</value>
 XML
 
 cat > "$dir/env" <<ENV
-export ODBCSYSINI=$dir
-export ODBCINI=$dir/odbc.ini
-export MONO_REGISTRY_PATH=$dir/registry
+export ODBCSYSINI="$dir"
+export ODBCINI="$dir/odbc.ini"
+export MONO_REGISTRY_PATH="$dir/registry"
 ENV
 cat "$dir/env"

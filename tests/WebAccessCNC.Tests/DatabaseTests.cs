@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using DatabaseManager;
 using Xunit;
 
@@ -84,7 +85,7 @@ namespace WebAccessCNC.Tests
 
             var list = new List<DeviceVo>();
             Assert.True(dao.GetDeviceDataListByName(proj, "N1", ref list));
-            Assert.Equal(new[] { "M1", "M2" }, list.ConvertAll(d => d.DeviceName));
+            Assert.Equal(new[] { "M1", "M2" }, list.Select(d => d.DeviceName).OrderBy(x => x));
             Assert.False(dao.GetDeviceDataListByName(proj, "N2", ref list));
 
             Assert.Equal(1, dao.DeleteDevice(node.ProjNodeIdbw, d1.DeviceIdbw));
@@ -129,7 +130,7 @@ namespace WebAccessCNC.Tests
             Assert.True(dao.GetParaAnalog("MelraTix", "MIT", ref paras));
             var para = Assert.Single(paras);
             Assert.Equal("MIT_SpinLoad", para.ParaName);
-            Assert.Equal(4, new List<string>(dao.GetBlockTypeNameList("MelraTix")).Count);
+            Assert.Equal(4, dao.GetBlockTypeNameList("MelraTix").Count);
             Assert.False(dao.GetParaAnalog("LNC", "MIT", ref paras));
 
             var vo = new TAnalogVo { ProjNodeIdbw = node.ProjNodeIdbw, TagName = "M1:" + para.ParaName, ParaName = "MIT", DeviceIdbw = dev.DeviceIdbw, Address = para.Address, ReadOnly = para.ReadOnly, ScalingFactor1 = para.ScalingFactor1, SpanHigh = 250.5 };
