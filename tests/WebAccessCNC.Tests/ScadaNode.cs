@@ -6,8 +6,8 @@ using Xunit;
 namespace WebAccessCNC.Tests
 {
     /// <summary>
-    /// The SCADA node stand-in for tests: runs stubs/scada-node/setup.sh once per test process into a temp folder
-    /// (fresh bwcfg.db, DSN bwdb_access, Mono registry with InstallLocation) and sets ODBCSYSINI, ODBCINI and
+    /// The SCADA node stand-in for tests: runs stubs/scada-node/setup.sh once per test process into scada-node/ beside
+    /// the test assembly (fresh bwcfg.db, DSN bwdb_access, Mono registry with InstallLocation) and sets ODBCSYSINI, ODBCINI and
     /// MONO_REGISTRY_PATH for the whole process. Touch ScadaNode.Folder before the first ODBC connection or registry
     /// read, and put classes that use the database in [Collection(ScadaNode.Collection)] so they don't run at once.
     /// </summary>
@@ -29,7 +29,9 @@ namespace WebAccessCNC.Tests
             if (root == null)
                 throw new InvalidOperationException("stubs/scada-node/setup.sh not found above " + AppDomain.CurrentDomain.BaseDirectory);
 
-            string dir = Path.Combine(Path.GetTempPath(), "scada-node-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scada-node");
+            if (File.Exists(Path.Combine(dir, "bwcfg.db")))
+                File.Delete(Path.Combine(dir, "bwcfg.db"));
             var psi = new ProcessStartInfo("bash", "\"" + Path.Combine(root, "stubs", "scada-node", "setup.sh") + "\" \"" + dir + "\"")
             {
                 UseShellExecute = false,
@@ -47,7 +49,6 @@ namespace WebAccessCNC.Tests
             Environment.SetEnvironmentVariable("ODBCSYSINI", dir);
             Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(dir, "odbc.ini"));
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(dir, "registry"));
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { Directory.Delete(dir, true); } catch (Exception) { } };
             return dir;
         }
     }
