@@ -317,7 +317,6 @@ namespace AlroNix {
         /// call the finalizer again for this object.
         /// </summary>
         public void Dispose() {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -536,7 +535,6 @@ namespace AlroNix {
         /// by the garbage collector.
         /// </summary>
         public void Dispose() {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -1341,7 +1339,6 @@ namespace AlroNix {
         /// call it again for this provider.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }

@@ -284,7 +284,6 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize (this);
 		}
 	}
@@ -427,7 +426,6 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize (this);
 		}
 	}
@@ -801,7 +799,6 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize (this);
 		}
 	}
@@ -1090,7 +1087,6 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize (this);
 		}
 	}

@@ -326,7 +326,6 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -515,7 +514,6 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -889,7 +887,6 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -1155,7 +1152,6 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -1335,7 +1331,6 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}

@@ -600,7 +600,6 @@ namespace AlroNix
         /// </summary>
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -708,7 +707,6 @@ namespace AlroNix
         /// </summary>
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -880,7 +878,6 @@ namespace AlroNix
         /// </summary>
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -990,7 +987,6 @@ namespace AlroNix
         /// </summary>
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }

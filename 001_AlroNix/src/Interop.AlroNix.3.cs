@@ -6,8 +6,14 @@ namespace AlroNix
     using System.Runtime.InteropServices;
 
     [ComImport, Guid("F38CC671-EDB6-4328-9EDB-87F5765ECA14"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("AlroNix._DJHAutomaticEvents\0AlroNix._IJHAutomaticEvents3\0\0")]
-    public class JHAutomaticClass : IJHAutomatic4, JHAutomatic, _DJHAutomaticEvents_Event, _IJHAutomaticEvents3_Event
+    public class JHAutomaticClass : IJHAutomatic4, JHAutomatic, _DJHAutomaticEvents_Event
     {
+        public virtual extern event _DJHAutomaticEvents_OnProgramStatusChangedEventHandler OnProgramStatusChanged;
+        public virtual extern event _DJHAutomaticEvents_OnDncModeChangedEventHandler OnDncModeChanged;
+        public virtual extern event _DJHAutomaticEvents_OnExecutionMessageEventHandler OnExecutionMessage;
+        public virtual extern event _DJHAutomaticEvents_OnProgramChangedEventHandler OnProgramChanged;
+        public virtual extern event _DJHAutomaticEvents_OnToolChangedEventHandler OnToolChanged;
+        public virtual extern event _DJHAutomaticEvents_OnExecutionModeChangedEventHandler OnExecutionModeChanged;
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void StartProgram0([In, MarshalAs(UnmanagedType.BStr)] string bstrProgramName);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
@@ -49,8 +55,14 @@ namespace AlroNix
     }
 
     [ComImport, Guid("CF4E5482-182E-4A69-952E-44704324C84F"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("AlroNix._DJHAutomaticEvents\0AlroNix._IJHAutomaticEvents3\0\0")]
-    public class JHAutomaticEventsClass : IEventObject, JHAutomaticEvents, _DJHAutomaticEvents_Event, _IJHAutomaticEvents3_Event
+    public class JHAutomaticEventsClass : IEventObject, JHAutomaticEvents, _DJHAutomaticEvents_Event
     {
+        public virtual extern event _DJHAutomaticEvents_OnProgramStatusChangedEventHandler OnProgramStatusChanged;
+        public virtual extern event _DJHAutomaticEvents_OnDncModeChangedEventHandler OnDncModeChanged;
+        public virtual extern event _DJHAutomaticEvents_OnExecutionMessageEventHandler OnExecutionMessage;
+        public virtual extern event _DJHAutomaticEvents_OnProgramChangedEventHandler OnProgramChanged;
+        public virtual extern event _DJHAutomaticEvents_OnToolChangedEventHandler OnToolChanged;
+        public virtual extern event _DJHAutomaticEvents_OnExecutionModeChangedEventHandler OnExecutionModeChanged;
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
         public virtual extern void Init([In, MarshalAs(UnmanagedType.IUnknown)] object pIUnknownOfCncObject);
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
@@ -58,8 +70,9 @@ namespace AlroNix
     }
 
     [ComImport, Guid("2A8791A6-4D6A-4DFB-A331-CD6DC0F9386D"), ComSourceInterfaces("AlroNix._DJHAxesPositionStreamingEvents\0AlroNix._IJHAxesPositionStreamingEvents\0\0"), ClassInterface(ClassInterfaceType.None)]
-    public class JHAxesPositionStreamingClass : IJHAxesPositionStreaming2, JHAxesPositionStreaming, _DJHAxesPositionStreamingEvents_Event, _IJHAxesPositionStreamingEvents_Event
+    public class JHAxesPositionStreamingClass : IJHAxesPositionStreaming2, JHAxesPositionStreaming, _DJHAxesPositionStreamingEvents_Event
     {
+        public virtual extern event _DJHAxesPositionStreamingEvents_OnAxesPositionsAvailableEventHandler OnAxesPositionsAvailable;
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
         public virtual extern void SetNotificationSampleLimit([In] int lSamples);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
@@ -83,8 +96,9 @@ namespace AlroNix
     }
 
     [ComImport, Guid("107F2325-69B4-4180-B78C-FD76C0120D2A"), ComSourceInterfaces("AlroNix._DJHAxesPositionStreamingEvents\0AlroNix._IJHAxesPositionStreamingEvents\0\0"), ClassInterface(ClassInterfaceType.None)]
-    public class JHAxesPositionStreamingEventsClass : IEventObject, JHAxesPositionStreamingEvents, _DJHAxesPositionStreamingEvents_Event, _IJHAxesPositionStreamingEvents_Event
+    public class JHAxesPositionStreamingEventsClass : IEventObject, JHAxesPositionStreamingEvents, _DJHAxesPositionStreamingEvents_Event
     {
+        public virtual extern event _DJHAxesPositionStreamingEvents_OnAxesPositionsAvailableEventHandler OnAxesPositionsAvailable;
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Init([In, MarshalAs(UnmanagedType.IUnknown)] object pIUnknownOfCncObject);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]

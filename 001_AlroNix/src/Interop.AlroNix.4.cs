@@ -10,7 +10,8 @@ namespace AlroNix {
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("AlroNix._DJHDiagnosticsEvents\0AlroNix._IJHDiagnosticsEvents" +
         "\0\0")]
-    public class JHDiagnosticsClass : IJHDiagnostics, JHDiagnostics, _DJHDiagnosticsEvents_Event, _IJHDiagnosticsEvents_Event {
+    public class JHDiagnosticsClass : IJHDiagnostics, JHDiagnostics, _DJHDiagnosticsEvents_Event {
+        public virtual extern event _DJHDiagnosticsEvents_OnServiceFileCreatedEventHandler OnServiceFileCreated;
         
         [DispId(1)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -55,7 +56,8 @@ namespace AlroNix {
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("AlroNix._DJHDiagnosticsEvents\0AlroNix._IJHDiagnosticsEvents" +
         "\0\0")]
-    public class JHDiagnosticsEventsClass : IEventObject, JHDiagnosticsEvents, _DJHDiagnosticsEvents_Event, _IJHDiagnosticsEvents_Event {
+    public class JHDiagnosticsEventsClass : IEventObject, JHDiagnosticsEvents, _DJHDiagnosticsEvents_Event {
+        public virtual extern event _DJHDiagnosticsEvents_OnServiceFileCreatedEventHandler OnServiceFileCreated;
         
         [DispId(1)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -115,7 +117,11 @@ namespace AlroNix {
     [Guid("3FB79E71-A6EB-4DAC-B212-FCEF8E86D7DA")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("AlroNix._DJHErrorEvents\0AlroNix._IJHErrorEvents2\0\0")]
-    public class JHErrorClass : IJHError3, JHError, _DJHErrorEvents_Event, IJHErrorInternal2, _IJHErrorEvents2_Event {
+    public class JHErrorClass : IJHError3, JHError, _DJHErrorEvents_Event, IJHErrorInternal2 {
+        public virtual extern event _DJHErrorEvents_OnErrorEventHandler OnError;
+        public virtual extern event _DJHErrorEvents_OnErrorClearedEventHandler OnErrorCleared;
+        public virtual extern event _DJHErrorEvents_OnError2EventHandler OnError2;
+        public virtual extern event _DJHErrorEvents_OnErrorCleared2EventHandler OnErrorCleared2;
         
         [DispId(1)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -280,9 +286,13 @@ namespace AlroNix {
     [ComImport()]
     [Guid("7F18EDB0-B24E-4852-A76A-AB9AEFE0A7D8")]
     [ClassInterface(ClassInterfaceType.None)]
-    [ComSourceInterfaces("AlroNix._DJHErrorEvents\0AlroNix._IJHErrorEvents\0VelvitraD" +
-        "NCLib._IJHErrorEvents2\0\0")]
-    public class JHErrorEventsClass : IEventObject, JHErrorEvents, _DJHErrorEvents_Event, _IJHErrorEvents_Event, _IJHErrorEvents2_Event {
+    [ComSourceInterfaces("AlroNix._DJHErrorEvents\0AlroNix._IJHErrorEvents\0AlroNix." +
+        "_IJHErrorEvents2\0\0")]
+    public class JHErrorEventsClass : IEventObject, JHErrorEvents, _DJHErrorEvents_Event {
+        public virtual extern event _DJHErrorEvents_OnErrorEventHandler OnError;
+        public virtual extern event _DJHErrorEvents_OnErrorClearedEventHandler OnErrorCleared;
+        public virtual extern event _DJHErrorEvents_OnError2EventHandler OnError2;
+        public virtual extern event _DJHErrorEvents_OnErrorCleared2EventHandler OnErrorCleared2;
         
         [DispId(1)]
         [MethodImpl(MethodImplOptions.InternalCall)]

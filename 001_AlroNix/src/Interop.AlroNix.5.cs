@@ -66,8 +66,10 @@ namespace AlroNix
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("AlroNix._DJHTraceEvents\0AlroNix._IJHTraceEvents\0\0")]
 	[ComImport]
-	public class JHTraceClass : IJHTrace, JHTrace, _DJHTraceEvents_Event, IJHTraceInternal, _IJHTraceEvents_Event
+	public class JHTraceClass : IJHTrace, JHTrace, _DJHTraceEvents_Event, IJHTraceInternal
 	{
+		public virtual extern event _DJHTraceEvents_OnTraceDataAvailableEventHandler OnTraceDataAvailable;
+		public virtual extern event _DJHTraceEvents_OnTracingAbortedEventHandler OnTracingAborted;
 		[DispId(1)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -102,8 +104,10 @@ namespace AlroNix
 	[Guid("5807308B-A006-4A11-BC11-EC045E31CD8F")]
 	[ComSourceInterfaces("AlroNix._DJHTraceEvents\0AlroNix._IJHTraceEvents\0\0")]
 	[ComImport]
-	public class JHTraceEventsClass : IEventObject, JHTraceEvents, _DJHTraceEvents_Event, _IJHTraceEvents_Event
+	public class JHTraceEventsClass : IEventObject, JHTraceEvents, _DJHTraceEvents_Event
 	{
+		public virtual extern event _DJHTraceEvents_OnTraceDataAvailableEventHandler OnTraceDataAvailable;
+		public virtual extern event _DJHTraceEvents_OnTracingAbortedEventHandler OnTracingAborted;
 		[DispId(1)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Init([In][MarshalAs(UnmanagedType.IUnknown)] object pIUnknownOfCncObject);

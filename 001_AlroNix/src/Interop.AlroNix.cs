@@ -144,7 +144,6 @@ internal sealed partial class _IJHPlcEvents_EventProvider: _IJHPlcEvents_Event, 
     /// </summary>
     public void Dispose()
     {
-        this.Finalize();
         System.GC.SuppressFinalize(this);
     }
 }
@@ -378,7 +377,6 @@ internal sealed partial class _DJHTraceEvents_EventProvider: _DJHTraceEvents_Eve
     /// </summary>
     public void Dispose()
     {
-        this.Finalize();
         System.GC.SuppressFinalize(this);
     }
 }
@@ -569,7 +567,6 @@ internal sealed partial class _IJHRemoteErrorEvents_EventProvider: _IJHRemoteErr
     /// </summary>
     public void Dispose()
     {
-        this.Finalize();
         System.GC.SuppressFinalize(this);
     }
 }

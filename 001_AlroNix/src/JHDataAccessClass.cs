@@ -5,8 +5,10 @@ namespace AlroNix
     using System.Runtime.InteropServices;
 
     [ComSourceInterfaces("AlroNix._DJHDataAccessEvents\0AlroNix._IJHDataAccessEvents2\0\0"), ClassInterface(ClassInterfaceType.None), Guid("69B9E1AF-7530-41BF-BCCB-71828DD0D0EE"), ComImport]
-    public class JHDataAccessClass : IJHDataAccess4, JHDataAccess, _DJHDataAccessEvents_Event, IJHDataAccessInternal, _IJHDataAccessEvents2_Event
+    public class JHDataAccessClass : IJHDataAccess4, JHDataAccess, _DJHDataAccessEvents_Event, IJHDataAccessInternal
     {
+        public virtual extern event _DJHDataAccessEvents_OnDataEventHandler OnData;
+        public virtual extern event _DJHDataAccessEvents_OnData2EventHandler OnData2;
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)][return: MarshalAs(UnmanagedType.Interface)]
         public extern virtual IJHDataEntry GetDataEntry([In, MarshalAs(UnmanagedType.BStr)] string bstrDataSelection);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]

@@ -91,7 +91,6 @@ namespace AlroNix
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 

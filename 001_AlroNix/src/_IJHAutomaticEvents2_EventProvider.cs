@@ -13,7 +13,7 @@ namespace AlroNix
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
-    internal sealed class _IJHAutomaticEvents2_EventProvider : _IJHAutomaticEvents2_Event, IDisposable
+    internal sealed partial class _IJHAutomaticEvents2_EventProvider : _IJHAutomaticEvents2_Event, IDisposable
     {
         /// <summary>
         /// The component's object, cast once in the constructor; Init asks it for the event

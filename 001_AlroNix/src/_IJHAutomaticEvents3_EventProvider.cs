@@ -362,7 +362,6 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 

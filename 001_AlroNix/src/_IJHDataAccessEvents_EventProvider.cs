@@ -11,7 +11,7 @@ namespace AlroNix
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
-    internal sealed class _IJHDataAccessEvents_EventProvider : _IJHDataAccessEvents_Event, IDisposable
+    internal sealed partial class _IJHDataAccessEvents_EventProvider : _IJHDataAccessEvents_Event, IDisposable
     {
         private IConnectionPointContainer m_ConnectionPointContainer;
         private ArrayList m_aEventSinkHelpers;

@@ -32,7 +32,7 @@ namespace AlroNix
 
 		#region member of _IJHErrorEvents_Event
 
-		public void add_OnError(_IJHErrorEvents_OnErrorEventHandler_2 value)
+		public void add_OnError(_IJHErrorEvents_OnErrorEventHandler value)
 		{
 			lock (this)
 			{
@@ -50,7 +50,7 @@ namespace AlroNix
 			}
 		}
 
-		public void remove_OnError(_IJHErrorEvents_OnErrorEventHandler_2 value)
+		public void remove_OnError(_IJHErrorEvents_OnErrorEventHandler value)
 		{
 			lock (this)
 			{
@@ -82,7 +82,7 @@ namespace AlroNix
 			}
 		}
 
-		public void add_OnErrorCleared(_IJHErrorEvents_OnErrorClearedEventHandler_2 value)
+		public void add_OnErrorCleared(_IJHErrorEvents_OnErrorClearedEventHandler value)
 		{
 			lock (this)
 			{
@@ -98,7 +98,7 @@ namespace AlroNix
 			}
 		}
 
-		public void remove_OnErrorCleared(_IJHErrorEvents_OnErrorClearedEventHandler_2 value)
+		public void remove_OnErrorCleared(_IJHErrorEvents_OnErrorClearedEventHandler value)
 		{
 			lock (this)
 			{
@@ -144,7 +144,6 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 

@@ -13,9 +13,9 @@ namespace AlroNix
     [TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface(ClassInterfaceType.None)]
 	public sealed class _IJHErrorEvents_SinkHelper : _IJHErrorEvents
 	{
-		public _IJHErrorEvents_OnErrorEventHandler_2 m_OnErrorDelegate;
+		public _IJHErrorEvents_OnErrorEventHandler m_OnErrorDelegate;
 
-		public _IJHErrorEvents_OnErrorClearedEventHandler_2 m_OnErrorClearedDelegate;
+		public _IJHErrorEvents_OnErrorClearedEventHandler m_OnErrorClearedDelegate;
 
 		public int m_dwCookie;
 
