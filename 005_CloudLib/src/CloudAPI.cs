@@ -18,7 +18,7 @@ namespace CloudLib
         private int MachineNo = 0;
 
         private string iCloudIP = "10.1.1.82";
-        public string CloudIP { get { return iCloudIP; } }
+        public string CloudIP { get { return iCloudIP; } set { iCloudIP = value; } }
 
         private string iErrMsg = "";
         public string ErrMsg { get { return iErrMsg; } }
@@ -494,7 +494,7 @@ namespace CloudLib
             return iRet;
         }
 
-        private short GET_information_heid(StructMsg.Pwd P, ref StructMsg.information_heid R)
+        public short GET_information_heid(StructMsg.Pwd P, ref StructMsg.information_heid R)
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_information_heid);
             object[] oStruct = null;
@@ -905,7 +905,7 @@ namespace CloudLib
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_tool_data);
             object[] oStruct = null;
             var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
-            if (iRet == 0)
+            if (iRet == 0 && oStruct != null)
                 R = (StructMsg.tool_data)oStruct[0];
             return iRet;
         }
@@ -1397,7 +1397,7 @@ namespace CloudLib
             Package SendData = CreateCallAPI(P, index, R, Package.FunctionName.OPEN_rs232);
             object[] oStruct = null;
             var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
-            if (iRet == 0)
+            if (iRet == 0 && oStruct != null)
                 R = (StructMsg.RS232_Param)oStruct[0];
             return iRet;
         }
@@ -1448,7 +1448,7 @@ namespace CloudLib
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.CONNECT_cam);
             object[] oStruct = null;
             var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
-            if (iRet == 0)
+            if (iRet == 0 && oStruct != null)
                 R = (StructMsg.Camera_Param)oStruct[0];
             return iRet;
         }
