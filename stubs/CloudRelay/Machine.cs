@@ -512,40 +512,23 @@ namespace CloudRelay
                 case FN.GET_maint_all_time:
                     return Ok(a, new StructMsg.Maint_All_Time { ItemName = maint.Select(x => x.ItemName).ToArray(), UseTime = maint.Select(x => x.UseTime).ToArray(), LifeTime = maint.Select(x => x.LifeTime).ToArray() });
                 case FN.GET_maint_single:
-                    int mi = maint.FindIndex(x => x.ItemName == In<StructMsg.Maint_Single>(q).ItemName);
-                    return mi < 0 ? Fail(a, -1, "no maintenance item " + In<StructMsg.Maint_Single>(q).ItemName) : Ok(a, maint[mi]);
+                    return Get(a, maint, x => x.ItemName, In<StructMsg.Maint_Single>(q).ItemName, x => x, "maintenance item");
                 case FN.GET_maint_single_time:
-                    mi = maint.FindIndex(x => x.ItemName == In<StructMsg.Maint_Single_Time>(q).ItemName);
-                    if (mi < 0) return Fail(a, -1, "no maintenance item " + In<StructMsg.Maint_Single_Time>(q).ItemName);
-                    return Ok(a, new StructMsg.Maint_Single_Time { ItemName = maint[mi].ItemName, UseTime = maint[mi].UseTime, LifeTime = maint[mi].LifeTime });
+                    return Get(a, maint, x => x.ItemName, In<StructMsg.Maint_Single_Time>(q).ItemName, x => new StructMsg.Maint_Single_Time { ItemName = x.ItemName, UseTime = x.UseTime, LifeTime = x.LifeTime }, "maintenance item");
                 case FN.ADD_maint_single:
-                    var msi = In<StructMsg.Maint_Single>(q);
-                    if (string.IsNullOrEmpty(msi.ItemName) || maint.Any(x => x.ItemName == msi.ItemName)) return Fail(a, -1, "maintenance item needs a new name");
-                    msi.Original_ItemName = msi.ItemName;
-                    maint.Add(msi);
-                    return Ok(a, msi);
                 case FN.SET_maint_single:
-                    msi = In<StructMsg.Maint_Single>(q);
-                    mi = maint.FindIndex(x => x.ItemName == msi.Original_ItemName);
-                    if (mi < 0) return Fail(a, -1, "no maintenance item " + msi.Original_ItemName);
-                    if (string.IsNullOrEmpty(msi.ItemName) || (msi.ItemName != msi.Original_ItemName && maint.Any(x => x.ItemName == msi.ItemName))) return Fail(a, -1, "maintenance item needs a new name");
+                    var msi = In<StructMsg.Maint_Single>(q);
+                    string orig = q.CallFunctionName == FN.ADD_maint_single ? null : msi.Original_ItemName ?? "";
                     msi.Original_ItemName = msi.ItemName;
-                    maint[mi] = msi;
-                    return Ok(a);
+                    return Put(a, maint, x => x.ItemName, orig, msi, !string.IsNullOrEmpty(msi.ItemName), "maintenance item");
                 case FN.DEL_maint_single:
+                    return Change(a, maint, x => x.ItemName, In<StructMsg.Maint_ItemName>(q).Name, null, "maintenance item");
                 case FN.SET_maint_single_zero:
-                    string mn = In<StructMsg.Maint_ItemName>(q).Name;
-                    mi = maint.FindIndex(x => x.ItemName == mn);
-                    if (mi < 0) return Fail(a, -1, "no maintenance item " + mn);
-                    if (q.CallFunctionName == FN.DEL_maint_single) maint.RemoveAt(mi);
-                    else { msi = maint[mi]; msi.UseTime = 0; maint[mi] = msi; }
-                    return Ok(a);
+                    return Change(a, maint, x => x.ItemName, In<StructMsg.Maint_ItemName>(q).Name, x => { x.UseTime = 0; return x; }, "maintenance item");
                 case FN.SET_maint_single_usetime:
                     var mu = In<StructMsg.Maint_Single_UseTime>(q);
-                    mi = maint.FindIndex(x => x.ItemName == mu.ItemName);
-                    if (mi < 0 || mu.UseTime < 0) return Fail(a, -1, "no maintenance item " + mu.ItemName + " or negative time");
-                    msi = maint[mi]; msi.UseTime = mu.UseTime; maint[mi] = msi;
-                    return Ok(a);
+                    if (mu.UseTime < 0) return Fail(a, -1, "negative use time");
+                    return Change(a, maint, x => x.ItemName, mu.ItemName, x => { x.UseTime = mu.UseTime; return x; }, "maintenance item");
 
                 case FN.GET_toolmanage_count:
                     return Ok(a, new StructMsg.total_count { Count = (short)toolmanage.Count });
@@ -563,40 +546,23 @@ namespace CloudRelay
                 case FN.GET_toolmanage_all_time:
                     return Ok(a, new StructMsg.Toolmanage_All_Time { ToolNo = toolmanage.Select(x => x.ToolNo).ToArray(), CycleTime = toolmanage.Select(x => x.CycleTime).ToArray(), LifeTime = toolmanage.Select(x => x.LifeTime).ToArray() });
                 case FN.GET_toolmanage_single:
-                    int ti = toolmanage.FindIndex(x => x.ToolNo == In<StructMsg.Toolmanage_Single>(q).ToolNo);
-                    return ti < 0 ? Fail(a, -1, "no managed tool " + In<StructMsg.Toolmanage_Single>(q).ToolNo) : Ok(a, toolmanage[ti]);
+                    return Get(a, toolmanage, x => x.ToolNo, In<StructMsg.Toolmanage_Single>(q).ToolNo, x => x, "managed tool");
                 case FN.GET_toolmanage_single_time:
-                    ti = toolmanage.FindIndex(x => x.ToolNo == In<StructMsg.Toolmanage_Single_Time>(q).ToolNo);
-                    if (ti < 0) return Fail(a, -1, "no managed tool " + In<StructMsg.Toolmanage_Single_Time>(q).ToolNo);
-                    return Ok(a, new StructMsg.Toolmanage_Single_Time { ToolNo = toolmanage[ti].ToolNo, CycleTime = toolmanage[ti].CycleTime, LifeTime = toolmanage[ti].LifeTime });
+                    return Get(a, toolmanage, x => x.ToolNo, In<StructMsg.Toolmanage_Single_Time>(q).ToolNo, x => new StructMsg.Toolmanage_Single_Time { ToolNo = x.ToolNo, CycleTime = x.CycleTime, LifeTime = x.LifeTime }, "managed tool");
                 case FN.ADD_toolmanage_single:
-                    var tm = In<StructMsg.Toolmanage_Single>(q);
-                    if (tm.ToolNo <= 0 || toolmanage.Any(x => x.ToolNo == tm.ToolNo)) return Fail(a, -1, "managed tool needs a new tool number");
-                    tm.Original_ToolNo = tm.ToolNo;
-                    toolmanage.Add(tm);
-                    return Ok(a);
                 case FN.SET_toolmanage_single:
-                    tm = In<StructMsg.Toolmanage_Single>(q);
-                    ti = toolmanage.FindIndex(x => x.ToolNo == tm.Original_ToolNo);
-                    if (ti < 0) return Fail(a, -1, "no managed tool " + tm.Original_ToolNo);
-                    if (tm.ToolNo <= 0 || (tm.ToolNo != tm.Original_ToolNo && toolmanage.Any(x => x.ToolNo == tm.ToolNo))) return Fail(a, -1, "managed tool needs a new tool number");
+                    var tm = In<StructMsg.Toolmanage_Single>(q);
+                    int? origNo = q.CallFunctionName == FN.ADD_toolmanage_single ? (int?)null : tm.Original_ToolNo;
                     tm.Original_ToolNo = tm.ToolNo;
-                    toolmanage[ti] = tm;
-                    return Ok(a);
+                    return Put(a, toolmanage, x => (int?)x.ToolNo, origNo, tm, tm.ToolNo > 0, "managed tool");
                 case FN.DEL_toolmanage_single:
+                    return Change(a, toolmanage, x => x.ToolNo, In<StructMsg.Toolmanage_ToolNo>(q).No, null, "managed tool");
                 case FN.SET_toolmanage_single_zero:
-                    int tn = In<StructMsg.Toolmanage_ToolNo>(q).No;
-                    ti = toolmanage.FindIndex(x => x.ToolNo == tn);
-                    if (ti < 0) return Fail(a, -1, "no managed tool " + tn);
-                    if (q.CallFunctionName == FN.DEL_toolmanage_single) toolmanage.RemoveAt(ti);
-                    else { tm = toolmanage[ti]; tm.CycleTime = 0; toolmanage[ti] = tm; }
-                    return Ok(a);
+                    return Change(a, toolmanage, x => x.ToolNo, In<StructMsg.Toolmanage_ToolNo>(q).No, x => { x.CycleTime = 0; return x; }, "managed tool");
                 case FN.SET_toolmanage_single_cycletime:
                     var tc = In<StructMsg.Toolmanage_Single_CycleTime>(q);
-                    ti = toolmanage.FindIndex(x => x.ToolNo == tc.ToolNo);
-                    if (ti < 0 || tc.CycleTime < 0) return Fail(a, -1, "no managed tool " + tc.ToolNo + " or negative time");
-                    tm = toolmanage[ti]; tm.CycleTime = tc.CycleTime; toolmanage[ti] = tm;
-                    return Ok(a);
+                    if (tc.CycleTime < 0) return Fail(a, -1, "negative cycle time");
+                    return Change(a, toolmanage, x => x.ToolNo, tc.ToolNo, x => { x.CycleTime = tc.CycleTime; return x; }, "managed tool");
 
                 case FN.GET_ophis_count:
                     return Ok(a, new StructMsg.total_count { Count = (short)ophis.Count });
@@ -611,6 +577,33 @@ namespace CloudRelay
                     return Ok(a, new StructMsg.PMC_Title { mtb = Box, machine = Name, type = axes.Length + " axis", prgno = No.ToString(), prgvers = "1.0", prgdraw = "", date = powerOn.ToString("yyyy-MM-dd"), design = Box, written = Box, remarks = "" });
             }
             return Fail(a, Relay.UnknownFunction, q.CallFunctionName + " is not served");
+        }
+
+        // ---- maintenance items (keyed by name) and managed tools (keyed by tool number) ----
+
+        static Package Get<T, K>(Package a, List<T> list, Func<T, K> key, K k, Func<T, object> view, string what)
+        {
+            int i = list.FindIndex(x => Equals(key(x), k));
+            return i < 0 ? Fail(a, -1, "no " + what + " " + k) : Ok(a, view(list[i]));
+        }
+
+        // adds (original == null) or replaces the entry with the original key; the new key must be valid and free
+        static Package Put<T, K>(Package a, List<T> list, Func<T, K> key, K original, T item, bool valid, string what)
+        {
+            int i = original == null ? -1 : list.FindIndex(x => Equals(key(x), original));
+            if (original != null && i < 0) return Fail(a, -1, "no " + what + " " + original);
+            if (!valid || (!Equals(key(item), original) && list.Any(x => Equals(key(x), key(item))))) return Fail(a, -1, what + " needs a new key, not '" + key(item) + "'");
+            if (i < 0) list.Add(item); else list[i] = item;
+            return Ok(a, item);
+        }
+
+        // removes the entry (change == null) or changes it
+        static Package Change<T, K>(Package a, List<T> list, Func<T, K> key, K k, Func<T, T> change, string what)
+        {
+            int i = list.FindIndex(x => Equals(key(x), k));
+            if (i < 0) return Fail(a, -1, "no " + what + " " + k);
+            if (change == null) list.RemoveAt(i); else list[i] = change(list[i]);
+            return Ok(a);
         }
 
         // ---- state computed from the clock ----
