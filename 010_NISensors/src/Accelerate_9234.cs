@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using NationalInstruments.DAQmx;
 
 namespace NISensors
@@ -156,23 +157,24 @@ namespace NISensors
                 NationalInstruments.AnalogWaveform<double>[] AccelWaveform = reader.ReadWaveform(SamplesPerChannel);
 
                 int j = 0;
+                int[] AiNo = new[] { Channel.AI0, Channel.AI1, Channel.AI2, Channel.AI3 }.Select((on, n) => on ? n : -1).Where(n => n >= 0).ToArray();// each waveform's AI number
                 foreach (NationalInstruments.AnalogWaveform<double> AcW in AccelWaveform)
                 {
                     for (int i = 0; i <= AcW.Samples.Count - 1; i++)
                     {
-                        if (j == 0)
+                        if (AiNo[j] == 0)
                         {
                             AccelData[i][j] = AcW.Samples[i].Value / Channel.Sensitivity0 * 1000;//--------Sensitivity---- mV to gs
                         }
-                        else if (j == 1)
+                        else if (AiNo[j] == 1)
                         {
                             AccelData[i][j] = AcW.Samples[i].Value / Channel.Sensitivity1 * 1000;//--------Sensitivity---- mV to gs
                         }
-                        else if (j == 2)
+                        else if (AiNo[j] == 2)
                         {
                             AccelData[i][j] = AcW.Samples[i].Value / Channel.Sensitivity2 * 1000;//--------Sensitivity---- mV to gs
                         }
-                        else if (j == 3)
+                        else if (AiNo[j] == 3)
                         {
                             AccelData[i][j] = AcW.Samples[i].Value / Channel.Sensitivity3 * 1000;//--------Sensitivity---- mV to gs
                         }
