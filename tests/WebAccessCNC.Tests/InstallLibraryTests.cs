@@ -19,9 +19,8 @@ namespace WebAccessCNC.Tests
 
         static InstallLibraryTests()
         {
-            // Mono's file registry: one folder per process, taken at the first registry call
-            if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
-                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(StateDir, "registry"));
+            // Mono's file registry: one folder per process, taken at the first registry call; the node stand-in's
+            _ = ScadaNode.Folder;
             Environment.SetEnvironmentVariable("IIS_STANDIN_DIR", Directory.CreateDirectory(StateDir).FullName);
             var config = LogManager.Configuration ?? new LoggingConfiguration();
             config.AddRule(LogLevel.Info, LogLevel.Fatal, Log, "InstallLibraryTests");
