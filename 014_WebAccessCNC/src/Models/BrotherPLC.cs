@@ -2,8 +2,8 @@ namespace WebAccessCNC.Models
 {
     public enum BrotherPLC
     {
-        B00,
-        C00,
-        D00
+        B0,
+        C0,
+        D0
     }
 }

@@ -106,7 +106,7 @@ namespace WebAccessCNC.Models
 
         public int Compare(MelraTixDeviceInfo x, MelraTixDeviceInfo y)
         {
-            if (x.MelraTixIP == y.MelraTixIP && x.MelraTixPort == x.MelraTixPort)
+            if (x.MelraTixIP == y.MelraTixIP && x.MelraTixPort == y.MelraTixPort)
             {
                 if (x.OriDeviceName.GetHashCode() == y.OriDeviceName.GetHashCode()) return 0;
                 if (x.OriDeviceName.GetHashCode() < y.OriDeviceName.GetHashCode()) return -1;

@@ -3,42 +3,19 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO;
-using WebAccessCNC.Models.Attributes;
 
 namespace WebAccessCNC.Models
 {
     /// <summary>
     /// 封裝讀取Config的Information
     /// </summary>
-    public class ZENRONEXDeviceInfo : IEquatable<ZENRONEXDeviceInfo>
+    public class ZENRONEXDeviceInfo : BaseDeviceInfo, IEquatable<ZENRONEXDeviceInfo>
     {
         #region === property define ===
-        /// <summary>
-        /// 取得或設定裝置名稱
-        /// </summary>
-        public string DeviceName { get; set; }
-        /// <summary>
-        /// 取得或設定裝置IP
-        /// </summary>
-        public string DeviceIP { get; set; }
-        /// <summary>
-        /// 取得或設定裝置之Port
-        /// </summary>
-        public int DevicePort { get; set; }
         /// <summary>
         /// 取得或設定裝置之NC Path
         /// </summary>
         public string DevicePath { get; set; }
-        /// <summary>
-        /// 表示裝置為哪家製造商
-        /// </summary>
-        public string Manufacturer { get; set; }
-        /// <summary>
-        /// 表示該裝置是否已存在Config
-        /// </summary>
-        public bool IsExist { get; set; }
-
-        public bool IsConflict { get; set; }
         #endregion
 
         #region === function define ===

@@ -11,6 +11,7 @@ namespace WebAccessCNC.Models
         public PlcAddrXmlInput()
         {
             API = "GET_PLC_ADDR2";
+            Para = new XmlInputPara();
         }
 
         public class XmlInputPara

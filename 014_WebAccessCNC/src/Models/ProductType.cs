@@ -1,6 +1,6 @@
 namespace WebAccessCNC.Models
 {
-    public enum ProductType
+    public enum CncType
     {
         MelraTix = 1,
         LNCRecon = 2

@@ -4,6 +4,9 @@ namespace WebAccessCNC.Models
     {
         Local = 1,
         Memory,
-        FTP
+        FTP,
+        Disk = Local,
+        Machine = Local,
+        HMI = Memory
     }
 }

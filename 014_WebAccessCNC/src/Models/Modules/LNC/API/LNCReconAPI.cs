@@ -25,6 +25,7 @@ namespace WebAccessCNC.Models.Modules.LNC.API
 
     #region LNC Recon 附加類別
 
+    [Serializable]
     public class LNCFtpNcInfo
     {
         public string FileName { get; set; }
