@@ -1742,6 +1742,7 @@ namespace WebAccessCNC.Services
                         path = Path.Combine(nodePath, device.Name);
                     }
                     string localFileName = Path.Combine(path, input.FileName);
+                    if (!Path.GetFullPath(localFileName).StartsWith(Path.GetFullPath(path).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar)) throw new UnauthorizedAccessException("The file is outside of the folder.");
                     File.Delete(localFileName);
 
                     intErrCode = 0;

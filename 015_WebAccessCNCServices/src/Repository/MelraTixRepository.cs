@@ -1552,13 +1552,15 @@ namespace WebAccessCNC.Services.Repository
         {
             string strResult = String.Empty;
             int count = 0;
+            MemoryStream received = new MemoryStream();
             while (true)
             {
                 byte[] receiveByte = new byte[8192];
                 count = socket.Receive(receiveByte);
                 if (count <= 0) break;
-                strResult += Encoding.UTF8.GetString(receiveByte, 0, count);
+                received.Write(receiveByte, 0, count);
             }
+            strResult = Encoding.UTF8.GetString(received.ToArray());
 
             return strResult;
         }

@@ -32,7 +32,7 @@ namespace WebAccessCNC.Controllers.WebAPI
         [HttpGet]
         [Route("api/info/allheid/{id}")]
         public async Task<AllHeidInfoOutput> GetAllHeidInfoData(int id) {
-            Services.MelraTixServices service = new Services.MelraTixServices();
+            Services.MelraTixServices service = new Services.MelraTixServices(); service.WebAccess = services.WebAccess;
             return await service.GetAllHeidInfoData(id);
         }
 
@@ -81,7 +81,7 @@ namespace WebAccessCNC.Controllers.WebAPI
         [HttpGet]
         [Route("api/info/timeheid/{id}")]
         public async Task<TimeHeidOutput> GetTimeHeidData(int id) {
-            Services.MelraTixServices service = new Services.MelraTixServices();
+            Services.MelraTixServices service = new Services.MelraTixServices(); service.WebAccess = services.WebAccess;
             return await service.GetTimeHeidData(id);
         }
         [HttpGet]
