@@ -111,7 +111,7 @@ namespace WebAccessCNC.DeviceSetting
                     return;
                 }
 
-                dgvDeviceList.Rows.Add(false, frmDevice.DeviceName, frmDevice.DeviceType, frmDevice.DeviceIP, frmDevice.DevicePort, frmDevice.Controller, frmDevice.UscDataServer.IsFTP, frmDevice.FtpAccount, frmDevice.FtpPassword, before.ModuleInfo, before.NO);
+                dgvDeviceList.Rows.Add(false, frmDevice.DeviceName, frmDevice.DeviceType, frmDevice.DeviceIP, frmDevice.DevicePort, frmDevice.Controller, frmDevice.IsFtp, frmDevice.FtpAccount, frmDevice.FtpPassword, before.ModuleInfo, before.NO);
             }
         }
         private void btnModifyDevice_Click(object sender, EventArgs e)
@@ -163,7 +163,7 @@ namespace WebAccessCNC.DeviceSetting
                 Controller ctrl = type.ControllerList.Find(x => x.Name == frmDevice.Controller);
                 before.Controller = ctrl.Value;
 
-                before.IsFTP = frmDevice.UscDataServer.IsFTP;
+                before.IsFTP = frmDevice.IsFtp;
                 before.FTPUserName = frmDevice.FtpAccount;
                 before.FTPPassword = frmDevice.FtpPassword;
                 if (before.DeviceType == ("SIEMENS-OPC"))
@@ -188,7 +188,7 @@ namespace WebAccessCNC.DeviceSetting
                 outCheckRow.Cells[3].Value = frmDevice.DeviceIP;
                 outCheckRow.Cells[4].Value = frmDevice.DevicePort;
                 outCheckRow.Cells[5].Value = frmDevice.Controller;
-                outCheckRow.Cells[6].Value = frmDevice.UscDataServer.IsFTP;
+                outCheckRow.Cells[6].Value = frmDevice.IsFtp;
                 outCheckRow.Cells[7].Value = frmDevice.FtpAccount;
                 outCheckRow.Cells[8].Value = frmDevice.FtpPassword;
                 if (before.DeviceType == ("SIEMENS-OPC"))
@@ -231,6 +231,7 @@ namespace WebAccessCNC.DeviceSetting
             if (e.ColumnIndex != 0) return;
 
             DataGridViewRow outCheckRow = dgvDeviceList.Rows[e.RowIndex];
+            if (outCheckRow.Cells[1].Value == null) return; // Mono 在 Rows.Add 填入資料列時即觸發，略過尚未填完的資料列
 
             MelraTixSetXml.MelraTixDevice before = new MelraTixSetXml.MelraTixDevice();
             before.IsConnect = Convert.ToBoolean(outCheckRow.Cells[0].Value);

@@ -107,7 +107,7 @@ namespace WebAccessCNC.DeviceSetting
 
                 device.IsConnect = newDevice.IsConnect;
                 device.DeviceName = newDevice.DeviceName;
-                device.ImgFileName = newDevice.ImgFileName;
+                device.ImgFileName = newDevice.ImgFileName ?? device.ImgFileName;
                 device.IP = newDevice.IP;
                 device.Port = newDevice.Port;
                 device.DeviceType = newDevice.DeviceType;

@@ -7,7 +7,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using WebAccessCNC.Models.Device;
 
 namespace WebAccessCNC.DeviceSetting
 {
