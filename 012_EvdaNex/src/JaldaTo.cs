@@ -50,7 +50,7 @@ namespace EvdaNex
     ///   
     /// 6. 透過 DisConnect() 結束應用程式連結
     /// </summary>
-    public class JaldaTo : IDisposable
+    public class JaldaTo : MarshalByRefObject, IDisposable
     {
 
         /// <summary>
@@ -504,9 +504,9 @@ namespace EvdaNex
                 case EUTStatusCode.DT_TimeOut:
                     return "DT_TimeOut";
                 case EUTStatusCode.DT_CountDown:
-                    return "DT_TimeOut";
+                    return "DT_CountDown";
                 case EUTStatusCode.DT_InTimeLimit:
-                    return "DT_TimeOut";
+                    return "DT_InTimeLimit";
             };
             return "error";
         }
@@ -2668,11 +2668,11 @@ namespace EvdaNex
             for (int i = 0; i < strFileList_Info.Length; i++){
                 FilesInfo[i] = new string[4];
                 FilesInfo[i][0] = strFileList_Info[i].cFileName;
-                ulong tmp = strFileList_Info[i].nFileSizeHigh + strFileList_Info[i].nFileSizeLow;
+                ulong tmp = ((ulong)strFileList_Info[i].nFileSizeHigh << 32) + strFileList_Info[i].nFileSizeLow;
                 FilesInfo[i][1] = tmp.ToString();
-                Int64 n = strFileList_Info[i].ftLastWriteTime.dwLowDateTime;
+                Int64 n = strFileList_Info[i].ftLastWriteTime.dwHighDateTime;
                 n = (n << 32);
-                DateTime m_LastWriteTime = DateTime.FromFileTimeUtc(n + (uint)strFileList_Info[i].ftLastWriteTime.dwHighDateTime);
+                DateTime m_LastWriteTime = DateTime.FromFileTimeUtc(n + (uint)strFileList_Info[i].ftLastWriteTime.dwLowDateTime);
                 FilesInfo[i][2] = m_LastWriteTime.ToShortTimeString() + " " + m_LastWriteTime.ToShortDateString();
                 // Bit 0x10 of the attributes is the Windows directory flag; anything without it is
                 // reported as FILE.
@@ -3050,11 +3050,11 @@ namespace EvdaNex
             for (int i = 0; i < strFileList_Info.Length; i++){
                 USBFilesInfo[i] = new string[4];
                 USBFilesInfo[i][0] = strFileList_Info[i].cFileName;
-                ulong tmp = strFileList_Info[i].nFileSizeHigh + strFileList_Info[i].nFileSizeLow;
+                ulong tmp = ((ulong)strFileList_Info[i].nFileSizeHigh << 32) + strFileList_Info[i].nFileSizeLow;
                 USBFilesInfo[i][1] = tmp.ToString();
-                Int64 n = strFileList_Info[i].ftLastWriteTime.dwLowDateTime;
+                Int64 n = strFileList_Info[i].ftLastWriteTime.dwHighDateTime;
                 n = (n << 32);
-                DateTime m_LastWriteTime = DateTime.FromFileTimeUtc(n + (uint)strFileList_Info[i].ftLastWriteTime.dwHighDateTime);
+                DateTime m_LastWriteTime = DateTime.FromFileTimeUtc(n + (uint)strFileList_Info[i].ftLastWriteTime.dwLowDateTime);
                 USBFilesInfo[i][2] = m_LastWriteTime.ToShortTimeString() + " " + m_LastWriteTime.ToShortDateString();
                 if ((strFileList_Info[i].dwFileAttributes & 0x00000010) != 0){
                     USBFilesInfo[i][3] = "DIRECTORY";

@@ -442,7 +442,7 @@ namespace EvdaNex
             if (IsConnected == false)
                 return (short)ErrorCode.SocketError;
                   
-            return m_RemoteObj.GetCncFreeSpace(ref CncFreeSpace);
+            return m_RemoteObj.GetCncFreeSpace(out CncFreeSpace);
         }
         /// <summary>
         /// Queries free space for the remote path "\DiskC". The result code comes straight from
@@ -456,7 +456,7 @@ namespace EvdaNex
                 return (short)ErrorCode.SocketError;
                   
 
-            return m_RemoteObj.GetDiskFreeSpace( "\\DiskC", ref DiskC_FreeSpace);
+            return m_RemoteObj.GetDiskFreeSpace( "\\DiskC", out DiskC_FreeSpace);
         }
         //讀取是否使用時間到期, 及可使用時間
         public short READ_useTime(out string Status, out string TimeStart, out string TimeExpire, out int TimeRemain)
@@ -531,7 +531,7 @@ namespace EvdaNex
             }
               
             
-            short ret = m_RemoteObj.GetRemoteSysTime(ref remoteTime);
+            short ret = m_RemoteObj.GetRemoteSysTime(out remoteTime);
             m_rwLock.ReleaseReaderLock();
             return ret;
         }        
@@ -1025,7 +1025,7 @@ namespace EvdaNex
             try
             {
                 IsAlarm = m_RemoteObj.IsAlarmExist;
-                m_RemoteObj.GetPendingAlarm(ref AlmMsg, ref AlmTime);
+                m_RemoteObj.GetPendingAlarm(out AlmMsg, out AlmTime);
                 m_rwLock.ReleaseReaderLock();
             }
             catch (Exception ex)
@@ -1056,7 +1056,7 @@ namespace EvdaNex
 
             try
             {
-                m_RemoteObj.GetHistoryAlarm(ref AlmMsg, ref AlmTime);
+                m_RemoteObj.GetHistoryAlarm(out AlmMsg, out AlmTime);
                 m_rwLock.ReleaseReaderLock();
             }
             catch (Exception ex)
@@ -1224,7 +1224,7 @@ namespace EvdaNex
                 return (short)ErrorCode.SocketError;
             }
 
-            short ret = m_RemoteObj.GetMacroInfo(StartNumber, EndNumber, ref MacroNumber, ref MacroData);
+            short ret = m_RemoteObj.GetMacroInfo(StartNumber, EndNumber, out MacroNumber, out MacroData);
             return ret;
         }        
         public short READ_macro_single(int MacroNumber, out double MacroData)
@@ -1237,7 +1237,7 @@ namespace EvdaNex
             }
                    
 
-            short ret = m_RemoteObj.GetMacroData(MacroNumber, ref MacroData);
+            short ret = m_RemoteObj.GetMacroData(MacroNumber, out MacroData);
             return ret;
         }        
         /// <summary>
@@ -1348,7 +1348,7 @@ namespace EvdaNex
             }
                    
 
-            m_RemoteObj.GetParamSchema(ref index, ref value, ref context, ref bound, ref count);
+            m_RemoteObj.GetParamSchema(out index, out value, out context, out bound, out count);
             m_rwLock.ReleaseReaderLock();
             return (short)ErrorCode.NormalTermination;
         }       
@@ -1383,7 +1383,7 @@ namespace EvdaNex
                   
             
 
-            short ret = m_RemoteObj.GetPLCIBit(PlcStart, PlcEnd, ref PlcData);
+            short ret = m_RemoteObj.GetPLCIBit(PlcStart, PlcEnd, out PlcData);
             m_rwLock.ReleaseReaderLock();
             return ret;
         }        
@@ -1401,7 +1401,7 @@ namespace EvdaNex
                   
 
 
-            short ret = m_RemoteObj.GetPLCOBit(PlcStart, PlcEnd, ref PlcData);
+            short ret = m_RemoteObj.GetPLCOBit(PlcStart, PlcEnd, out PlcData);
             m_rwLock.ReleaseReaderLock();
             return ret;
         }        
@@ -1419,7 +1419,7 @@ namespace EvdaNex
                  
             
 
-            short ret = m_RemoteObj.GetPLCCBit(PlcStart, PlcEnd, ref PlcData);
+            short ret = m_RemoteObj.GetPLCCBit(PlcStart, PlcEnd, out PlcData);
             m_rwLock.ReleaseReaderLock();
             return ret;
         }        
@@ -1437,7 +1437,7 @@ namespace EvdaNex
                   
             
 
-            short ret = m_RemoteObj.GetPLCSBit(PlcStart, PlcEnd, ref PlcData);
+            short ret = m_RemoteObj.GetPLCSBit(PlcStart, PlcEnd, out PlcData);
             m_rwLock.ReleaseReaderLock();
             return ret;
         }        
@@ -1455,7 +1455,7 @@ namespace EvdaNex
                   
             
 
-            short ret = m_RemoteObj.GetPLCABit(PlcStart, PlcEnd, ref PlcData);
+            short ret = m_RemoteObj.GetPLCABit(PlcStart, PlcEnd, out PlcData);
             m_rwLock.ReleaseReaderLock();
             return ret;
         }        
@@ -1477,7 +1477,7 @@ namespace EvdaNex
                     
             
 
-            short ret = m_RemoteObj.GetPLCRegiter(PlcStart, PlcEnd, ref PlcData);
+            short ret = m_RemoteObj.GetPLCRegiter(PlcStart, PlcEnd, out PlcData);
             m_rwLock.ReleaseReaderLock();
             return ret;
         }        
@@ -1494,7 +1494,7 @@ namespace EvdaNex
             }
                    
 
-            short ret = m_RemoteObj.GetPLCRegiter(Raddress, ref PlcData);
+            short ret = m_RemoteObj.GetPLCRegiter(Raddress, out PlcData);
             m_rwLock.ReleaseReaderLock();
             return ret;
         }       
@@ -1519,8 +1519,8 @@ namespace EvdaNex
                   
             
 
-            short ret = m_RemoteObj.GetPLCTimer(PlcStart, PlcEnd, ref PlcTimerValue, ref PlcTimerSetting, 
-                ref PlcTimerState);
+            short ret = m_RemoteObj.GetPLCTimer(PlcStart, PlcEnd, out PlcTimerValue, out PlcTimerSetting, 
+                out PlcTimerState);
             m_rwLock.ReleaseReaderLock();
             return ret;
         }        
@@ -1545,8 +1545,8 @@ namespace EvdaNex
                   
             
 
-            short ret = m_RemoteObj.GetPLCCounter(PlcStart, PlcEnd, ref PlcCounterValue, ref PlcCounterSetting,
-                ref PlcCounterState);
+            short ret = m_RemoteObj.GetPLCCounter(PlcStart, PlcEnd, out PlcCounterValue, out PlcCounterSetting,
+                out PlcCounterState);
             m_rwLock.ReleaseReaderLock();
             return ret;
         }      
@@ -1702,7 +1702,7 @@ namespace EvdaNex
 
             short type = m_RemoteObj.GetPLCType(Addr);
             if (type < 0 || type != PlcType)
-                return type;
+                return type < 0 ? type : (short)ErrorCode.ErrorDataAttribute;
             short ret = 0;
             switch (Addr)
             {
@@ -1758,7 +1758,7 @@ namespace EvdaNex
             }
                    
 
-            short ret = m_RemoteObj.GetDebugVar(DebugStart, DebugEnd, ref DebugVariable);
+            short ret = m_RemoteObj.GetDebugVar(DebugStart, DebugEnd, out DebugVariable);
             m_rwLock.ReleaseReaderLock();
             return ret;
         }        
@@ -1779,7 +1779,7 @@ namespace EvdaNex
             }
                   
 
-            short ret = m_RemoteObj.GetSystemVar(SystemID, SystemStart, SystemEnd, ref SystemVariable);
+            short ret = m_RemoteObj.GetSystemVar(SystemID, SystemStart, SystemEnd, out SystemVariable);
             m_rwLock.ReleaseReaderLock();
             return ret;
         }        
@@ -1796,7 +1796,7 @@ namespace EvdaNex
                 return (short)ErrorCode.SocketError;
             }
 
-            short ret = m_RemoteObj.GetToolOffsetTitle(ref  OffsetTitle);
+            short ret = m_RemoteObj.GetToolOffsetTitle(out  OffsetTitle);
             return ret;
         }       
         public short READ_offset_count(out short Count)
@@ -1808,7 +1808,7 @@ namespace EvdaNex
                 return (short)ErrorCode.SocketError;
             }
     
-            short ret = m_RemoteObj.GetToolOffsetCount(ref Count);
+            short ret = m_RemoteObj.GetToolOffsetCount(out Count);
             return ret;
         }        
         public short READ_offset_all(out double[][] OffsetData)
@@ -1821,7 +1821,7 @@ namespace EvdaNex
             }
                
 
-            short ret = m_RemoteObj.GetToolOffsetAllData(ref  OffsetData);
+            short ret = m_RemoteObj.GetToolOffsetAllData(out  OffsetData);
             return ret;
         }        
         public short READ_offset_scope(short StartNumber, short EndNumber, out double[][] OffsetData)
@@ -1833,7 +1833,7 @@ namespace EvdaNex
                 return (short)ErrorCode.SocketError;
             }
 
-            short ret = m_RemoteObj.GetToolOffsetData(StartNumber, EndNumber, ref OffsetData);
+            short ret = m_RemoteObj.GetToolOffsetData(StartNumber, EndNumber, out OffsetData);
             return ret;
         }        
         /// <summary>
@@ -1850,7 +1850,7 @@ namespace EvdaNex
             }
 
             double[][] tmp = null;
-            short ret = m_RemoteObj.GetToolOffsetData(ofNumber, ofNumber, ref tmp);
+            short ret = m_RemoteObj.GetToolOffsetData(ofNumber, ofNumber, out tmp);
             if (ret == 0 && tmp != null)
             {
                 OffsetData = new double[tmp[0].Length];
@@ -1871,7 +1871,7 @@ namespace EvdaNex
             }
                
 
-            short ret = m_RemoteObj.SetToolOffsetData(0, (short)(OffsetData.Length - 1), OffsetData);
+            short ret = m_RemoteObj.SetToolOffsetData(1, (short)OffsetData.Length, OffsetData);
             return ret;
         }        
         /// <summary>
@@ -1906,7 +1906,7 @@ namespace EvdaNex
                 return (short)ErrorCode.SocketError;
             }
 
-            m_RemoteObj.READ_nc_OPLog(ref OPLog, ref count);
+            m_RemoteObj.READ_nc_OPLog(out OPLog, ref count);
             return (short)ErrorCode.NormalTermination;
             
         }      
@@ -2040,11 +2040,11 @@ namespace EvdaNex
                 string NcPath = m_RemoteObj.NcGetDirs("NcFiles");
                 if (NcPath == null)
                     return (short)ErrorCode.CNCBusy;                 
-                ret = m_RemoteObj.GetCncDirFiles(NcPath, ref NcList);
+                ret = m_RemoteObj.GetCncDirFiles(NcPath, out NcList);
             }
             else
             {
-                ret = m_RemoteObj.GetCncDirFilesInfo("", ref NcList);
+                ret = m_RemoteObj.GetCncDirFilesInfo("", out NcList);
             }
 
             return ret;
