@@ -215,4 +215,46 @@ namespace WebAccessCNC.Tests
             SimController.PowerOn(Host);
         }
     }
+
+    /// <summary>
+    /// EvdaNexCNC in helper mode: run in an application domain loaded from a copy of the test output
+    /// whose Calleno.RemoteCNC.dll.config maps OCAPI.dll to a library without export #1903 (as an older
+    /// OCAPI.dll), so EvdaNexCNC starts EvdaNexServer.exe and reaches its JaldaTo by .NET Remoting.
+    /// </summary>
+    [Collection("EvdaNex")]
+    public class EvdaNexHelperModeTests
+    {
+        [Fact]
+        public void RelativePositionWrittenThroughEvdaNexServer()
+        {
+            string bin = Path.GetDirectoryName(typeof(EvdaNexHelperModeTests).Assembly.Location);
+            string dir = Path.Combine(Path.GetTempPath(), "evdanex-helper-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (string f in Directory.GetFiles(bin, "*.dll")) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+            File.WriteAllText(Path.Combine(dir, "Calleno.RemoteCNC.dll.config"), "<configuration><dllmap dll=\"OCAPI.dll\" target=\"libc.so.6\"/></configuration>");
+            AppDomain domain = AppDomain.CreateDomain("helper mode", null, new AppDomainSetup { ApplicationBase = dir });
+            try
+            {
+                domain.DoCallBack(InHelperMode);
+                Assert.Equal("0 0 X,Y,Z 3 12.5,0,0 0,0,0 DT_InTimeLimit", domain.GetData("result"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        static void InHelperMode()
+        {
+            using (var cnc = new EvdaNexCNC("127.0.0.1"))
+            {
+                short write = cnc.WRITE_relpos("X", 12.5);
+                short read = cnc.READ_position(out string[] names, out short dec, out string[] unit, out float[] mach, out float[] abs, out float[] rel, out float[] dist);
+                cnc.READ_useTime(out string status, out string start, out string expire, out int remain);
+                AppDomain.CurrentDomain.SetData("result", string.Join(" ", write, read, string.Join(",", names ?? new string[0]), dec,
+                    string.Join(",", rel ?? new float[0]), string.Join(",", mach ?? new float[0]), status));
+            }
+        }
+    }
 }

@@ -103,7 +103,7 @@ namespace EvdaNex
             }
             finally
             {
-                if (m_RemoteObj != null)
+                if (m_RemoteObj != null && !IsNeedRemoteServer) // a helper's JaldaTo ends with the killed helper
                     m_RemoteObj.Dispose();
 
                 m_RemoteObj = null;
@@ -130,6 +130,9 @@ namespace EvdaNex
                 handle.EnableRaisingEvents = true;
                 handle.Exited += new EventHandler(ProcessExit);
                 handle.Start();
+                // wait (up to 5 s) until the helper listens, so the first remote call can reach it
+                for (int i = 0; i < 50 && !handle.HasExited && !Array.Exists(IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners(), ep => ep.Port.ToString() == port); i++)
+                    Thread.Sleep(100);
                 return handle.Id;
             }
             catch
@@ -191,7 +194,7 @@ namespace EvdaNex
                         {
                             if (m_ProcessID < 0)
                             {
-                                Close();
+                                deinit();
                                 isReturn = false;
                             }
 
