@@ -82,17 +82,15 @@ namespace Calleno.OpenCNC
         readonly Dictionary<string, KeyValuePair<byte[], DateTime>> m_files = new Dictionary<string, KeyValuePair<byte[], DateTime>>(StringComparer.OrdinalIgnoreCase);
         readonly HashSet<string> m_dirs = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
-        public string Host { get; private set; }
-        public string Model { get; set; }
-        public string Machine { get; set; }
-        public string SerialNo { get; set; }
+        public string Model { get; private set; }
+        public string Machine { get; private set; }
+        public string SerialNo { get; private set; }
         public string MainProgram { get; private set; }
-        public DateTime UseStart { get; set; }
-        public int UseHours { get; set; }
+        public DateTime UseStart { get; private set; }
+        public int UseHours { get; private set; }
 
         SimController(string host)
         {
-            Host = host;
             Model = "SIM-" + AxisSlots + "AX";
             Machine = "MILL";
             SerialNo = "SN" + (host.GetHashCode() & 0xFFFFFF).ToString("X6");

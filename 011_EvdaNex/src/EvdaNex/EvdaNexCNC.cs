@@ -131,8 +131,8 @@ namespace EvdaNex
                 handle.Exited += new EventHandler(ProcessExit);
                 handle.Start();
                 // wait (up to 5 s) until the helper listens, so the first remote call can reach it
-                for (int i = 0; i < 50 && !handle.HasExited && !Array.Exists(IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners(), ep => ep.Port.ToString() == port); i++)
-                    Thread.Sleep(100);
+                for (int i = 0; i < 50 && !handle.HasExited; i++)
+                    try { new System.Net.Sockets.TcpClient("localhost", int.Parse(port)).Close(); break; } catch { Thread.Sleep(100); }
                 return handle.Id;
             }
             catch
