@@ -80,7 +80,6 @@ namespace Api8070
 		}
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	} 
@@ -164,7 +163,6 @@ namespace Api8070
 		}
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	} 
@@ -248,7 +246,6 @@ namespace Api8070
 		}
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	} 
@@ -332,7 +329,6 @@ namespace Api8070
 		}
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	} 
@@ -468,32 +464,8 @@ namespace Api8070
 		}
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
-	} 
-	[System.Runtime.InteropServices.TypeLibType((short)(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)), System.Runtime.InteropServices.ClassInterface((short)(System.Runtime.InteropServices.ClassInterfaceType.None))]
-	public sealed class IEventAutoAdjustReport_SinkHelper : Api8070.IEventAutoAdjustReport
-	{
-		public Api8070.IEventAutoAdjustReport_ReportEventHandler m_ReportDelegate;
-		public Api8070.IEventAutoAdjustReport_AutoAdjustBodeStatusReportEventHandler m_AutoAdjustBodeStatusReportDelegate;
-		public int m_dwCookie;
-		public void Report(int lPower, ref System.Array MarkReport)
-		{
-			if (m_ReportDelegate != null)
-				m_ReportDelegate(lPower, MarkReport);
-		}
-		public void AutoAdjustBodeStatusReport()
-		{
-			if (m_AutoAdjustBodeStatusReportDelegate != null)
-				m_AutoAdjustBodeStatusReportDelegate();
-		}
-		internal IEventAutoAdjustReport_SinkHelper()
-		{
-			m_dwCookie = 0;
-			m_ReportDelegate = null;
-			m_AutoAdjustBodeStatusReportDelegate = null;
-		} 
 	} 
 	sealed partial class IEventAutoAdjustReport_EventProvider : Api8070.IEventAutoAdjustReport_Event, System.IDisposable
 	{
@@ -604,7 +576,6 @@ namespace Api8070
 		}
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	} 
@@ -623,5 +594,72 @@ namespace Api8070
 			m_dwCookie = 0;
 			m_OriginReportDelegate = null;
 		} 
+	} 
+	sealed partial class IOriginReport_EventProvider : Api8070.IOriginReport_Event, System.IDisposable
+	{
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+		private System.Collections.ArrayList m_aEventSinkHelpers;
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+		private void Init()
+		{
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
+			System.Guid g = new System.Guid(new byte[] { (byte)129, (byte)15, (byte)103, (byte)30, (byte)231, (byte)30, (byte)210, (byte)72, (byte)155, (byte)27, (byte)224, (byte)198, (byte)213, (byte)136, (byte)21, (byte)123 });
+			m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
+			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+			m_aEventSinkHelpers = new System.Collections.ArrayList();
+		}
+		public void add_OriginReport(Api8070.IOriginReport_OriginReportEventHandler a)
+		{
+			Api8070.IOriginReport_SinkHelper _SinkHelper;
+			int dwCookie;
+			lock (this)
+			{
+				if (m_ConnectionPoint == null)
+					Init();
+				_SinkHelper = new Api8070.IOriginReport_SinkHelper();
+				dwCookie = 0;
+				m_ConnectionPoint.Advise(_SinkHelper, out dwCookie);
+				_SinkHelper.m_dwCookie = dwCookie;
+				_SinkHelper.m_OriginReportDelegate = a;
+				m_aEventSinkHelpers.Add(_SinkHelper);
+			} // lock
+		} 
+		public void remove_OriginReport(Api8070.IOriginReport_OriginReportEventHandler a)
+		{
+			lock (this)
+			{
+				int len;
+				int idx;
+				Api8070.IOriginReport_SinkHelper _SinkHelper;
+				if (m_aEventSinkHelpers != null)
+				{
+					len = m_aEventSinkHelpers.Count;
+					for (idx = 0; idx < len; idx ++)
+					{
+						_SinkHelper = (Api8070.IOriginReport_SinkHelper) m_aEventSinkHelpers[idx];
+						if (_SinkHelper.m_OriginReportDelegate != null && _SinkHelper.m_OriginReportDelegate.Equals(a))
+						{
+							m_aEventSinkHelpers.RemoveAt(idx);
+							m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
+							if (len == 1)
+							{
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+								m_ConnectionPoint = null;
+								m_aEventSinkHelpers = null;
+							}
+							break;
+						} 
+					} //for
+				}
+			} // lock
+		} 
+		public IOriginReport_EventProvider(object container)
+		{
+			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
+		}
+		public void Dispose()
+		{
+			System.GC.SuppressFinalize(this);
+		}
 	} 
 } // namespace Api8070

@@ -159,6 +159,7 @@ namespace Api8070
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("Api8070.IEventProcessExpressionReport\0\0"), Guid("7186468B-2B6F-46BA-83B4-02145024BF7B")]
     public class FCProcessExpressionClass : IFCDualProcessExpression, FCProcessExpression, IEventProcessExpressionReport_Event, IFCProcessExpression
     {
+        public virtual extern event IEventProcessExpressionReport_ValueReportEventHandler ValueReport;
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
         public virtual extern void SetDualVar([In, MarshalAs(UnmanagedType.IDispatch)] object pVar);
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall)]

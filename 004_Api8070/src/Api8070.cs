@@ -57,6 +57,8 @@ namespace Api8070
     [ComSourceInterfaces("Api8070.IEventAutoAdjustReport\0\0")]
     public class CNC8070_FCAutoAdjustClass : IFCDualAutoAdjust, CNC8070_FCAutoAdjust, IEventAutoAdjustReport_Event, IFCAutoAdjust
     {
+        public virtual extern event IEventAutoAdjustReport_ReportEventHandler Report;
+        public virtual extern event IEventAutoAdjustReport_AutoAdjustBodeStatusReportEventHandler AutoAdjustBodeStatusReport;
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1)]
         [return: MarshalAs(UnmanagedType.BStr)]

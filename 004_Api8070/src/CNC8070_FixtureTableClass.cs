@@ -7,6 +7,7 @@ namespace Api8070
     [ComImport, Guid("4F5DFDAC-02FF-4487-81EA-D58D45667E8D"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("Api8070.IFixtureReport\0\0")]
     public class CNC8070_FixtureTableClass : IFCDualApiFixtureTable, CNC8070_FixtureTable, IFixtureReport_Event, IFCApiFixtureTable
     {
+        public virtual extern event IFixtureReport_FixtureReportEventHandler FixtureReport;
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
         public virtual extern int OpenReport();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]

@@ -11,6 +11,7 @@ namespace Api8070;
 [TypeLibType(TypeLibTypeFlags.FCanCreate)]
 public class CNC8070_KernelClass : IFCDualKernel8070, CNC8070_Kernel, IInitKernelReport_Event, IFCKernel8070
 {
+    public virtual extern event IInitKernelReport_ReportEventHandler Report;
     //
     // Summary:
     //     Initialize Kernel in mode given.

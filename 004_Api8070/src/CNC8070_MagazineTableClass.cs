@@ -14,6 +14,7 @@ namespace Api8070
                                               IMagazineReport_Event,
                                               IFCTMagazine
     {
+        public virtual extern event IMagazineReport_MagazineReportEventHandler MagazineReport;
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1)]
         public virtual extern int OpenReport();

@@ -14,6 +14,7 @@ namespace Api8070
                                             IOriginReport_Event,
                                             IFCApiOriginTable
     {
+        public virtual extern event IOriginReport_OriginReportEventHandler OriginReport;
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1)]
         public virtual extern int OpenReport();

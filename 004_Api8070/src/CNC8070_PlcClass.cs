@@ -7,6 +7,8 @@ namespace Api8070
     [ComImport, Guid("49163E87-D865-4A93-A7CC-72A0A91BE201"), ComSourceInterfaces("Api8070.ICYStartReport\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CNC8070_PlcClass : IFCDualPlc, CNC8070_Plc, ICYStartReport_Event, IFCPlc
     {
+        public virtual extern event ICYStartReport_CYStartReportEventHandler CYStartReport;
+        public virtual extern event ICYStartReport_CYStartChannelReportEventHandler CYStartChannelReport;
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public extern virtual int PlcRequest([In] PLC_INTERFACE_T action, [In] int channel, [In] short key);
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]

@@ -240,6 +240,7 @@ namespace Api8070 {
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComSourceInterfaces("Api8070.IPParamReport\0\0")]
     public class CNC8070_PParamTableClass : IFCDualApiPParamTable, CNC8070_PParamTable, IPParamReport_Event, IFCApiPParamTable {
+        public virtual extern event IPParamReport_PParamReportEventHandler PParamReport;
         /// <summary>
         /// GetItemCount
         /// </summary>

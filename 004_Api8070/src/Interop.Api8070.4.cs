@@ -7,6 +7,7 @@ namespace Api8070
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     public class CNC8070_VariablesClass : IFCDualVar8070, CNC8070_Variables, IEventReport_Event, IFCVar8070
     {
+        public virtual extern event IEventReport_ReportEventHandler Report;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(1)]
         public virtual extern int OpenVariable([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string namevar);

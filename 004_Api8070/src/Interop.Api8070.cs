@@ -345,7 +345,6 @@ namespace Api8070
 
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -455,7 +454,6 @@ namespace Api8070
 
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -565,7 +563,6 @@ namespace Api8070
 
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -749,7 +746,6 @@ namespace Api8070
 
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -861,7 +857,6 @@ namespace Api8070
 
 		public void Dispose()
 		{
-			this.Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}
