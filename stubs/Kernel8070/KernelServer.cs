@@ -80,12 +80,7 @@ namespace Kernel8070
             return 0;
         }
 
-        public int CloseReport(int h_var)
-        {
-            return reported.Remove(h_var) ? 0 : -1;
-        }
-
-        public double ReadDouble(int h_var)
+        double ReadDouble(int h_var)
         {
             return values.TryGetValue(h_var, out double value) ? value : 0;
         }
@@ -140,26 +135,9 @@ namespace Kernel8070
             return 0;
         }
 
-        public int ManualUnload(int numAlmacen, int toolID)
-        {
-            var place = places.FirstOrDefault(p => p.Key.Item1 == numAlmacen && p.Value == toolID);
-            if (!places.Remove(place.Key))
-                return -1;
-            Fire<IMagazineReport>(s => s.MagazineReport(toolID));
-            return 0;
-        }
-
         public int CreateTool(int idTool)
         {
             if (!tools.Add(idTool))
-                return -1;
-            Fire<IToolReport>(s => s.ToolReport(idTool));
-            return 0;
-        }
-
-        public int DeleteTool(int idTool)
-        {
-            if (!tools.Remove(idTool))
                 return -1;
             Fire<IToolReport>(s => s.ToolReport(idTool));
             return 0;

@@ -142,6 +142,39 @@ namespace WebAccessCNC.Tests
                 i => { kernel.PressJogKey(JOGKEY_REPORT_T.JOG_USERKEY1, 10 * i); return "JOG_USERKEY1," + 10 * i + "," + 10 * (i - 1); });
         }
 
+        // remove_X takes the first subscription of that very handler on that event only: a handler added twice still fires
+        // once, an unknown handler or one of another event of the family removes nothing (both provider layouts).
+        [Fact]
+        public void RemoveTakesOneSubscriptionOfThatHandlerAndEvent()
+        {
+            var kernel = new KernelServer();
+            var log = new List<string>();
+            var plc = kernel.Events<ICYStartReport_Event>();
+            ICYStartReport_CYStartReportEventHandler start = () => log.Add("start");
+            ICYStartReport_CYStartChannelReportEventHandler channel = c => log.Add("channel " + c);
+            plc.CYStartReport += start;
+            plc.CYStartReport += start;
+            plc.CYStartChannelReport += channel;
+            plc.CYStartReport -= () => log.Add("other");
+            plc.CYStartReport -= start;
+            kernel.PlcRequest(PLC_INTERFACE_T.API_PLC_COMMAND_RUN, 0, 0);
+            kernel.PlcRequest(PLC_INTERFACE_T.API_PLC_COMMAND_CYCLE, 4, 0);
+            Assert.Equal(new[] { "start", "channel 4" }, log);
+
+            log.Clear();
+            var axes = kernel.Events<IEventAxesReport_Event>();
+            IEventAxesReport_AxisEnableReportEventHandler enable = (a, v) => log.Add("enable " + a + "," + v);
+            IEventAxesReport_AxisInhibitReportEventHandler inhibit = (a, v) => log.Add("inhibit " + a + "," + v);
+            axes.AxisEnableReport += enable;
+            axes.AxisEnableReport += enable;
+            axes.AxisInhibitReport += inhibit;
+            axes.AxisEnableReport -= (a, v) => log.Add("other");
+            axes.AxisEnableReport -= enable;
+            kernel.SetAxisEnable(1, 1);
+            kernel.SetAxisInhibit(1, 1);
+            Assert.Equal(new[] { "enable 1,1", "inhibit 1,1" }, log);
+        }
+
         static string Done(int result, string expected)
         {
             Assert.Equal(0, result);
