@@ -1,6 +1,7 @@
 // Stands in for one connection point of the DNC automation server (the controller software that
 // Interop.AlroNix talks to over COM): it keeps the advised sinks of one source interface and calls
 // that interface's methods on them when the simulated machine fires an event.
+// stubs/Kernel8070 uses it for the connection points of the CNC kernel server (Interop.Api8070).
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -10,14 +11,14 @@ namespace DncServer
 {
     public sealed class DncConnectionPoint : IConnectionPoint
     {
-        internal const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);
+        public const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);
         internal const int CONNECT_E_CANNOTCONNECT = unchecked((int)0x80040202);
 
-        private readonly DncMachine container;
+        private readonly IConnectionPointContainer container;
         private readonly SortedDictionary<int, object> sinks = new SortedDictionary<int, object>();
         private int lastCookie;
 
-        internal DncConnectionPoint(DncMachine container, Type sourceInterface)
+        public DncConnectionPoint(IConnectionPointContainer container, Type sourceInterface)
         {
             this.container = container;
             SourceInterface = sourceInterface;
@@ -67,7 +68,7 @@ namespace DncServer
 
         // Calls the source interface's method on every sink advised at the time of the call, in
         // the order they were advised. Returns false if the interface has no such method.
-        internal bool Fire(string method, object[] args)
+        public bool Fire(string method, object[] args)
         {
             var m = SourceInterface.GetMethod(method);
             if (m == null || m.GetParameters().Length != args.Length)

@@ -47,7 +47,7 @@ namespace Kernel8070
                 return -1;
             running = true;
             int n = ++starts;
-            Fire<IInitKernelReport>(s => s.Report(1, n));
+            Fire<IInitKernelReport>(nameof(IInitKernelReport.Report), 1, n);
             return 0;
         }
 
@@ -56,7 +56,7 @@ namespace Kernel8070
             if (!running)
                 return -1;
             running = false;
-            Fire<IInitKernelReport>(s => s.Report(0, starts));
+            Fire<IInitKernelReport>(nameof(IInitKernelReport.Report), 0, starts);
             return 0;
         }
 
@@ -94,14 +94,14 @@ namespace Kernel8070
                 return 0;
             values[h_var] = newval;
             if (reported.Contains(h_var))
-                Fire<IEventReport>(s => s.Report(h_var, newval));
+                Fire<IEventReport>(nameof(IEventReport.Report), h_var, newval);
             foreach (Expression expression in expressions.Where(e => e.Handles.Contains(h_var)))
             {
                 double value = expression.Handles.Sum(h => ReadDouble(h));
                 if (value == expression.Value)
                     continue;
                 expression.Value = value;
-                Fire<IEventProcessExpressionReport>(s => s.ValueReport(value));
+                Fire<IEventProcessExpressionReport>(nameof(IEventProcessExpressionReport.ValueReport), value);
             }
             return 0;
         }
@@ -117,13 +117,13 @@ namespace Kernel8070
         public void SetFixtureOffset(int numFixture, int numAxis, int offset)
         {
             if (Set(fixtures, (numFixture, numAxis), offset))
-                Fire<IFixtureReport>(s => s.FixtureReport(numFixture));
+                Fire<IFixtureReport>(nameof(IFixtureReport.FixtureReport), numFixture);
         }
 
         public void SetOriginOffset(int numOrigin, int numAxis, int offset)
         {
             if (Set(origins, (numOrigin, numAxis), offset))
-                Fire<IOriginReport>(s => s.OriginReport(numOrigin));
+                Fire<IOriginReport>(nameof(IOriginReport.OriginReport), numOrigin);
         }
 
         public int ManualLoad(int numAlmacen, int toolID, int pos)
@@ -131,7 +131,7 @@ namespace Kernel8070
             if (places.ContainsKey((numAlmacen, pos)) || places.ContainsValue(toolID))
                 return -1;
             places.Add((numAlmacen, pos), toolID);
-            Fire<IMagazineReport>(s => s.MagazineReport(toolID));
+            Fire<IMagazineReport>(nameof(IMagazineReport.MagazineReport), toolID);
             return 0;
         }
 
@@ -139,7 +139,7 @@ namespace Kernel8070
         {
             if (!tools.Add(idTool))
                 return -1;
-            Fire<IToolReport>(s => s.ToolReport(idTool));
+            Fire<IToolReport>(nameof(IToolReport.ToolReport), idTool);
             return 0;
         }
 
@@ -150,7 +150,7 @@ namespace Kernel8070
                 return;
             pparams[(nChannel, index, level)] = value;
             Array indexes = new[] { index }, levels = new[] { level }, changed = new[] { value };
-            Fire<IPParamReport>(s => s.PParamReport(nChannel, ref indexes, ref levels, ref changed));
+            Fire<IPParamReport>(nameof(IPParamReport.PParamReport), nChannel, indexes, levels, changed);
         }
 
         /// <summary>RUN / STOP switch the PLC; CYCLE (cycle start) is refused while it is stopped and reported while it runs.</summary>
@@ -167,8 +167,8 @@ namespace Kernel8070
                 case PLC_INTERFACE_T.API_PLC_COMMAND_CYCLE:
                     if (!plcRunning)
                         return -1;
-                    Fire<ICYStartReport>(s => s.CYStartReport());
-                    Fire<ICYStartReport>(s => s.CYStartChannelReport(channel));
+                    Fire<ICYStartReport>(nameof(ICYStartReport.CYStartReport));
+                    Fire<ICYStartReport>(nameof(ICYStartReport.CYStartChannelReport), channel);
                     return 0;
             }
             return -1;
@@ -179,8 +179,8 @@ namespace Kernel8070
         {
             int old = bodeStatus;
             bodeStatus = newStatus;
-            Fire<IEventAutoAdjustReport>(s => s.Report(old, newStatus));
-            Fire<IEventAutoAdjustReport>(s => s.AutoAdjustBodeStatusReport(newStatus));
+            Fire<IEventAutoAdjustReport>(nameof(IEventAutoAdjustReport.Report), old, newStatus);
+            Fire<IEventAutoAdjustReport>(nameof(IEventAutoAdjustReport.AutoAdjustBodeStatusReport), newStatus);
             return 0;
         }
 
@@ -189,25 +189,25 @@ namespace Kernel8070
             if (axisNames.TryGetValue(axisNumber, out string old) && old == sNewName)
                 return;
             axisNames[axisNumber] = sNewName;
-            Fire<IEventAxesReport>(s => s.AxisNameReport(axisNumber, sNewName));
+            Fire<IEventAxesReport>(nameof(IEventAxesReport.AxisNameReport), axisNumber, sNewName);
         }
 
         public void SetAxisEnable(short axisNumber, int bEnable)
         {
             if (Set(axisFlags, (1, axisNumber), bEnable))
-                Fire<IEventAxesReport>(s => s.AxisEnableReport(axisNumber, bEnable));
+                Fire<IEventAxesReport>(nameof(IEventAxesReport.AxisEnableReport), axisNumber, bEnable);
         }
 
         public void SetAxisInhibit(short axisNumber, int bEnable)
         {
             if (Set(axisFlags, (2, axisNumber), bEnable))
-                Fire<IEventAxesReport>(s => s.AxisInhibitReport(axisNumber, bEnable));
+                Fire<IEventAxesReport>(nameof(IEventAxesReport.AxisInhibitReport), axisNumber, bEnable);
         }
 
         public void SetAxisGenMpg(short axisNumber, int bSelected)
         {
             if (Set(axisFlags, (3, axisNumber), bSelected))
-                Fire<IEventAxesReport>(s => s.AxisGenMpgReport(axisNumber, bSelected));
+                Fire<IEventAxesReport>(nameof(IEventAxesReport.AxisGenMpgReport), axisNumber, bSelected);
         }
 
         /// <summary>A jog key changes state: KeyReport gets the new value, KeyReport2 also the previous one.</summary>
@@ -216,8 +216,8 @@ namespace Kernel8070
             keys.TryGetValue(jogKey, out int old);
             keys[jogKey] = value;
             object previous = old;
-            Fire<IJogKeyReport>(s => s.KeyReport(jogKey, value));
-            Fire<IJogKeyReport>(s => s.KeyReport2(jogKey, value, ref previous));
+            Fire<IJogKeyReport>(nameof(IJogKeyReport.KeyReport), jogKey, value);
+            Fire<IJogKeyReport>(nameof(IJogKeyReport.KeyReport2), jogKey, value, previous);
         }
 
         static bool Set(Dictionary<(int, int), int> table, (int, int) key, int value)
