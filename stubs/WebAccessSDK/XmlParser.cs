@@ -19,9 +19,9 @@ namespace WebAccessSDK
             }
         }
 
-        public static T Deserialize<T>(string xml) where T : class
+        public static T Deserialize<T>(string xml)
         {
-            if (string.IsNullOrWhiteSpace(xml)) return null;
+            if (string.IsNullOrWhiteSpace(xml)) return default(T);
             try
             {
                 using (var reader = new StringReader(xml))
@@ -29,7 +29,7 @@ namespace WebAccessSDK
             }
             catch
             {
-                return null;
+                return default(T);
             }
         }
     }
