@@ -1,6 +1,5 @@
 using DatabaseManager;
 using WebAccessCNC.Models;
-using WebAccessCNC.Models.Modules.Calleno.API;
 using WebAccessCNC.Services.Interface;
 using WebAccessSDK;
 

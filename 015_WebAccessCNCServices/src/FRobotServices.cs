@@ -94,7 +94,7 @@ namespace WebAccessCNC.Services
                 bwCfgDao.GetDeviceData(
                     comportId,
                     deviceVo.DeviceName,
-                    out deviceVo);
+                    ref deviceVo);
 
                 if (deviceVo.DeviceIdbw > 0)
                 {

@@ -148,7 +148,7 @@ namespace WebAccessCNC.Services
             foreach (var comNum in possibleComNum)
             {
                 //找第一個device 數量小於256的com
-                if (comNum <= 60 && possibleComCount[comNum] <= 256)
+                if (comNum <= 60 && possibleComCount[comNum] < 256)
                 {
                     comportId = comportIds[comNum];
                     comportNbr = comNum;

@@ -14,7 +14,6 @@ using System.Linq;
 using System.Net;
 using WebAccessCNC.Models;
 using WebAccessCNC.Services.Interface;
-using WebAccessCNC.Interface;
 using Newtonsoft.Json;
 using WebAccessCNC.Services.Repository;
 using WebAccessCNC.Models.Modules.LNC.API;
@@ -415,7 +414,6 @@ namespace WebAccessCNC.Services
                 // all devices get the same template set.
                 switch (info.DeviceType)
                 {
-                    case LNCDeviceType.LNC:
                     default:
                         blockType = "LNC";
                         break;

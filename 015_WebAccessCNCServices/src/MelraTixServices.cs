@@ -1976,7 +1976,7 @@ namespace WebAccessCNC.Services
                 if (spinTempOutput != null)
                 {
                     output.Spindle1Temp = spinTempOutput.Temperature.Spindle1Temp;
-                    output.Spindle2Temp = spinTempOutput.Temperature.Spindle1Temp;
+                    output.Spindle2Temp = spinTempOutput.Temperature.Spindle2Temp;
                 }
 
                 output.Result = true;

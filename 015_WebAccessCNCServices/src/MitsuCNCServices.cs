@@ -1,6 +1,5 @@
 using DatabaseManager;
 using WebAccessCNC.Models;
-using WebAccessCNC.Services.Common;
 using static DatabaseManager.Constant;
 
 namespace WebAccessCNC.Services

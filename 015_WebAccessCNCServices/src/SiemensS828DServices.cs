@@ -8,8 +8,6 @@ using NLog;
 using DatabaseManager;
 
 using WebAccessCNC.Models;
-using WebAccessCNC.Util;
-using WebAccessCNC.Util.Connector;
 using WebAccessSDK;
 
 namespace WebAccessCNC.Services

@@ -1,5 +1,4 @@
 using WebAccessCNC.Services.Interface;
-using WebAccessCNC.Services.Process;
 using WebAccessCNC.Models;
 using DatabaseManager;
 

@@ -1,7 +1,6 @@
 using DatabaseManager;
 using Newtonsoft.Json;
 using WebAccessCNC.Models;
-using WebAccessCNC.Services.Common;
 using static DatabaseManager.Constant;
 
 namespace WebAccessCNC.Services

@@ -228,7 +228,7 @@ namespace WebAccessCNC.Services
                 {
                     continue;
                 }
-                if (dnums[port] > 256)
+                if (dnums[port] >= 256)
                 {
                     continue;
                 }

@@ -1,0 +1,6 @@
+namespace DatabaseManager
+{
+    public static class Constant
+    {
+    }
+}
