@@ -208,9 +208,9 @@ namespace WebAccessCNC.Services
                     {
                         FtpNcListOutput ftpNcListOutput = new FtpNcListOutput();
                         LNCRepository repository = new LNCRepository();
-                        // The repository call takes no device argument, so the file list it
-                        // returns is not tied to the device matched by id.
-                        List<LNCFtpNcInfo> ncInfoList = repository.GetFtpNcList();
+                        // The repository asks the Recon helper for the file list of the device
+                        // matched by id.
+                        List<LNCFtpNcInfo> ncInfoList = repository.GetFtpNcList(EquipInfo.Name);
 
                         foreach (LNCFtpNcInfo ncinfo in ncInfoList)
                         {

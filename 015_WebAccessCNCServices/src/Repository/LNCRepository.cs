@@ -3,6 +3,7 @@ using NetMQ.Sockets;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Threading.Tasks;
 using WebAccessCNC.Models;
@@ -144,30 +145,28 @@ namespace WebAccessCNC.Services.Repository
             return reconDevices;
         }
 
-        public List<LNCFtpNcInfo> GetFtpNcList()
+        public List<LNCFtpNcInfo> GetFtpNcList(string deviceName)
         {
             List<LNCFtpNcInfo> list = new List<LNCFtpNcInfo>();
 
             var client = CreateServerSocket();
             GetFtpNcListInput input = new GetFtpNcListInput
             {
-                DeviceName = "123",
+                DeviceName = deviceName,
                 SendId = "1"
             };
             BinarySerializer serializer = new BinarySerializer();
             var bytes = serializer.ObjectToByteArray(input);
 
             client.SendFrame(bytes);
-            var replyBytes = client.ReceiveFrameBytes();
-
-            while (true)
+            byte[] replyBytes;
+            bool recv = client.TryReceiveFrameBytes(TimeSpan.FromMilliseconds(5000), out replyBytes);
+            if (recv)
             {
-                bool recv = client.Poll(TimeSpan.FromMilliseconds(5000));
-                if (recv)
-                {
-                    break;
-                }
+                var output = new BinaryFormatter().Deserialize(new System.IO.MemoryStream(replyBytes)) as GetFtpNcListOutput;
+                if (output != null) list = output.NcInfoList;
             }
+            client.Dispose();
 
             return list;
         }
