@@ -14,7 +14,6 @@ using System.Linq;
 using System.Net;
 using WebAccessCNC.Models;
 using WebAccessCNC.Services.Interface;
-using WebAccessCNC.Interface;
 using Newtonsoft.Json;
 using WebAccessCNC.Services.Repository;
 using WebAccessCNC.Models.Modules.LNC.API;
@@ -208,9 +207,9 @@ namespace WebAccessCNC.Services
                     {
                         FtpNcListOutput ftpNcListOutput = new FtpNcListOutput();
                         LNCRepository repository = new LNCRepository();
-                        // The repository call takes no device argument, so the file list it
-                        // returns is not tied to the device matched by id.
-                        List<LNCFtpNcInfo> ncInfoList = repository.GetFtpNcList();
+                        // The repository asks the Recon helper for the file list of the device
+                        // matched by id.
+                        List<LNCFtpNcInfo> ncInfoList = repository.GetFtpNcList(EquipInfo.Name);
 
                         foreach (LNCFtpNcInfo ncinfo in ncInfoList)
                         {
@@ -415,7 +414,6 @@ namespace WebAccessCNC.Services
                 // all devices get the same template set.
                 switch (info.DeviceType)
                 {
-                    case LNCDeviceType.LNC:
                     default:
                         blockType = "LNC";
                         break;
