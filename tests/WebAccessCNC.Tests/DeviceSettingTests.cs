@@ -12,8 +12,9 @@ using Xunit;
 
 namespace WebAccessCNC.Tests
 {
-    // 007 DeviceSetting on a copy of its sample settings XML (named by the node registry's PMC_MelraTix/NoUI_FilePath)
-    // and its controller.xml, both copied beside the tests by the build. Forms need an X display: without DISPLAY the
+    // 007 DeviceSetting on a copy of the sample settings XML it shares with the runtime stand-in (named by the node
+    // registry's PMC_MelraTix/NoUI_FilePath; Lathe1 given an image name) and its controller.xml, both copied beside
+    // the tests by the build. Forms need an X display: without DISPLAY the
     // tests start their own Xvfb, stopped after the test process ends.
     [Collection(ScadaNode.Collection)]
     public class DeviceSettingTests
@@ -45,7 +46,8 @@ namespace WebAccessCNC.Tests
             _ = Xvfb.Value;
             Environment.CurrentDirectory = Here;   // controller.xml is read from the working folder
             string path = Path.Combine(Path.GetTempPath(), "MelraTixSet-" + Guid.NewGuid().ToString("N") + ".xml");
-            File.Copy(Path.Combine(Here, "MelraTixSet.xml"), path);
+            File.WriteAllText(path, File.ReadAllText(Path.Combine(Here, "MelraTixSet.xml"))
+                .Replace("<MachineName>Lathe1</MachineName>", "<MachineName>Lathe1</MachineName><ImgFileName>lathe.png</ImgFileName>"));
             SetSettingsPath(path);
             return path;
         }
@@ -112,11 +114,11 @@ namespace WebAccessCNC.Tests
             {
                 Call(form, "Form1_Load");   // Mono raises CellValueChanged while each row is being filled
                 var grid = Field<DataGridView>(form, "dgvDeviceList");
-                Assert.Equal(new[] { "Lathe1", "Mill2", "Turn3", "Mach4" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+                Assert.Equal(new[] { "Lathe1", "Mill2", "Spare3" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
                 Assert.Equal(new object[] { "VELVITRA", "LSV2 640" }, new[] { grid.Rows[1].Cells[2].Value, grid.Rows[1].Cells[5].Value });
 
-                grid.Rows[1].Cells[0].Value = true;
-                Assert.True(Stored("Mill2").IsConnect);
+                grid.Rows[2].Cells[0].Value = true;
+                Assert.True(Stored("Spare3").IsConnect);
                 grid.Rows[0].Cells[0].Value = false;
                 Assert.False(Stored("Lathe1").IsConnect);
                 Assert.Equal("lathe.png", Stored("Lathe1").ImgFileName);   // the grid has no image name: the stored one stays
@@ -148,16 +150,16 @@ namespace WebAccessCNC.Tests
                 MelraTixSetXml.MelraTixDevice added = Stored("Mill5");
                 Assert.Equal(new object[] { "MITSUBISHI", "MITSUBISHI", 683, false, false },
                     new object[] { added.DeviceType, added.Controller, added.Port, added.IsFTP, added.IsConnect });
-                Assert.Equal(false, grid.Rows[4].Cells[6].Value);
+                Assert.Equal(false, grid.Rows[3].Cells[6].Value);
 
                 name = "Lathe1";
                 Assert.Equal(new[] { "Device Name is duplicate !" }, WithDialogs(() => Call(form, "btnAddDevice_Click"), fill));
-                Assert.Equal(5, grid.Rows.Count);
+                Assert.Equal(4, grid.Rows.Count);
 
-                grid.CurrentCell = grid.Rows[4].Cells[1];
+                grid.CurrentCell = grid.Rows[3].Cells[1];
                 Assert.Equal(new[] { "Are you sure you want to delete Mill5 ?" }, WithDialogs(() => Call(form, "btnDeleteDevice_Click")));
                 Assert.Null(Stored("Mill5"));
-                Assert.Equal(4, grid.Rows.Count);
+                Assert.Equal(3, grid.Rows.Count);
             }
         }
 
@@ -181,9 +183,9 @@ namespace WebAccessCNC.Tests
 
             Assert.True(helper.DeleteMelraTixDevice("New5"));
             MelraTixSetXml saved = new MelraTixSettingHelper().GetMelraTixSetting();
-            Assert.Equal(new[] { "Lathe9", "Mill2", "Turn3", "Mach4" }, saved.DeviceList.Select(d => d.DeviceName));
+            Assert.Equal(new[] { "Lathe9", "Mill2", "Spare3" }, saved.DeviceList.Select(d => d.DeviceName));
             Assert.Equal(new object[] { 5800, "conn", "write" }, new object[] { saved.PlugInSet.StartXmlPort, saved.PlugInSet.ConnectPwd, saved.PlugInSet.WritePwd });
-            Assert.Equal("opc,opcpwd,/nc,/usb,/log", saved.DeviceList[2].ModuleInfo);
+            Assert.Equal(new object[] { true, "user", "pass" }, new object[] { saved.DeviceList[1].IsFTP, saved.DeviceList[1].FTPUserName, saved.DeviceList[1].FTPPassword });
             File.Delete(path);
         }
 
