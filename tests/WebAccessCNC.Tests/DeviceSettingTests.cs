@@ -164,6 +164,37 @@ namespace WebAccessCNC.Tests
         }
 
         [Fact]
+        public void MainForm_ModifyDevice_RenamesTheSelectedDevice_StartRuntimeNeedsAConnectedOne()
+        {
+            UseSettingsCopy();
+            using (var form = new MainForm())
+            {
+                Call(form, "Form1_Load");
+                var grid = Field<DataGridView>(form, "dgvDeviceList");
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                object[] shown = null;
+                Action<Form> rename = dialog =>
+                {
+                    var device = (FrmDevice)dialog;
+                    shown = new object[] { device.DeviceType, device.Controller, device.DevicePort };
+                    device.DeviceName = "Lathe7";
+                    device.DevicePort = 684;
+                    Call(device, "btnSave_Click");
+                };
+                Assert.Empty(WithDialogs(() => Call(form, "btnModifyDevice_Click"), rename));
+                Assert.Equal(new object[] { "MITSUBISHI", "Standard", 683m }, shown);
+                Assert.Null(Stored("Lathe1"));
+                MelraTixSetXml.MelraTixDevice renamed = Stored("Lathe7");
+                Assert.Equal(new object[] { 684, true, "lathe.png" }, new object[] { renamed.Port, renamed.IsConnect, renamed.ImgFileName });
+                Assert.Equal("Lathe7", grid.Rows[0].Cells[1].Value);
+
+                grid.Rows[0].Cells[0].Value = false;
+                grid.Rows[1].Cells[0].Value = false;
+                Assert.Equal(new[] { "Please at least connect to one device !" }, WithDialogs(() => Call(form, "btnStart_Click")));
+            }
+        }
+
+        [Fact]
         public void SettingHelper_InsertUpdateDelete_KeepPlugInSetAndImageName()
         {
             string path = UseSettingsCopy();
