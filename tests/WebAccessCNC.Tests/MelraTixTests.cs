@@ -139,6 +139,7 @@ namespace WebAccessCNC.Tests
             Assert.Equal(6, single.OffHour);
             Assert.Equal(108 * 7, single.PartTotal);
             Assert.Equal(new[] { 12, 36 }, new[] { single.BusyHour, single.BusyMinute });
+            Assert.False(services.GetUtilToday(999).Result.Result);
         }
 
         [Fact]
@@ -194,7 +195,8 @@ namespace WebAccessCNC.Tests
             Assert.False(services.DeleteNcFile("local", lathe, new DeleteNcInput { FileName = "../../../../../MelraTixSet.xml" }).Result);
             Assert.True(File.Exists(Path.Combine(ScadaNode.Folder, "MelraTixSet.xml")));
 
-            // the lathe has no FTP; a wrong write password is refused
+            // the lathe has no FTP; a wrong ConnKey or write password is refused
+            Assert.Equal(ErrCodes.ConnKey, WithKeys("bad", "write").GetNcListData("memory", lathe, new GetNcListInput()).ErrorCode);
             BaseAPIOutput noFtp = services.GetNcListData("ftp", lathe, new GetNcListInput());
             Assert.Equal(ErrorCodeUtil.GetMessage(ErrCodes.NotConnected), noFtp.SysMsg);
             Assert.Equal(ErrCodes.WritePwd, WithKeys("conn", "bad").DeleteNcFile("memory", lathe, new DeleteNcInput { FileName = "O0001" }).ErrorCode);
