@@ -183,6 +183,7 @@ namespace WebAccessCNC.Services
                 dev.DeviceName = vo.DeviceName;
                 dev.DeviceIP = ip;
                 dev.DevicePort = port;
+                dev.DevicePath = vo.DeviceText2;
                 dev.IsExist = true;
                 devInfoList.Add(dev);
             }

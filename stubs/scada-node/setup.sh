@@ -4,7 +4,7 @@
 #   odbcinst.ini        the SQLite3 ODBC driver (Debian libsqliteodbc)
 #   odbc.ini            DSN bwdb_access -> bwcfg.db
 #   registry/           Mono file registry (HKLM): the install's Uninstall key with InstallLocation -> node/
-#   node/               the node root folder
+#   node/               the node root folder, with the download and datacore programs the node steps start
 #   env                 the variables to use (ODBCSYSINI, ODBCINI, MONO_REGISTRY_PATH): `. <dir>/env`
 # Usage: stubs/scada-node/setup.sh <dir>     (an existing bwcfg.db is kept; delete it for a fresh one)
 set -euo pipefail
@@ -40,6 +40,7 @@ INI
 
 # HKLM\SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\{969A221C-...}\InstallLocation (Mono keeps key paths in lower case)
 mkdir -p "$dir/node"
+cp "$here/download" "$here/datacore" "$dir/node/"
 key="$dir/registry/LocalMachine/software/microsoft/windows/currentversion/uninstall/{969a221c-1fed-4718-b728-fb249144d25d}"
 mkdir -p "$key"
 cat > "$key/values.xml" <<XML

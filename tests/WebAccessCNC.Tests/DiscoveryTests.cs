@@ -1,0 +1,294 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using DatabaseManager;
+using MelraTix;
+using WebAccessCNC.Models;
+using WebAccessCNC.Services;
+using Xunit;
+
+namespace WebAccessCNC.Tests
+{
+    /// <summary>
+    /// The setup wizard's jobs (013 SettingController api/setting/discover/{brand} and api/setting/import) through the
+    /// services as the controller calls them, against the SCADA node stand-in and the MelraTix runtime stand-in.
+    /// </summary>
+    [Collection(ScadaNode.Collection)]
+    public class DiscoveryTests
+    {
+        readonly string proj = "D" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        const string Node = "N1";
+
+        public DiscoveryTests()
+        {
+            Assert.NotNull(ScadaNode.Folder);
+        }
+
+        // SettingController.ImportDB: one transaction, "b" tag names checked per list, then the node steps.
+        ImportDBOutput Import(ImportDBInput input)
+        {
+            var output = new ImportDBOutput();
+            var dao = new BwCfgDao(new OdbcSqlManager(ScadaNode.ConnectionString));
+            var melraTix = new MelraTixServices(dao);
+            var dupTagName = new HashSet<string>();
+            Action<IEnumerable<BaseDeviceInfo>, Func<ImportDBOutput>> import = (list, run) =>
+            {
+                if (!list.Any()) return;
+                foreach (var d in list.Where(d => !d.IsExist))
+                    if (!dupTagName.Add(d.DeviceName.Trim().ToLower()))
+                        throw new Exception(string.Format("The device name {0} already exists.", d.DeviceName));
+                output = run();
+                if (!output.Result) throw new Exception(output.SysMsg);
+            };
+            try
+            {
+                dao.Open();
+                dao.BeginTransaction();
+                foreach (var t in dao.GetAllTagData(input.ProjectName, input.NodeName, "b"))
+                    dupTagName.Add(t.TagName.Trim().ToLower());
+                if (input.MelraTixDeviceInfoList.Count > 0)
+                {
+                    output = melraTix.ImportDB(input.ProjectName, input.NodeName, input.MelraTixDeviceInfoList);
+                    if (!output.Result) throw new Exception(output.SysMsg);
+                }
+                import(input.HNCDeviceInfoList, () => new HNCServices(dao).ImportDB<HNCDeviceInfo>(input.ProjectName, input.NodeName, input.HNCDeviceInfoList));
+                import(input.SinuUADeviceInfoList, () => new SinuUAServices(dao).ImportDB<SinuUADeviceInfo>(input.ProjectName, input.NodeName, input.SinuUADeviceInfoList));
+                import(input.KNDDeviceInfoList, () => new KNDServices(dao).ImportDB(input.ProjectName, input.NodeName, input.KNDDeviceInfoList));
+                dao.Commit();
+                melraTix.ArrangeScadaNode(input.ProjectName, input.NodeName);
+                melraTix.CopyViewDaqFiles(input.ProjectName, input.NodeName);
+                melraTix.DownloadNode(input.ProjectName, input.NodeName);
+                melraTix.StartDatacore(input.ProjectName, input.NodeName);
+                output.Result = true;
+            }
+            catch (Exception ex)
+            {
+                dao.Rollback();
+                output.Result = false;
+                output.SysMsg = ex.Message;
+            }
+            finally
+            {
+                dao.Close();
+            }
+            return output;
+        }
+
+        // what the node holds: device name -> (type, DeviceText2, "b" tag count, analog tag count)
+        Dictionary<string, string> Rows()
+        {
+            var dao = new BwCfgDao(new OdbcSqlManager(ScadaNode.ConnectionString));
+            dao.Open();
+            try
+            {
+                var devices = new List<DeviceVo>();
+                dao.GetDeviceDataListByName(proj, Node, ref devices);
+                var tags = dao.GetAllTagData(proj, Node, "b");
+                return devices.ToDictionary(d => d.DeviceName, d =>
+                {
+                    var analogs = new List<TAnalogVo>();
+                    dao.GetTAnalogTagDataByDeviceId(d.DeviceIdbw, ref analogs);
+                    return string.Join(" ", d.DeviceType, d.DeviceText2, tags.Count(t => t.TagName == d.DeviceName && t.DeviceIdbw == d.DeviceIdbw), analogs.Count);
+                });
+            }
+            finally
+            {
+                dao.Close();
+            }
+        }
+
+        [Fact]
+        public void BrotherDiscoveryFlagsExistingNewAndConflictingNames()
+        {
+            var existing = new ImportDBInput { ProjectName = proj, NodeName = Node };
+            existing.KNDDeviceInfoList.Add(new KNDDeviceInfo { DeviceName = "K1", DeviceIP = "127.0.0.1", DevicePort = 8193 });
+            Assert.True(Import(existing).Result);
+            var dao = new BwCfgDao(new OdbcSqlManager(ScadaNode.ConnectionString));
+            dao.Open();
+            Assert.True(new BrotherServices(dao).ImportDB(proj, Node, new List<BrotherDeviceInfo> { new BrotherDeviceInfo { DeviceName = "B1", DeviceIP = "127.0.0.1", DevicePort = 10000, PLC = BrotherPLC.D0 } }).Result);
+            dao.Close();
+
+            DiscoverBrotherOutput found;
+            using (var services = new BrotherServices())
+                found = services.Discovery(new DiscoveBrotherInput
+                {
+                    ProjectName = proj, NodeName = Node,
+                    brotherInfoList =
+                    {
+                        new BrotherInfo { BrotherDeviceName = "Brother2-longname", BrotherIP = "127.0.0.2", BrotherPort = 10000, BrotherPLC = "B00" },
+                        new BrotherInfo { BrotherDeviceName = "b1", BrotherIP = "127.0.0.3", BrotherPLC = "C00" },
+                        new BrotherInfo { BrotherDeviceName = "K1", BrotherIP = "::1" },
+                        new BrotherInfo { BrotherDeviceName = "bad.name", BrotherIP = "127.0.0.4" },
+                        new BrotherInfo { BrotherDeviceName = "B5", BrotherIP = "127.0.0.256" },
+                    }
+                });
+
+            Assert.True(found.Result, found.SysMsg);
+            Assert.Equal(new[] { "B1 True False Brother(D0)", "Brother2-lon False False Brother(B0)", "b1 False True Brother(C0)", "K1 False True Brother" },
+                found.DeviceInfoList.Select(d => string.Join(" ", d.DeviceName, d.IsExist, d.IsConflict, d.Manufacturer)));
+            Assert.Equal("127.0.0.1:10000", found.DeviceInfoList[0].DeviceIP + ":" + found.DeviceInfoList[0].DevicePort);
+        }
+
+        [Fact]
+        public void GenericDiscoveryUsesTheBrandsCreateHook()
+        {
+            var existing = new ImportDBInput { ProjectName = proj, NodeName = Node };
+            existing.HNCDeviceInfoList.Add(new HNCDeviceInfo { DeviceName = "H1", DeviceIP = "127.0.0.1", DevicePort = 10001, MachineIP = "127.0.0.9", MachinePort = 21 });
+            existing.KNDDeviceInfoList.Add(new KNDDeviceInfo { DeviceName = "K1", DeviceIP = "127.0.0.1", DevicePort = 8193 });
+            Assert.True(Import(existing).Result);
+
+            BaseDiscoverOutput<HNCDeviceInfo> found;
+            using (var services = new HNCServices())
+                found = services.Discovery<HNCDeviceInfo, HNCInfo>(new BaseDiscoverInput<HNCInfo>
+                {
+                    ProjectName = proj, NodeName = Node,
+                    InfoList = new List<HNCInfo>
+                    {
+                        new HNCInfo { DeviceName = "H2", IP = "127.0.0.2", Port = 10001, MachineIP = "127.0.0.8", MachinePort = 22 },
+                        new HNCInfo { DeviceName = "k1", IP = "127.0.0.3" },
+                        new HNCInfo { DeviceName = "H#3", IP = "127.0.0.4" },
+                        new HNCInfo { DeviceName = "H4", IP = "host" },
+                    }
+                });
+
+            Assert.True(found.Result, found.SysMsg);
+            Assert.Equal(new[] { "H1 True False 127.0.0.1:10001", "H2 False False 127.0.0.2:10001", "k1 False True 127.0.0.3:0" },
+                found.DeviceInfoList.Select(d => string.Join(" ", d.DeviceName, d.IsExist, d.IsConflict, d.DeviceIP + ":" + d.DevicePort)));
+            Assert.Equal("127.0.0.8:22", found.DeviceInfoList[1].MachineIP + ":" + found.DeviceInfoList[1].MachinePort);
+        }
+
+        [Fact]
+        public void ZenronexDiscoveryShowsTheStoredNcPath()
+        {
+            var dao = new BwCfgDao(new OdbcSqlManager(ScadaNode.ConnectionString));
+            dao.Open();
+            Assert.True(new ZENRONEXServices(dao).ImportDB(proj, Node, new List<ZENRONEXDeviceInfo> { new ZENRONEXDeviceInfo { DeviceName = "Z1", DeviceIP = "127.0.0.1", DevicePort = 8193, DevicePath = "Path2" } }).Result);
+            dao.Close();
+
+            using (var services = new ZENRONEXServices())
+            {
+                DiscoverZENRONEXOutput found = services.Discovery(new DiscoverZENRONEXInput { ProjectName = proj, NodeName = Node });
+                Assert.Equal("Z1 Path2 True", string.Join(" ", found.DeviceInfoList.Select(d => d.DeviceName + " " + d.DevicePath + " " + d.IsExist)));
+            }
+        }
+
+        [Fact]
+        public void MelraTixDiscoveryAsksTheRuntimeAndKeepsImportedMachinesOnce()
+        {
+            string settings = Path.Combine(ScadaNode.Folder, "DiscoverySet.xml");
+            File.WriteAllText(settings, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MelraTixSet.xml")).Replace("<StartXmlPort>5800</StartXmlPort>", "<StartXmlPort>0</StartXmlPort>"));
+            var runtime = new Runtime(RuntimeSettings.Load(settings));
+            var input = new DiscoverMelraTixInput { ProjectName = proj, NodeName = Node };
+            try
+            {
+                runtime.Start();
+                input.MelraTixInfoList.Add(new MelraTixInfo { MelraTixIP = "127.0.0.1", MelraTixPort = runtime.GatewayPort, ConnKey = "conn", WriteKey = "write" });
+                DiscoverMelraTixOutput online;
+                using (var services = new MelraTixServices())
+                    online = services.Discovery(input);
+                Assert.True(online.Result, online.SysMsg);
+                Assert.Equal(new[] { "Lathe1 MITSUBISHI False", "Mill2 VELVITRA False" }, online.DeviceInfoList.Select(d => d.DeviceName + " " + d.Manufacturer + " " + d.IsExist));
+
+                // the lathe imported under another name: listed once, as the node's device
+                var import = new ImportDBInput { ProjectName = proj, NodeName = Node };
+                MelraTixDeviceInfo lathe = online.DeviceInfoList[0];
+                lathe.DeviceName = "Mill2";
+                import.MelraTixDeviceInfoList.Add(lathe);
+                Assert.True(Import(import).Result);
+
+                DiscoverMelraTixOutput found;
+                using (var services = new MelraTixServices())
+                    found = services.Discovery(input);
+                Assert.Equal(new[] { "Mill2 Lathe1 True", "Mill2 Mill2 False" }, found.DeviceInfoList.Select(d => d.DeviceName + " " + d.OriDeviceName + " " + d.IsExist));
+                Assert.Equal(online.DeviceInfoList[0].PlugInPort, found.DeviceInfoList[0].PlugInPort);
+            }
+            finally
+            {
+                runtime.Dispose();
+            }
+
+            using (var services = new MelraTixServices())
+            {
+                DiscoverMelraTixOutput stopped = services.Discovery(input);
+                Assert.False(stopped.Result);
+                Assert.EndsWith("Please start CNC runtime", stopped.SysMsg);
+            }
+        }
+
+        [Fact]
+        public void ImportCreatesReplacesAndRollsBackAsOne()
+        {
+            var dao = new BwCfgDao(new OdbcSqlManager(ScadaNode.ConnectionString));
+            dao.Open();
+            var template = new List<AnalogVo>();
+            dao.GetParaAnalog("hncsdk", "hncsdk", ref template);
+            if (template.Count == 0)
+            {
+                dao.InsertBlockTypeCfg(new List<BlockTypeCfgVo> { new BlockTypeCfgVo { DeviceType = "hncsdk", BlockTypeName = "hncsdk", ParaName = "HNC_Load", ParaTable = "pParaAnalog", Address = "Load", Description = "" } });
+                dao.InsertParaAnalog("hncsdk", new List<AnalogVo> { new AnalogVo { DeviceType = "hncsdk", BlockType = "hncsdk", ParaName = "HNC_Load", Description = "", Address = "Load", SpanHigh = "100", SpanLow = "0", OutputHigh = "100", OutputLow = "0", EngUnit = "%", ReservedText1 = "", ReservedText2 = "" } });
+            }
+            dao.Close();
+
+            var input = new ImportDBInput { ProjectName = proj, NodeName = Node };
+            input.MelraTixDeviceInfoList.Add(new MelraTixDeviceInfo { DeviceName = "M1", OriDeviceName = "Lathe1", MelraTixIP = "127.0.0.1", MelraTixPort = 5800, ConnKey = "conn", WriteKey = "write", DeviceIP = "127.0.0.1", DevicePort = 683, Manufacturer = "MITSUBISHI", PlugInPort = 5801 });
+            input.HNCDeviceInfoList.Add(new HNCDeviceInfo { DeviceName = "H1", DeviceIP = "127.0.0.1", DevicePort = 10001, MachineIP = "127.0.0.9" });
+            input.HNCDeviceInfoList.Add(new HNCDeviceInfo { DeviceName = "H2", DeviceIP = "127.0.0.2", DevicePort = 10001, MachineIP = "127.0.0.8" });
+            input.SinuUADeviceInfoList.Add(new SinuUADeviceInfo { DeviceName = "S1", DeviceIP = "127.0.0.1", DevicePort = 4840, ConStr = "opc.tcp://127.0.0.1:4840" });
+            input.KNDDeviceInfoList.Add(new KNDDeviceInfo { DeviceName = "K1", DeviceIP = "127.0.0.1", DevicePort = 8193 });
+            ImportDBOutput first = Import(input);
+            Assert.True(first.Result, first.SysMsg);
+
+            var created = new Dictionary<string, string>
+            {
+                ["M1"] = "MelraTix conn/write 1 1", ["H1"] = "hncsdk 127.0.0.9 1 1", ["H2"] = "hncsdk 127.0.0.8 1 1",
+                ["S1"] = "SinuUA opc.tcp://127.0.0.1:4840 1 0", ["K1"] = "KND  1 0",
+            };
+            Assert.Equal(created.OrderBy(r => r.Key), Rows().OrderBy(r => r.Key));
+            Assert.True(File.Exists(Path.Combine(BaseServices.getScadaNodePath(proj, Node), "datacore.run")));
+
+            // again, as discovery returns the node's devices, without H2 and with a new H3
+            foreach (var d in input.HNCDeviceInfoList.Concat<BaseDeviceInfo>(input.SinuUADeviceInfoList).Concat(input.KNDDeviceInfoList)) d.IsExist = true;
+            input.MelraTixDeviceInfoList[0].IsExist = true;
+            input.HNCDeviceInfoList[1] = new HNCDeviceInfo { DeviceName = "H3", DeviceIP = "127.0.0.3", DevicePort = 10001, MachineIP = "127.0.0.7" };
+            Assert.True(Import(input).Result);
+            created.Remove("H2");
+            created["H3"] = "hncsdk 127.0.0.7 1 1";
+            Assert.Equal(created.OrderBy(r => r.Key), Rows().OrderBy(r => r.Key));
+
+            // a new KND named like the node's "b" tag H1: nothing of this import stays
+            input.HNCDeviceInfoList[1].IsExist = true;
+            var clash = new ImportDBInput { ProjectName = proj, NodeName = Node };
+            clash.HNCDeviceInfoList.AddRange(input.HNCDeviceInfoList);
+            clash.HNCDeviceInfoList.Add(new HNCDeviceInfo { DeviceName = "H4", DeviceIP = "127.0.0.4", DevicePort = 10001, MachineIP = "" });
+            clash.KNDDeviceInfoList.Add(new KNDDeviceInfo { DeviceName = "h1", DeviceIP = "127.0.0.5", DevicePort = 8193 });
+            ImportDBOutput rejected = Import(clash);
+            Assert.False(rejected.Result);
+            Assert.Equal("The device name h1 already exists.", rejected.SysMsg);
+            Assert.Equal(created.OrderBy(r => r.Key), Rows().OrderBy(r => r.Key));
+        }
+
+        [Fact]
+        public void NodeStepsArrangeCopyDownloadThenStart()
+        {
+            string node = BaseServices.getScadaNodePath(proj, Node);
+            string viewDaq = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(node)), BaseServices.SetupFolder, "ViewDaq");
+            using (var services = new MelraTixServices())
+            {
+                Assert.False(services.DownloadNode(proj, Node));       // no node folder yet
+                Assert.True(services.ArrangeScadaNode(proj, Node));
+                Assert.False(services.StartDatacore(proj, Node));      // not downloaded yet
+
+                Directory.CreateDirectory(viewDaq);
+                File.WriteAllText(Path.Combine(viewDaq, "viewdaq.ini"), "[view]");
+                Assert.True(services.CopyViewDaqFiles(proj, Node));
+                Assert.True(services.DownloadNode(proj, Node));
+                Assert.True(services.StartDatacore(proj, Node));
+            }
+
+            Assert.Equal(new[] { "bwcfg.db", "datacore.run", "viewdaq.ini" }, Directory.GetFiles(node).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.Equal(new[] { "export", "pgm" }, Directory.GetDirectories(node).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.StartsWith(proj + " " + Node + " ", File.ReadAllText(Path.Combine(node, "datacore.run")));
+        }
+    }
+}
