@@ -101,9 +101,9 @@ namespace WebAccessCNC.Tests
             return messages.ToArray();
         }
 
-        static MelraTix Catalog()
+        static WebAccessCNC.DeviceSetting.MelraTix Catalog()
         {
-            return XmlParser.Deserialize<MelraTix>(File.ReadAllText(Path.Combine(Here, "controller.xml")));
+            return XmlParser.Deserialize<WebAccessCNC.DeviceSetting.MelraTix>(File.ReadAllText(Path.Combine(Here, "controller.xml")));
         }
 
         [Fact]

@@ -109,7 +109,7 @@ namespace WebAccessCNC.Tests
             Assert.True(services.GetAllInfoData(lathe).Result.Result);
             NormalOutput normal = services.GetNormalData(mill).Result;
             Assert.Equal(new[] { "X", "Y", "Z", "B", "C" }, normal.AxisName);
-            Assert.Equal("TNC640", normal.CncType);
+            Assert.Equal("LSV2_640", normal.CncType);
             Assert.Equal("O0001", services.GetStatusData(lathe).Result.MainProg);
             Assert.Equal(3, services.GetPositionData(lathe).Result.Mach.Length);
             Assert.Contains("G90", services.GetGCodeData(lathe).Result.Gdata);
