@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
+using System.Web;
 using DatabaseManager;
 using LNCRecon;
 using WebAccessCNC.Models;
@@ -26,6 +28,23 @@ namespace WebAccessCNC.Tests
         {
             Assert.NotNull(ScadaNode.Folder);
             UseControllers(Controllers);
+        }
+
+        class Request : HttpRequestBase
+        {
+            readonly NameValueCollection query;
+            public Request(string query) { this.query = HttpUtility.ParseQueryString(query); }
+            public override NameValueCollection QueryString { get { return query; } }
+        }
+
+        class Session : HttpSessionStateBase
+        {
+            readonly Dictionary<string, object> items = new Dictionary<string, object>();
+            public override object this[string name]
+            {
+                get { object value; items.TryGetValue(name, out value); return value; }
+                set { items[name] = value; }
+            }
         }
 
         static string Line(LNCDeviceInfo d)
@@ -80,7 +99,7 @@ namespace WebAccessCNC.Tests
         }
 
         [Fact]
-        public void ImportedDevicesAreLncReconDevicesThatDiscoveryMarksExisting()
+        public void ImportedDevicesAreListedByTheOverviewAndMarkedExistingByDiscovery()
         {
             string proj = "L" + Guid.NewGuid().ToString("N").Substring(0, 8), node = "LNCNODE";
             var devices = new List<LNCDeviceInfo>
@@ -112,6 +131,15 @@ namespace WebAccessCNC.Tests
             var first = stored();
             Assert.Equal(new[] { "LM01 127.0.0.41:0 2", "LR01 127.0.0.43:0 5" }, first.Select(d => d.DeviceName + " " + d.DeviceText1.Trim() + " " + d.DeviceData1));
             Assert.NotEqual(first[0].ComportNbr, first[1].ComportNbr);
+
+            // the Overview lists each port with its LNCRecon device and keeps the devices in the session
+            var ports = new List<ComportInfo>();
+            var session = new Session();
+            Assert.Equal("Overview", new LNCViewProvider().GetOverviewViewName(new Request("proj=" + proj + "&node=" + node + "&user=admin"), session, ref ports));
+            Assert.Equal(first.Select(d => d.ComportNbr + " " + d.DeviceName), ports.OrderBy(c => c.DeviceList[0].DeviceName).Select(c => c.Number + " " + c.DeviceList.Single().DeviceName));
+            var webAccess = (WebAccess)session["WebAccess"];
+            Assert.Equal(first.Select(d => d.DeviceIdbw + " " + d.DeviceName + " " + d.DeviceText1.Split(':')[0]),
+                webAccess.DeviceList.Cast<LNCDevice>().OrderBy(d => d.Name).Select(d => d.Id + " " + d.Name + " " + d.IP));
 
             DiscoverLNCOutput output;
             using (var services = new LNCServices())
