@@ -26,6 +26,11 @@ bash "$repo/stubs/scada-node/setup.sh" "$run/scada-node" > /dev/null
 # appSettings "Autofac" (Web.config reads this file over its own default)
 printf '<appSettings>\n  <add key="Autofac" value="%s" />\n</appSettings>\n' "$autofac" > "$site/App_Data/Autofac.config"
 
+# ASP.NET shadow-copies the assemblies away from bin/: native libraries there (libscif.so) load through the loader path
+export LD_LIBRARY_PATH="$site/bin${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
+# Mono's ASP.NET does not probe Web.config's bin/lib: the runtime finds those assemblies (NetMQ's System.Memory) on MONO_PATH
+export MONO_PATH="$site/bin/lib${MONO_PATH:+:$MONO_PATH}"
+
 user=""
 [ "$(id -u)" = 0 ] && user="user root;"
 sed -e "s|@RUN@|$run|g" -e "s|@PORT@|$port|g" -e "s|@FCGI_PORT@|$fcgi_port|g" -e "s|@SITE@|$site|g" -e "s|@USER@|$user|g" \
