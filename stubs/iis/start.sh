@@ -3,6 +3,7 @@
 # writes the Autofac choice, then runs mono-fastcgi-server4 (with the node's ODBC and registry environment) behind
 # nginx on 127.0.0.1:<port> until stopped (Ctrl-C or SIGTERM stops both).
 # Usage: stubs/iis/start.sh [melratix|lnc] [port] [run dir]     (defaults: melratix 8080 /tmp/webaccesscnc-<port>)
+# The node goes to <run dir>/scada-node, or to the folder SCADA_NODE names (an existing bwcfg.db there is kept).
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 repo="$(cd "$here/../.." && pwd)"
@@ -19,9 +20,10 @@ mkdir -p "$run/tmp" "$site/App_Data"
 run="$(cd "$run" && pwd)"
 
 # the SCADA node: configuration database (DSN bwdb_access), registry with the install location, the node's users
-bash "$repo/stubs/scada-node/setup.sh" "$run/scada-node" > /dev/null
-. "$run/scada-node/env"
-[ -f "$run/scada-node/node/bwuser.ini" ] || printf '[users]\nadmin=\n' > "$run/scada-node/node/bwuser.ini"
+node="${SCADA_NODE:-$run/scada-node}"
+bash "$repo/stubs/scada-node/setup.sh" "$node" > /dev/null
+. "$node/env"
+[ -f "$node/node/bwuser.ini" ] || printf '[users]\nadmin=\n' > "$node/node/bwuser.ini"
 
 # appSettings "Autofac" (Web.config reads this file over its own default)
 printf '<appSettings>\n  <add key="Autofac" value="%s" />\n</appSettings>\n' "$autofac" > "$site/App_Data/Autofac.config"
