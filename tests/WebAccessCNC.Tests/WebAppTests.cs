@@ -80,11 +80,8 @@ namespace WebAccessCNC.Tests
             try
             {
                 var p = new ProjectVo();
-                if (!dao.GetProjectData(Proj, ref p))
-                {
-                    dao.InsertProject(new ProjectVo { ProjName = Proj, ProjDesc = "", ProjPort = 80 });
-                    dao.GetProjectData(Proj, ref p);
-                }
+                dao.InsertProject(new ProjectVo { ProjName = Proj, ProjDesc = "", ProjPort = 80 });
+                dao.GetProjectData(Proj, ref p);
                 dao.InsertNode(new NodeVo { ProjIdbw = p.ProjIdbw, NodeName = Node, PortNbr2 = 14592, expand = true });
                 var n = new NodeVo();
                 dao.GetNodeData(p.ProjIdbw, Node, ref n);
