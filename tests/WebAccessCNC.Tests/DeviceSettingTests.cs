@@ -101,9 +101,9 @@ namespace WebAccessCNC.Tests
             return messages.ToArray();
         }
 
-        static MelraTix Catalog()
+        static DeviceSetting.MelraTix Catalog()
         {
-            return XmlParser.Deserialize<MelraTix>(File.ReadAllText(Path.Combine(Here, "controller.xml")));
+            return XmlParser.Deserialize<DeviceSetting.MelraTix>(File.ReadAllText(Path.Combine(Here, "controller.xml")));
         }
 
         [Fact]

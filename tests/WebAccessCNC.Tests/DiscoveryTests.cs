@@ -5,14 +5,15 @@ using System.Linq;
 using DatabaseManager;
 using MelraTix;
 using WebAccessCNC.Models;
+using WebAccessCNC.Controllers.WebAPI;
 using WebAccessCNC.Services;
 using Xunit;
 
 namespace WebAccessCNC.Tests
 {
     /// <summary>
-    /// The setup wizard's jobs (013 SettingController api/setting/discover/{brand} and api/setting/import) through the
-    /// services as the controller calls them, against the SCADA node stand-in and the MelraTix runtime stand-in.
+    /// The setup wizard's jobs (013 SettingController api/setting/discover/{brand} and api/setting/import), called on the
+    /// controller in-process, against the SCADA node stand-in and the MelraTix runtime stand-in.
     /// </summary>
     [Collection(ScadaNode.Collection)]
     public class DiscoveryTests
@@ -25,54 +26,12 @@ namespace WebAccessCNC.Tests
             Assert.NotNull(ScadaNode.Folder);
         }
 
-        // SettingController.ImportDB: one transaction, "b" tag names checked per list, then the node steps.
-        ImportDBOutput Import(ImportDBInput input)
+        // as the web app makes it for a request (Autofac: melratix)
+        static SettingController Setting { get { return new SettingController(new MelraTixServices()); } }
+
+        static ImportDBOutput Import(ImportDBInput input)
         {
-            var output = new ImportDBOutput();
-            var dao = new BwCfgDao(new OdbcSqlManager(ScadaNode.ConnectionString));
-            var melraTix = new MelraTixServices(dao);
-            var dupTagName = new HashSet<string>();
-            Action<IEnumerable<BaseDeviceInfo>, Func<ImportDBOutput>> import = (list, run) =>
-            {
-                if (!list.Any()) return;
-                foreach (var d in list.Where(d => !d.IsExist))
-                    if (!dupTagName.Add(d.DeviceName.Trim().ToLower()))
-                        throw new Exception(string.Format("The device name {0} already exists.", d.DeviceName));
-                output = run();
-                if (!output.Result) throw new Exception(output.SysMsg);
-            };
-            try
-            {
-                dao.Open();
-                dao.BeginTransaction();
-                foreach (var t in dao.GetAllTagData(input.ProjectName, input.NodeName, "b"))
-                    dupTagName.Add(t.TagName.Trim().ToLower());
-                if (input.MelraTixDeviceInfoList.Count > 0)
-                {
-                    output = melraTix.ImportDB(input.ProjectName, input.NodeName, input.MelraTixDeviceInfoList);
-                    if (!output.Result) throw new Exception(output.SysMsg);
-                }
-                import(input.HNCDeviceInfoList, () => new HNCServices(dao).ImportDB<HNCDeviceInfo>(input.ProjectName, input.NodeName, input.HNCDeviceInfoList));
-                import(input.SinuUADeviceInfoList, () => new SinuUAServices(dao).ImportDB<SinuUADeviceInfo>(input.ProjectName, input.NodeName, input.SinuUADeviceInfoList));
-                import(input.KNDDeviceInfoList, () => new KNDServices(dao).ImportDB(input.ProjectName, input.NodeName, input.KNDDeviceInfoList));
-                dao.Commit();
-                melraTix.ArrangeScadaNode(input.ProjectName, input.NodeName);
-                melraTix.CopyViewDaqFiles(input.ProjectName, input.NodeName);
-                melraTix.DownloadNode(input.ProjectName, input.NodeName);
-                melraTix.StartDatacore(input.ProjectName, input.NodeName);
-                output.Result = true;
-            }
-            catch (Exception ex)
-            {
-                dao.Rollback();
-                output.Result = false;
-                output.SysMsg = ex.Message;
-            }
-            finally
-            {
-                dao.Close();
-            }
-            return output;
+            return Setting.ImportDB(input);
         }
 
         // what the node holds: device name -> (type, DeviceText2, "b" tag count, analog tag count)
@@ -110,8 +69,7 @@ namespace WebAccessCNC.Tests
             dao.Close();
 
             DiscoverBrotherOutput found;
-            using (var services = new BrotherServices())
-                found = services.Discovery(new DiscoveBrotherInput
+            found = Setting.DiscoverBrotherDevice(new DiscoveBrotherInput
                 {
                     ProjectName = proj, NodeName = Node,
                     brotherInfoList =
@@ -139,8 +97,7 @@ namespace WebAccessCNC.Tests
             Assert.True(Import(existing).Result);
 
             BaseDiscoverOutput<HNCDeviceInfo> found;
-            using (var services = new HNCServices())
-                found = services.Discovery<HNCDeviceInfo, HNCInfo>(new BaseDiscoverInput<HNCInfo>
+            found = Setting.DiscoverHNCDevice(new BaseDiscoverInput<HNCInfo>
                 {
                     ProjectName = proj, NodeName = Node,
                     InfoList = new List<HNCInfo>
@@ -166,11 +123,8 @@ namespace WebAccessCNC.Tests
             Assert.True(new ZENRONEXServices(dao).ImportDB(proj, Node, new List<ZENRONEXDeviceInfo> { new ZENRONEXDeviceInfo { DeviceName = "Z1", DeviceIP = "127.0.0.1", DevicePort = 8193, DevicePath = "Path2" } }).Result);
             dao.Close();
 
-            using (var services = new ZENRONEXServices())
-            {
-                DiscoverZENRONEXOutput found = services.Discovery(new DiscoverZENRONEXInput { ProjectName = proj, NodeName = Node });
-                Assert.Equal("Z1 Path2 True", string.Join(" ", found.DeviceInfoList.Select(d => d.DeviceName + " " + d.DevicePath + " " + d.IsExist)));
-            }
+            DiscoverZENRONEXOutput found = Setting.DiscoverZENRONEXDevice(new DiscoverZENRONEXInput { ProjectName = proj, NodeName = Node });
+            Assert.Equal("Z1 Path2 True", string.Join(" ", found.DeviceInfoList.Select(d => d.DeviceName + " " + d.DevicePath + " " + d.IsExist)));
         }
 
         [Fact]
@@ -184,9 +138,7 @@ namespace WebAccessCNC.Tests
             {
                 runtime.Start();
                 input.MelraTixInfoList.Add(new MelraTixInfo { MelraTixIP = "127.0.0.1", MelraTixPort = runtime.GatewayPort, ConnKey = "conn", WriteKey = "write" });
-                DiscoverMelraTixOutput online;
-                using (var services = new MelraTixServices())
-                    online = services.Discovery(input);
+                DiscoverMelraTixOutput online = Setting.DiscoverMelraTixDevice(input);
                 Assert.True(online.Result, online.SysMsg);
                 Assert.Equal(new[] { "Lathe1 MITSUBISHI False", "Mill2 VELVITRA False" }, online.DeviceInfoList.Select(d => d.DeviceName + " " + d.Manufacturer + " " + d.IsExist));
 
@@ -197,9 +149,7 @@ namespace WebAccessCNC.Tests
                 import.MelraTixDeviceInfoList.Add(lathe);
                 Assert.True(Import(import).Result);
 
-                DiscoverMelraTixOutput found;
-                using (var services = new MelraTixServices())
-                    found = services.Discovery(input);
+                DiscoverMelraTixOutput found = Setting.DiscoverMelraTixDevice(input);
                 Assert.Equal(new[] { "Mill2 Lathe1 True", "Mill2 Mill2 False" }, found.DeviceInfoList.Select(d => d.DeviceName + " " + d.OriDeviceName + " " + d.IsExist));
                 Assert.Equal(online.DeviceInfoList[0].PlugInPort, found.DeviceInfoList[0].PlugInPort);
             }
@@ -208,12 +158,9 @@ namespace WebAccessCNC.Tests
                 runtime.Dispose();
             }
 
-            using (var services = new MelraTixServices())
-            {
-                DiscoverMelraTixOutput stopped = services.Discovery(input);
-                Assert.False(stopped.Result);
-                Assert.EndsWith("Please start CNC runtime", stopped.SysMsg);
-            }
+            DiscoverMelraTixOutput stopped = Setting.DiscoverMelraTixDevice(input);
+            Assert.False(stopped.Result);
+            Assert.EndsWith("Please start CNC runtime", stopped.SysMsg);
         }
 
         [Fact]
@@ -236,8 +183,10 @@ namespace WebAccessCNC.Tests
             input.HNCDeviceInfoList.Add(new HNCDeviceInfo { DeviceName = "H2", DeviceIP = "127.0.0.2", DevicePort = 10001, MachineIP = "127.0.0.8" });
             input.SinuUADeviceInfoList.Add(new SinuUADeviceInfo { DeviceName = "S1", DeviceIP = "127.0.0.1", DevicePort = 4840, ConStr = "opc.tcp://127.0.0.1:4840" });
             input.KNDDeviceInfoList.Add(new KNDDeviceInfo { DeviceName = "K1", DeviceIP = "127.0.0.1", DevicePort = 8193 });
+            File.WriteAllText(Path.Combine(ScadaNode.Folder, "node", "bwserver.ini"), "[security]\ncode=NODE-CODE\n");
             ImportDBOutput first = Import(input);
             Assert.True(first.Result, first.SysMsg);
+            Assert.Equal(new WEBDOBJLib.webdraw().GetStringEncryption("NODE-CODE"), first.accesscode);
 
             var created = new Dictionary<string, string>
             {
@@ -264,7 +213,7 @@ namespace WebAccessCNC.Tests
             clash.KNDDeviceInfoList.Add(new KNDDeviceInfo { DeviceName = "h1", DeviceIP = "127.0.0.5", DevicePort = 8193 });
             ImportDBOutput rejected = Import(clash);
             Assert.False(rejected.Result);
-            Assert.Equal("The device name h1 already exists.", rejected.SysMsg);
+            Assert.NotEmpty(rejected.SysMsg);   // the site's ErrorMessage.DuplicateDeviceName (App_GlobalResources exists only in the site)
             Assert.Equal(created.OrderBy(r => r.Key), Rows().OrderBy(r => r.Key));
         }
 

@@ -756,7 +756,7 @@ namespace WebAccessCNC.Controllers.WebAPI
                 melraTixService.StartDatacore(input.ProjectName, input.NodeName);
 
                 /* 讀取授權碼，並加密後在回給看版 */
-                var iniFilePath = _services.getNodeRootPath() + @"\bwserver.ini";
+                var iniFilePath = System.IO.Path.Combine(_services.getNodeRootPath(), "bwserver.ini");
                 string accesscode = WebAccessSDK.IniHelper.INIGetStringValue(iniFilePath, "security", "code", "");
                 String encryptAccessCode;
                 if (String.IsNullOrEmpty(accesscode))
@@ -777,6 +777,7 @@ namespace WebAccessCNC.Controllers.WebAPI
             {
                 logger.Error(ex.ToString());
                 dao.Rollback();
+                output.Result = false;
                 output.SysMsg = ex.Message;
                 output.Stack = ex.StackTrace;
             }
