@@ -8,6 +8,7 @@ using DatabaseManager;
 using LNCRecon;
 using WebAccessCNC.Models;
 using WebAccessCNC.Services;
+using WebAccessCNC.Services.Repository;
 using Xunit;
 
 namespace WebAccessCNC.Tests
@@ -51,6 +52,7 @@ namespace WebAccessCNC.Tests
         {
             return d.DeviceIP + " " + d.DeviceName + " " + d.DeviceType + " " + d.IsExist;
         }
+
         /// <summary>Points the library stand-in at a controller table of these lines (read at each scif_Init).</summary>
         static void UseControllers(params string[] lines)
         {
@@ -66,8 +68,8 @@ namespace WebAccessCNC.Tests
                 "127.0.0.31 0 A R288700=0x02000000 R81542=0x31304D4C",
                 "127.0.0.32 0 B R288700=0x0C340000 R81542=0x00004241",   // bytes of the high half swap: 0x340C, first digit 1
                 "127.0.0.33 0 C R288700=0x09000000 R81542=0");           // 9 names no type
-            var setting = new scif_dll.DLL_USE_SETTING { SoftwareType = 2, TalkInfoNum = 20, MemSizeR = 1024 * 1024 * 6 };
-            Assert.Equal(scif_dll.View.SCIF_SUCCESS, scif_dll.scif_Init(ref setting, 1111, scif_dll.MyApi.SECURITYCODE));
+            var repository = new LNCRepository();
+            Assert.True(repository.Initial());
             try
             {
                 var expected = new[] { (LNCDeviceType.Milling, "LM01"), (LNCDeviceType.Lathe, "AB"), (LNCDeviceType.None, "") };
@@ -81,10 +83,10 @@ namespace WebAccessCNC.Tests
             }
             finally
             {
-                scif_dll.scif_Destroy();
+                repository.Free();
             }
         }
-    
+
         [Fact]
         public void DiscoveryFindsControllersByIpListAndOnTheLan()
         {
