@@ -20,7 +20,7 @@ namespace WebAccessCNC.Controllers.WebAPI
         [HttpGet]
         [Route("api/alarm/current/heid/{id}")]
         public async Task<CurrentAlarmHeidOutput> GetCurrentAlarmHeidData(int id) {
-            Services.MelraTixServices services = new Services.MelraTixServices(); services.WebAccess = services.WebAccess;
+            Services.MelraTixServices services = new Services.MelraTixServices(); services.WebAccess = this.services.WebAccess;
             return await services.GetCurrentAlarmHeidData(id);
         }
 
@@ -32,7 +32,7 @@ namespace WebAccessCNC.Controllers.WebAPI
         [HttpGet]
         [Route("api/alarm/history/heid/{id}")]
         public async Task<HistoryAlarmHeidOutput> GetHistoryAlarmHeidData(int id) {
-            Services.MelraTixServices services = new Services.MelraTixServices(); services.WebAccess = services.WebAccess;
+            Services.MelraTixServices services = new Services.MelraTixServices(); services.WebAccess = this.services.WebAccess;
             return await services.GetHistoryAlarmHeidData(id);
         }
 
