@@ -256,7 +256,8 @@ namespace MelraTix
             foreach (WebAccessCNC.Models.SetPlcStatus p in input.Para.PlcStatusList)
             {
                 Word(p.Addr, p.PlcNumber);
-                if (Range(p.Addr).PlcType == 0 && p.PlcData != "0" && p.PlcData != "1") throw new ApiException(ErrCodes.BadPara);
+                bool bit = Range(p.Addr).PlcType == 0;
+                if (bit ? p.PlcData != "0" && p.PlcData != "1" : !short.TryParse(p.PlcData, out short word)) throw new ApiException(ErrCodes.BadPara);
                 plcWords[p.Addr + p.PlcNumber] = p.PlcData;
             }
         }
