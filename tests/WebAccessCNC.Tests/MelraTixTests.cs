@@ -303,4 +303,27 @@ namespace WebAccessCNC.Tests
             Assert.DoesNotContain(services.GetToolsData(mill).Result.ToolDataList, t => t.ToolNo == 8);
         }
     }
+    [Collection(ScadaNode.Collection)]
+    public class MelraTixWebTests : IClassFixture<WebSite>, IClassFixture<MelraTixRuntime>
+    {
+        readonly WebSite site;
+        readonly MelraTixRuntime runtime;
+
+        public MelraTixWebTests(WebSite site, MelraTixRuntime runtime)
+        {
+            this.site = site;
+            this.runtime = runtime;
+        }
+
+        [Fact]
+        public void HeidRoutesUseTheSessionsDevices()
+        {
+            var cookies = new System.Net.CookieContainer();
+            site.Get("/menu/overview?proj=" + runtime.WebAccess.ProjName + "&node=" + runtime.WebAccess.NodeName + "&user=admin", cookies);
+            int mill = runtime.WebAccess.DeviceList.OfType<MelraTixDevice>().Single(d => d.Name == "Mill2").Id;
+
+            foreach (string route in new[] { "/api/alarm/current/heid/", "/api/alarm/history/heid/", "/api/info/allheid/", "/api/info/timeheid/" })
+                Assert.True((bool)Newtonsoft.Json.Linq.JObject.Parse(site.Get(route + mill, cookies).Body)["Result"], route);
+        }
+    }
 }
