@@ -5,6 +5,7 @@
 # Usage: stubs/iis/start.sh [melratix|lnc] [port] [run dir]     (defaults: melratix 8080 /tmp/webaccesscnc-<port>)
 # The node goes to <run dir>/scada-node, or to the folder SCADA_NODE names (an existing bwcfg.db there is kept).
 set -euo pipefail
+export PATH="$PATH:/usr/sbin"   # nginx
 here="$(cd "$(dirname "$0")" && pwd)"
 repo="$(cd "$here/../.." && pwd)"
 site="$repo/013_WebAccessCNC"
