@@ -80,6 +80,7 @@ namespace WebAccessCNC.DeviceSetting
             this.dgvDeviceList.TabIndex = 0;
             this.dgvDeviceList.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDeviceList_CellValueChanged);
             this.dgvDeviceList.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgvDeviceList_CurrentCellDirtyStateChanged);
+            this.dgvDeviceList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDeviceList_CellContentClick);
             // 
             // colConnect
             // 

@@ -268,6 +268,11 @@ namespace WebAccessCNC.DeviceSetting
             }
         }
 
+        private void dgvDeviceList_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            ((DataGridView)sender).CommitEdit(DataGridViewDataErrorContexts.Commit); // Mono 勾選時不觸發 CurrentCellDirtyStateChanged
+        }
+
         private void btnStart_Click(object sender, EventArgs e)
         {
             bool isNoneConnected = true;

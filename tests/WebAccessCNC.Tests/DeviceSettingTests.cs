@@ -127,6 +127,25 @@ namespace WebAccessCNC.Tests
         }
 
         [Fact]
+        public void MainForm_EachClickOnAConnectBox_IsSavedAtOnce()
+        {
+            UseSettingsCopy();
+            using (var form = new MainForm())
+            {
+                Call(form, "Form1_Load");
+                var grid = Field<DataGridView>(form, "dgvDeviceList");
+                System.Drawing.Rectangle box = grid.GetCellDisplayRectangle(0, 2, false);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+                foreach (bool connect in new[] { true, false })
+                {
+                    foreach (string raise in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })   // what a click raises on the grid
+                        typeof(DataGridView).GetMethod(raise, Private).Invoke(grid, new object[] { click });
+                    Assert.Equal(connect, Stored("Spare3").IsConnect);
+                }
+            }
+        }
+
+        [Fact]
         public void MainForm_AddDevice_SavesANewName_RefusesADuplicate_ThenDeletes()
         {
             UseSettingsCopy();
