@@ -2177,14 +2177,12 @@ namespace EvdaNex
         }
 
         /// <summary>
-        /// Remote mode returns PutValue's result cast to Int16. In local mode the chained
-        /// assignment makes ret the written value itself, so the return equals val cast to Int16,
-        /// for example 5 for 5.
+        /// Both modes return PutValue's result cast to Int16: 0, or the controller's refusal.
         /// </summary>
         public Int16 SetParam(int ParamID, int val) {
             int ret = 0;
             if (m_IsNeedRemoteServer) {
-                ret = Calleno.OpenCNC.Cnc.Param[ParamID] = val;
+                ret = Calleno.OpenCNC.Cnc.Param.PutValue(ParamID, val);
             } else {
                 ret = Calleno.OpenCNC.RemoteCnc.Param.PutValue(m_TCPClientLink, ParamID, val);
             }

@@ -253,6 +253,8 @@ namespace Calleno.OpenCNC
             get { lock (c) return c.Params[no]; }
             set { c.PutParam(no, value); }
         }
+        /// <summary>0, or ErrorDataNumber (3) / ErrorData (5) for a number or value the schema refuses.</summary>
+        public int PutValue(int no, int value) { return c.PutParam(no, value); }
         public TParamSpec[] GetSchema() { lock (c) return c.Schema.ToArray(); }
     }
 

@@ -225,7 +225,7 @@ namespace WebAccessCNC.Tests
     public class EvdaNexHelperModeTests
     {
         [Fact]
-        public void RelativePositionWrittenThroughEvdaNexServer()
+        public void CallsGoThroughEvdaNexServer()
         {
             string bin = Path.GetDirectoryName(typeof(EvdaNexHelperModeTests).Assembly.Location);
             string dir = Path.Combine(Path.GetTempPath(), "evdanex-helper-" + Guid.NewGuid().ToString("N"));
@@ -236,7 +236,9 @@ namespace WebAccessCNC.Tests
             try
             {
                 domain.DoCallBack(InHelperMode);
-                Assert.Equal("0 0 X,Y,Z 3 12.5,0,0 0,0,0 DT_InTimeLimit", domain.GetData("result"));
+                Assert.Equal("0 0 X,Y,Z 3 12.5,0,0 0,0,0 DT_InTimeLimit 0 5", domain.GetData("result"));
+                // a host that does not answer: SocketError on every call, as in direct mode, and no helper left running
+                Assert.Equal("-16 -16 -16 True", domain.GetData("offline"));
             }
             finally
             {
@@ -253,8 +255,19 @@ namespace WebAccessCNC.Tests
                 short read = cnc.READ_position(out string[] names, out short dec, out string[] unit, out float[] mach, out float[] abs, out float[] rel, out float[] dist);
                 cnc.READ_useTime(out string status, out string start, out string expire, out int remain);
                 AppDomain.CurrentDomain.SetData("result", string.Join(" ", write, read, string.Join(",", names ?? new string[0]), dec,
-                    string.Join(",", rel ?? new float[0]), string.Join(",", mach ?? new float[0]), status));
+                    string.Join(",", rel ?? new float[0]), string.Join(",", mach ?? new float[0]), status,
+                    cnc.WRITE_param_single(1001, 1234), cnc.WRITE_param_single(21, 99)));
             }
+            using (var cnc = new EvdaNexCNC("cnc-offline.invalid"))
+                AppDomain.CurrentDomain.SetData("offline", string.Join(" ", cnc.WRITE_param_single(1001, 1234), cnc.READ_param_data(1, 2, out int[] data),
+                    cnc.WRITE_param_single(1001, 1234), SpinWait.SpinUntil(() => Helpers() == 0, 5000)));
+        }
+
+        /// <summary>EvdaNexServer processes started by this process that still run.</summary>
+        static int Helpers()
+        {
+            string me = Process.GetCurrentProcess().Id.ToString();
+            return Directory.GetDirectories("/proc").Count(d => { try { return File.ReadAllText(d + "/cmdline").Contains("EvdaNexServer") && File.ReadAllText(d + "/stat").Split(' ')[3] == me; } catch { return false; } });
         }
     }
 }

@@ -339,7 +339,12 @@ namespace EvdaNex
 
                 state = 9;
 
-                return APIInit();
+                // In helper mode a failed handshake also tears the helper down, so the next
+                // IsConnected connects again and answers SocketError, as direct mode does.
+                short ret = APIInit();
+                if (ret != 0 && IsNeedRemoteServer == true)
+                    deinit();
+                return ret;
             }
             catch (Exception ex)
             {
