@@ -17,7 +17,7 @@ namespace WebAccessCNC
             routes.MapRoute(
                 "Default", 
                 "{controller}/{action}/{name}", 
-                new { controller = "Home", action = "Index", name = UrlParameter.Optional });
+                new { controller = "menu", action = "Overview", name = UrlParameter.Optional });
             routes.LowercaseUrls = true;
         }
 

@@ -17,7 +17,7 @@ namespace WebAccessCNC.Tests
     /// The web app 013 as the README starts it (stubs/iis/start.sh: nginx + mono-fastcgi-server4, Autofac = melratix)
     /// on a free loopback port, over the test process's SCADA node stand-in; stopped when the tests end.
     /// </summary>
-    public sealed class WebSite : IDisposable
+    public class WebSite : IDisposable
     {
         public const string Proj = "WebProj";
         public const string Node = "WebNode";
@@ -30,10 +30,15 @@ namespace WebAccessCNC.Tests
         public readonly int Port;
         public readonly int DeviceId;
 
-        public WebSite()
+        public WebSite() : this("melratix")
+        {
+        }
+
+        protected WebSite(string autofac)
         {
             string node = ScadaNode.Folder;
-            DeviceId = AddMelraTixDevice();
+            if (autofac == "melratix")
+                DeviceId = AddMelraTixDevice();
 
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "stubs", "iis", "start.sh")))
@@ -41,8 +46,8 @@ namespace WebAccessCNC.Tests
 
             Port = FreePortPair();
             run = Path.Combine(Path.GetTempPath(), "webaccesscnc-test-" + Port);
-            var psi = new ProcessStartInfo("bash", string.Format("\"{0}\" melratix {1} \"{2}\"",
-                Path.Combine(root, "stubs", "iis", "start.sh"), Port, run))
+            var psi = new ProcessStartInfo("bash", string.Format("\"{0}\" {1} {2} \"{3}\"",
+                Path.Combine(root, "stubs", "iis", "start.sh"), autofac, Port, run))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -173,6 +178,12 @@ namespace WebAccessCNC.Tests
             }
         }
 
+        /// <summary>The api routes of a page's sections.</summary>
+        public static IEnumerable<string> Sections(string page)
+        {
+            return System.Text.RegularExpressions.Regex.Matches(page, "data-api=\"([^\"]*)\"").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value);
+        }
+
         public class Response
         {
             public int Status;
@@ -252,6 +263,8 @@ namespace WebAccessCNC.Tests
             Assert.Contains("<dd id=\"device-manufacturer\">" + WebSite.Manufacturer + "</dd>", known.Body);
             Assert.Contains("<dd id=\"project-name\">" + WebSite.Proj + "</dd>", known.Body);
             Assert.Contains("data-api=\"api/servo/spindle/" + site.DeviceId + "\"", known.Body);
+            Assert.Equal(new[] { "memory", "local", "ftp" }.Select(s => "api/program/" + s + "/" + site.DeviceId),
+                WebSite.Sections(site.Get("/menu/program/" + WebSite.DeviceName + "?" + site.Query, new CookieContainer()).Body));
 
             var unknown = site.Get("/menu/info/NoSuchMachine?" + site.Query, new CookieContainer());
             Assert.Equal(200, unknown.Status);
@@ -272,6 +285,7 @@ namespace WebAccessCNC.Tests
 
             var foreign = site.Get("/menu/setculture?culture=xx-XX&returnUrl=" + Uri.EscapeDataString("http://example.org/"), cookies);
             Assert.Equal("/", foreign.Location);
+            Assert.Contains("<title>Overview - WebAccessCNC</title>", site.Get("/", cookies).Body);
             Assert.Contains("<html lang=\"en-US\">", site.Get("/resources/index", cookies).Body);
         }
 
@@ -295,6 +309,22 @@ namespace WebAccessCNC.Tests
         }
 
         [Fact]
+        public void ExplorerImportsEachTypesDevicesUnderTheImportListOfThatType()
+        {
+            var page = site.Get("/explorer/index?proj=P&node=N", new CookieContainer()).Body;
+            var options = System.Text.RegularExpressions.Regex.Matches(page, "<option value=\"([^\"]*)\" data-list=\"([^\"]*)\">")
+                .Cast<System.Text.RegularExpressions.Match>().ToDictionary(m => "api/setting/discover/" + m.Groups[1].Value, m => m.Groups[2].Value);
+            var discover = typeof(WebAccessCNC.Controllers.WebAPI.SettingController).GetMethods()
+                .SelectMany(m => m.GetCustomAttributes(typeof(System.Web.Http.RouteAttribute), false).Cast<System.Web.Http.RouteAttribute>().Select(a => new { a.Template, m.ReturnType }))
+                .Where(r => r.Template.StartsWith("api/setting/discover/")).ToList();
+
+            Assert.Equal(discover.Select(r => r.Template).OrderBy(t => t), options.Keys.OrderBy(t => t));
+            // the page copies a discover answer's DeviceInfoList into the ImportDBInput list of the same device type
+            foreach (var route in discover)
+                Assert.True(route.ReturnType.GetProperty("DeviceInfoList").PropertyType == typeof(ImportDBInput).GetProperty(options[route.Template])?.PropertyType, route.Template);
+        }
+
+        [Fact]
         public void ApiRouteReachesServicesWithTheSessionsWebAccess()
         {
             var cookies = new CookieContainer();
@@ -306,6 +336,44 @@ namespace WebAccessCNC.Tests
             // another session has no devices
             var other = JObject.Parse(site.Get("/api/info/statusbar", new CookieContainer()).Body);
             Assert.Empty(other["StatusBarList"]);
+        }
+    }
+
+    /// <summary>The web app in lnc mode (Autofac = lnc), after the melratix site of the same collection has stopped.</summary>
+    public sealed class LncWebSite : WebSite
+    {
+        public LncWebSite() : base("lnc")
+        {
+        }
+    }
+
+    [Collection(ScadaNode.Collection)]
+    public class LncWebAppTests : IClassFixture<LncWebSite>
+    {
+        readonly LncWebSite site;
+
+        public LncWebAppTests(LncWebSite site)
+        {
+            this.site = site;
+        }
+
+        [Fact]
+        public void PagesShowOnlyTheSectionsTheLncServicesOffer()
+        {
+            var cookies = new CookieContainer();
+            var import = JObject.Parse(site.Get("/api/setting/import", cookies, "POST",
+                "{\"ProjectName\":\"LncWeb\",\"NodeName\":\"LNCWEB\",\"LNCDeviceInfoList\":[{\"DeviceName\":\"LW01\",\"DeviceIP\":\"127.0.0.51\",\"DeviceType\":2}]}").Body);
+            Assert.True((bool)import["Result"], (string)import["SysMsg"]);
+
+            var overview = site.Get("/menu/overview?proj=LncWeb&node=LNCWEB&user=admin", cookies).Body;
+            Assert.Contains(">LW01</a>", overview);
+            Assert.Empty(WebSite.Sections(overview));
+            string id = System.Text.RegularExpressions.Regex.Match(overview, ">LW01</a></td>\\s*<td>(\\d+)</td>").Groups[1].Value;
+
+            string query = "?proj=LncWeb&node=LNCWEB&user=admin";
+            Assert.Equal(new[] { "api/program/ftp/" + id }, WebSite.Sections(site.Get("/menu/program/lw01" + query, cookies).Body));
+            foreach (string page in new[] { "info", "avail", "alarm", "servo", "parameter", "maintain", "toolmanage", "plcparameter" })
+                Assert.Empty(WebSite.Sections(site.Get("/menu/" + page + "/lw01" + query, cookies).Body));
         }
     }
 }
