@@ -83,6 +83,7 @@ namespace CloudLib
             {
                 _IsConnect = false;
                 iErrMsg = ex.Message;
+                TC.Close();
                 return 6;
             }
 
@@ -98,7 +99,7 @@ namespace CloudLib
             short iRet = 0;
             while (true)
             {
-                if (ConncetStart.AddSeconds(7) < DateTime.Now) { iRet = 2; break; } //連線失敗:連線逾時
+                if (ConncetStart.AddSeconds(7) < DateTime.Now) { iRet = 2; _IsConnect = false; break; } //連線失敗:連線逾時
 
                 if (IsCheckFinish)
                 {
@@ -112,6 +113,10 @@ namespace CloudLib
                 Thread newThread2 = new Thread(new ThreadStart(CheckConnectionStatus));
                 newThread2.IsBackground = true;
                 newThread2.Start();
+            }
+            else
+            {
+                TC.Close();
             }
 
             return iRet;
@@ -226,6 +231,7 @@ namespace CloudLib
             {
                 ConnectErrCode = 4;
                 iErrMsg = ex.Message;
+                _IsConnect = false;
             }
         }
 
@@ -250,6 +256,7 @@ namespace CloudLib
                             {
                                 bList.Add((byte)iByte);
                             }
+                            else return false;
 
                             if (bList.Count >= 10)
                                 if (bList[bList.Count - 1] == 0
