@@ -46,6 +46,7 @@ namespace DatabaseManager
             }   //if (key == null)
 
             object dbq = key.GetValue("DBQ");
+            key.Close();
             return dbq == null ? "" : dbq.ToString();
 
         }   //public string GetOdbcDBQ(string dsnName)
