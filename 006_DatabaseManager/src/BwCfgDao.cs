@@ -231,7 +231,7 @@ namespace DatabaseManager
             Dictionary<string, object> dict = new Dictionary<string, object>();
 
             string strSql = @"SELECT * FROM pDevice WHERE ProjIdbw=? AND ProjNodeIdbw=?
-                        AND exists(select 1 from pComport where pDevice.ComportNbr = pComport.ComportNbr and pComport.InterfaceName = 'TCPIP')";
+                        AND exists(select 1 from pComport where pDevice.ComportIdbw = pComport.ComportIdbw and pComport.InterfaceName = 'TCPIP')";
             dict.Add("p1", projId);
             dict.Add("p2", nodeId);
 
@@ -279,7 +279,7 @@ namespace DatabaseManager
                         pDevice.DeviceType,pDevice.SubType,pDevice.DeviceData1,pDevice.DeviceData2,pDevice.DeviceData3,pDevice.DeviceData4,pDevice.DeviceText1,pDevice.DeviceText2,pDevice.expand 
                         FROM pDevice INNER JOIN (pProject INNER JOIN pNode ON pProject.ProjIdbw = pNode.ProjIdbw) ON pDevice.ProjNodeIdbw = pNode.ProjNodeIdbw AND pDevice.ProjIdbw = pNode.ProjIdbw 
                         WHERE pProject.ProjName=? AND pNode.NodeName=? AND pDevice.DeviceType=? 
-                        AND exists(select 1 from pComport where pDevice.ComportNbr=pComport.ComportNbr and pComport.InterfaceName='TCPIP');";
+                        AND exists(select 1 from pComport where pDevice.ComportIdbw=pComport.ComportIdbw and pComport.InterfaceName='TCPIP');";
 
             Dictionary<string, object> dict = new Dictionary<string, object>();
             dict.Add("p1", projName);
@@ -561,12 +561,11 @@ namespace DatabaseManager
         {
             int result = 0;
 
-            string strSql = "UPDATE pProject SET ?=? WHERE ProjIdbw=?";
+            string strSql = "UPDATE pProject SET [" + columnName + "]=? WHERE ProjIdbw=?";
 
             Dictionary<string, object> dict = new Dictionary<string, object>();
-            dict.Add("p1", columnName);
-            dict.Add("p2", columnValue);
-            dict.Add("p3", projId);
+            dict.Add("p1", columnValue);
+            dict.Add("p2", projId);
 
             result = _manager.ExecuteNonQuery(strSql, dict);
 
@@ -577,12 +576,11 @@ namespace DatabaseManager
         {
             int result = 0;
 
-            string strSql = "UPDATE pNode SET ?=? WHERE ProjNodeIdbw=?";
+            string strSql = "UPDATE pNode SET [" + columnName + "]=? WHERE ProjNodeIdbw=?";
 
             Dictionary<string, object> dict = new Dictionary<string, object>();
-            dict.Add("p1", columnName);
-            dict.Add("p2", columnValue);
-            dict.Add("p3", nodeId);
+            dict.Add("p1", columnValue);
+            dict.Add("p2", nodeId);
 
             result = _manager.ExecuteNonQuery(strSql, dict);
 
