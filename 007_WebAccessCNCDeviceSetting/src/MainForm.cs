@@ -257,7 +257,14 @@ namespace WebAccessCNC.DeviceSetting
             {
                 before.ModuleInfo = outCheckRow.Cells[9].Value.ToString();
             }
-            _melraTixHelper.UpdateMelraTixDevice(before, before.DeviceName);
+            bool isSuccess = _melraTixHelper.UpdateMelraTixDevice(before, before.DeviceName);
+            if (!isSuccess)
+            {
+                MessageBox.Show("Update device setting error !", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                dgvDeviceList.CellValueChanged -= dgvDeviceList_CellValueChanged;
+                outCheckRow.Cells[0].Value = !before.IsConnect;
+                dgvDeviceList.CellValueChanged += dgvDeviceList_CellValueChanged;
+            }
         }
 
         private void dgvDeviceList_CurrentCellDirtyStateChanged(object sender, EventArgs e)
