@@ -134,7 +134,10 @@ namespace WebAccessCNC.DeviceSetting
             {
                 Process[] myproc = Process.GetProcessesByName(melraTixProcName);
                 foreach (Process proc in myproc)
+                {
                     proc.Kill();
+                    proc.WaitForExit();
+                }
 
                 if (!File.Exists(this._melraTixExePath)) return false;
 
@@ -162,6 +165,7 @@ namespace WebAccessCNC.DeviceSetting
 
                 p.StartInfo = psInfo;
                 p.Start();
+                p.Dispose();
             }
             return returnString;
         }
