@@ -16,6 +16,7 @@ namespace WebAccessCNC.DeviceSetting
             InitializeComponent();
             // One dialog instance is created with the control and reused for every click.
             FrmHeidPlcMapping = new FrmHeidPlcMapping();
+            Disposed += (s, e) => FrmHeidPlcMapping?.Dispose();
         }
 
         private void btnSet_Click(object sender, EventArgs e)
