@@ -83,7 +83,7 @@ namespace WebAccessCNC
             }
             catch (Exception)
             {
-
+                return VIEW_NAME_ERROR;
             }
             finally
             {
@@ -268,6 +268,8 @@ namespace WebAccessCNC
 
                 DatabaseManager.BwCfgDao dao = new DatabaseManager.BwCfgDao(sql);
                 dao.Open();
+                try
+                {
 
                 DatabaseManager.DeviceVo deviceVo = new DatabaseManager.DeviceVo();
                 
@@ -293,8 +295,11 @@ namespace WebAccessCNC
                     webaccess.DeviceList.Add(lncDevice);
                     session["WebAccess"] = webaccess;
                 }
-
-                dao.Close();
+                }
+                finally
+                {
+                    dao.Close();
+                }
             }
 
             return lncDevice;

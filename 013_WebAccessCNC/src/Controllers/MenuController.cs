@@ -72,6 +72,9 @@ namespace WebAccessCNC.Controllers
             List<ComportInfo> ComportInfos = new List<ComportInfo>();
             string ViewName = _viewProvider.GetOverviewViewName(Request, Session, ref ComportInfos);
 
+            if (ViewName == BaseViewProvider.VIEW_NAME_ERROR)
+                return View(ViewName);
+
             // bind ViewName & Model  to View
             return View(ViewName, ComportInfos);
         }
