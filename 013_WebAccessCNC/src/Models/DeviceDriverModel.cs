@@ -412,20 +412,22 @@ namespace WebAccessCNC.Models
             if (paraName == oringinParaName)
             {
                 _param.Add("p29", paraName);
+                _param.Add("p30", data.DeviceType);
                 sql =
                     "UPDATE pParaAnalog SET DeviceType=?, BlockType=?, ParaName=?, Description=?, Address=?, ScanType=?, ConversionCode=?," +
                     " StartBit=?, Length=?, ScalingType=?, ScalingFactor1=?, ScalingFactor2=?, SignalReverse=?, ReadOnly=?," +
                     " `Value`=?, SpanHigh=?, SpanLow=?, OutputHigh=?, OutputLow=?, EngUnit=?, IntDspFmt=?, FraDspFmt=?," +
-                    " ReservedInt1=?, ReservedInt2=?, ReservedText1=?, ReservedText2=?, ArrayItemNumber=?, OverView=? WHERE ParaName = ?";
+                    " ReservedInt1=?, ReservedInt2=?, ReservedText1=?, ReservedText2=?, ArrayItemNumber=?, OverView=? WHERE ParaName = ? AND DeviceType = ?";
             }
             else
             {
                 _param.Add("p29", oringinParaName);
+                _param.Add("p30", data.DeviceType);
                 sql =
                   "UPDATE pParaAnalog SET DeviceType=?, BlockType=?, ParaName=?, Description=?, Address=?, ScanType=?, ConversionCode=?," +
                   " StartBit=?, Length=?, ScalingType=?, ScalingFactor1=?, ScalingFactor2=?, SignalReverse=?, ReadOnly=?," +
                   " `Value`=?, SpanHigh=?, SpanLow=?, OutputHigh=?, OutputLow=?, EngUnit=?, IntDspFmt=?, FraDspFmt=?," +
-                  " ReservedInt1=?, ReservedInt2=?, ReservedText1=?, ReservedText2=?, ArrayItemNumber=?, OverView=? WHERE ParaName = ?";
+                  " ReservedInt1=?, ReservedInt2=?, ReservedText1=?, ReservedText2=?, ArrayItemNumber=?, OverView=? WHERE ParaName = ? AND DeviceType = ?";
             }
 
 
@@ -473,18 +475,20 @@ namespace WebAccessCNC.Models
             if (paraName == oringinParaName)
             {
                 _param.Add("p27", paraName);
+                _param.Add("p28", data.DeviceType);
                 sql =
                     "UPDATE pParaDiscrete SET DeviceType=?, BlockType=?, ParaName=?, Description=?, Address=?, ScanType=?, ConversionCode=?," +
                     " StartBit=?, Length=?,  ReadOnly=?,`Value`=?, SignalReverse=?,  State_0=?, State_1=?, State_2=?, State_3=?, State_4=?, State_5=?, State_6=? ,State_7 =?," +
-                    " ReservedInt1 =?, ReservedInt2=?, ReservedText1=?, ReservedText2=?, ArrayItemNumber=?, OverView=? WHERE ParaName = ?";
+                    " ReservedInt1 =?, ReservedInt2=?, ReservedText1=?, ReservedText2=?, ArrayItemNumber=?, OverView=? WHERE ParaName = ? AND DeviceType = ?";
             }
             else
             {
                 _param.Add("p27", oringinParaName);
+                _param.Add("p28", data.DeviceType);
                 sql =
                     "UPDATE pParaDiscrete SET DeviceType=?, BlockType=?, ParaName=?, Description=?, Address=?, ScanType=?, ConversionCode=?," +
                     " StartBit=?, Length=?,  ReadOnly=?,`Value`=?, SignalReverse=?,  State_0=?, State_1=?, State_2=?, State_3=?, State_4=?, State_5=?, State_6=? ,State_7 =?," +
-                    " ReservedInt1 =?, ReservedInt2=?, ReservedText1=?, ReservedText2=?, ArrayItemNumber=?, OverView=? WHERE ParaName = ?";
+                    " ReservedInt1 =?, ReservedInt2=?, ReservedText1=?, ReservedText2=?, ArrayItemNumber=?, OverView=? WHERE ParaName = ? AND DeviceType = ?";
             }
 
             _bwCfgSql.ExecuteNonQuery(sql, _param);
@@ -521,16 +525,18 @@ namespace WebAccessCNC.Models
             if (paraName == oringinParaName)
             {
                 _param.Add("p17", paraName);
+                _param.Add("p18", data.DeviceType);
                 sql =
                     "UPDATE pParaText SET DeviceType=?, BlockType=?, ParaName=?, Description=?, Address=?, ScanType=?, ConversionCode=?, TextLen=?,  ReadOnly=?,`Value`=?," +
-                    " ReservedInt1 =?, ReservedInt2=?, ReservedText1=?, ReservedText2=?, ArrayItemNumber=?, OverView=? WHERE ParaName = ?";
+                    " ReservedInt1 =?, ReservedInt2=?, ReservedText1=?, ReservedText2=?, ArrayItemNumber=?, OverView=? WHERE ParaName = ? AND DeviceType = ?";
             }
             else
             {
                 _param.Add("p17", oringinParaName);
+                _param.Add("p18", data.DeviceType);
                 sql =
                     "UPDATE pParaText SET DeviceType=?, BlockType=?, ParaName=?, Description=?, Address=?, ScanType=?, ConversionCode=?, TextLen=?,  ReadOnly=?,`Value`=?," +
-                    " ReservedInt1 =?, ReservedInt2=?, ReservedText1=?, ReservedText2=?, ArrayItemNumber=?, OverView=? WHERE ParaName = ?";
+                    " ReservedInt1 =?, ReservedInt2=?, ReservedText1=?, ReservedText2=?, ArrayItemNumber=?, OverView=? WHERE ParaName = ? AND DeviceType = ?";
             }
 
 
