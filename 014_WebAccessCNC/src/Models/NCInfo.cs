@@ -144,7 +144,7 @@ namespace WebAccessCNC.Models
     {
         public int Compare(KNDDeviceInfo x, KNDDeviceInfo y)
         {
-            return x.DeviceName.GetHashCode() - y.DeviceName.GetHashCode();
+            return x.DeviceName.GetHashCode().CompareTo(y.DeviceName.GetHashCode());
         }
 
         public bool Equals(KNDDeviceInfo x, KNDDeviceInfo y)
@@ -404,7 +404,9 @@ namespace WebAccessCNC.Models
             string password = "";  // not use.
 
             scif_dll.scif_FtpGetFileList2(filter, filename_filter, usrname, password);
-            while(this.FTPState != 11) {
+            byte ftpState;
+            while((ftpState = this.FTPState) != 11) {
+                if (ftpState == 3 || ftpState == 99) return NcFileList;
                 System.Threading.Thread.Sleep(500);
             }
 
@@ -459,7 +461,7 @@ namespace WebAccessCNC.Models
         }
 
         public override int GetHashCode() {
-            return DeviceName == null ? 0 : DeviceName.GetHashCode();
+            return DeviceIP == null ? 0 : DeviceIP.GetHashCode();
         }
 
         public bool Equals(LNCDeviceInfo info) {
