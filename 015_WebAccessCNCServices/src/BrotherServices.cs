@@ -316,10 +316,11 @@ namespace WebAccessCNC.Services
             HashSet<int> comportRecord = new HashSet<int>();
 
             // comport nbr device count;
-            int[] devCounters = new int[DeviceDetail.Count + 10];
+            int arraySize = Math.Max(DeviceDetail.Count, DeviceDetail.Select(d => d.ComportNbr).DefaultIfEmpty(0).Max() + 1) + 10;
+            int[] devCounters = new int[arraySize];
 
             // port nbr -> comport id
-            int[] comportIdCache = new int[DeviceDetail.Count + 10];
+            int[] comportIdCache = new int[arraySize];
 
             Array.Clear(devCounters, 0, devCounters.Length);
 
@@ -423,6 +424,7 @@ namespace WebAccessCNC.Services
                     if (comportNum < 0)
                     {
                         logger.Error("[_addComportData] cannot get valid comport. ");
+                        throw new Exception("Cannot get valid comport.");
                     }
                     else if (comportNum > 60)
                     {
