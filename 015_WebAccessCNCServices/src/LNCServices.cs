@@ -85,6 +85,8 @@ namespace WebAccessCNC.Services
                     return output;
                 }
 
+                try
+                {
                 List<LNCReconDevice> devList = new List<LNCReconDevice>();
                 /*透過輸入IP Address搜尋設備*/
                 if (input.IPList != null && input.IPList.Count > 0)
@@ -121,7 +123,11 @@ namespace WebAccessCNC.Services
                     list3.Add(devInfo);
                 }
 
-                repository.Free();
+                }
+                finally
+                {
+                    repository.Free();
+                }
 
                 output.Result = true;
                 // Union keeps the first element of each set that LNCDeviceInfoComparer treats as
