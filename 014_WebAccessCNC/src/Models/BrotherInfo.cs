@@ -33,7 +33,7 @@ namespace WebAccessCNC.Models
     {
         public int Compare(BrotherDeviceInfo x, BrotherDeviceInfo y)
         {
-            return x.DeviceName.GetHashCode() - y.DeviceName.GetHashCode();
+            return x.DeviceName.GetHashCode().CompareTo(y.DeviceName.GetHashCode());
         }
 
         public bool Equals(BrotherDeviceInfo x, BrotherDeviceInfo y)

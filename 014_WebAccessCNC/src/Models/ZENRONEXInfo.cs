@@ -20,7 +20,7 @@ namespace WebAccessCNC.Models
     {
         public int Compare(ZENRONEXDeviceInfo x, ZENRONEXDeviceInfo y)
         {
-            return x.DeviceName.GetHashCode() - y.DeviceName.GetHashCode();
+            return x.DeviceName.GetHashCode().CompareTo(y.DeviceName.GetHashCode());
         }
 
         public bool Equals(ZENRONEXDeviceInfo x, ZENRONEXDeviceInfo y)
