@@ -2,6 +2,7 @@ using DatabaseManager;
 using NLog;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using WebAccessCNC.Models;
@@ -127,8 +128,9 @@ namespace WebAccessCNC.Services
 
             //建立可能的com 以及 其device 數量
             HashSet<int> possibleComNum = new HashSet<int>();
-            int[] comportIds = new int[allVO.Count + 10];
-            int[] possibleComCount = new int[allVO.Count + 10];
+            int arraySize = Math.Max(allVO.Count, allVO.Select(d => d.ComportNbr).DefaultIfEmpty(0).Max() + 1) + 10;
+            int[] comportIds = new int[arraySize];
+            int[] possibleComCount = new int[arraySize];
 
             Array.Clear(possibleComCount, 0, possibleComCount.Length);
             for (int i = 0; i < comportIds.Length; i++)
@@ -228,7 +230,7 @@ namespace WebAccessCNC.Services
                     if (comportNum < 0)
                     {
                         logger.Error("[_addComportData] cannot get valid comport. ");
-                        continue;
+                        throw new Exception("Cannot get valid comport.");
                     }
                     else if (comportNum > 60)
                     {

@@ -3,6 +3,7 @@ using WebAccessCNC.Models;
 using NLog;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using WebAccessSDK;
@@ -205,8 +206,9 @@ namespace WebAccessCNC.Services
 
             HashSet<int> portSet = new HashSet<int>();
 
-            int[] ports = new int[devList.Count + 10];
-            int[] dnums = new int[devList.Count + 10];
+            int arraySize = Math.Max(devList.Count, devList.Select(d => d.ComportNbr).DefaultIfEmpty(0).Max() + 1) + 10;
+            int[] ports = new int[arraySize];
+            int[] dnums = new int[arraySize];
             Array.Clear(dnums, 0, dnums.Length);
             for (int i = 0; i < ports.Length; ++i)
             {
@@ -296,7 +298,7 @@ namespace WebAccessCNC.Services
                     if (comportNum < 0)
                     {
                         logger.Error("[_addComportData] cannot get valid comport. ");
-                        continue;
+                        throw new Exception("Cannot get valid comport.");
                     }
                     else if (comportNum > 60)
                     {
