@@ -262,6 +262,8 @@ namespace WebAccessCNC.Services
             // The store is opened and closed around this read only. The later import steps do not
             // open it here.
             bwCfgDao.Open();
+            try
+            {
             //取出DeviceData
             bwCfgDao.GetDeviceDataListByName(projName, nodeName, "LNCRecon", ref devVoList);
 
@@ -282,7 +284,11 @@ namespace WebAccessCNC.Services
                 };
                 devInfoList.Add(devInfo);
             }
-            bwCfgDao.Close();
+            }
+            finally
+            {
+                bwCfgDao.Close();
+            }
             return devInfoList;
         }
 
