@@ -89,6 +89,35 @@ namespace WebAccessCNC.Tests
         }
 
         [Fact]
+        public void BrotherImportAddsToTheComportItsDevicesAlreadyUse()
+        {
+            var dao = new BwCfgDao(new OdbcSqlManager(ScadaNode.ConnectionString));
+            dao.Open();
+            try
+            {
+                var brother = new BrotherServices(dao);
+                Assert.True(brother.ImportDB(proj, Node, new List<BrotherDeviceInfo>()).Result);
+                var project = new ProjectVo();
+                dao.GetProjectData(proj, ref project);
+                var node = new NodeVo();
+                dao.GetNodeData(project.ProjIdbw, Node, ref node);
+                for (int nbr = 1; nbr <= 11; nbr++)
+                    dao.InsertComport(new ComportVo { ProjIdbw = node.ProjIdbw, ProjNodeIdbw = node.ProjNodeIdbw, InterfaceName = "TCPIP", ComportNbr = nbr });
+                var b1 = new BrotherDeviceInfo { DeviceName = "B1", DeviceIP = "127.0.0.1", DevicePort = 10000, PLC = BrotherPLC.D0 };
+                Assert.True(brother.ImportDB(proj, Node, new List<BrotherDeviceInfo> { b1 }).Result);
+                Assert.True(brother.ImportDB(proj, Node, new List<BrotherDeviceInfo> { b1, new BrotherDeviceInfo { DeviceName = "B2", DeviceIP = "127.0.0.2", DevicePort = 10000, PLC = BrotherPLC.D0 } }).Result);
+
+                var devices = new List<DeviceVo>();
+                dao.GetDeviceDataListByName(proj, Node, ref devices);
+                Assert.Equal(new[] { "B1 12", "B2 12" }, devices.Select(d => d.DeviceName + " " + d.ComportNbr).OrderBy(x => x));
+            }
+            finally
+            {
+                dao.Close();
+            }
+        }
+
+        [Fact]
         public void GenericDiscoveryUsesTheBrandsCreateHook()
         {
             var existing = new ImportDBInput { ProjectName = proj, NodeName = Node };
