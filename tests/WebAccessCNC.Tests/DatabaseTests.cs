@@ -75,7 +75,7 @@ namespace WebAccessCNC.Tests
             var node = AddNode(proj, "N1");
             var d1 = AddDevice(node, 1, "M1");
             var d2 = AddDevice(node, 3, "M2");
-            AddNode(proj, "N2");
+            var n2 = AddNode(proj, "N2");
             Assert.Equal(new List<int> { 1, 3 }, dao.GetUsedComportNumList(node.ProjNodeIdbw));
 
             Assert.True(d1.DeviceIdbw > 0);
@@ -92,6 +92,15 @@ namespace WebAccessCNC.Tests
             var gone = new DeviceVo();
             Assert.False(dao.GetDeviceDataById(d1.DeviceIdbw, ref gone));
             Assert.True(dao.GetDeviceDataListByName(proj, "N1", ref list));
+            Assert.Equal("M2", Assert.Single(list).DeviceName);
+
+            // only devices on a TCPIP port of their own node count, not one on a serial port whose number a TCPIP port of another node has
+            dao.InsertComport(new ComportVo { ProjIdbw = node.ProjIdbw, ProjNodeIdbw = node.ProjNodeIdbw, InterfaceName = "COM", ComportNbr = 5 });
+            var serial = new ComportVo();
+            dao.GetComportData(node.ProjNodeIdbw, 5, ref serial);
+            dao.InsertDevice(new DeviceVo { ProjIdbw = node.ProjIdbw, ProjNodeIdbw = node.ProjNodeIdbw, ComportIdbw = serial.ComportIdbw, ComportNbr = 5, DeviceName = "M3", DeviceType = "MelraTix" });
+            AddDevice(n2, 5, "X5");
+            Assert.True(dao.GetDeviceDataListByName(proj, "N1", "MelraTix", ref list));
             Assert.Equal("M2", Assert.Single(list).DeviceName);
         }
 
