@@ -317,6 +317,18 @@ namespace AlroNix {
         /// call the finalizer again for this object.
         /// </summary>
         public void Dispose() {
+            lock (this) {
+                if ((this.m_ConnectionPoint != null)) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++) {
+                        _DJHDataAccessEvents_SinkHelper helper = ((_DJHDataAccessEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
@@ -535,6 +547,18 @@ namespace AlroNix {
         /// by the garbage collector.
         /// </summary>
         public void Dispose() {
+            lock (this) {
+                if ((this.m_ConnectionPoint != null)) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++) {
+                        _DJHAxesPositionStreamingEvents_SinkHelper helper = ((_DJHAxesPositionStreamingEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
@@ -1339,6 +1363,18 @@ namespace AlroNix {
         /// call it again for this provider.
         /// </summary>
         public void Dispose() {
+            lock (this) {
+                if ((this.m_ConnectionPoint != null)) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++) {
+                        _DJHAutomaticEvents_SinkHelper helper = ((_DJHAutomaticEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }

@@ -284,6 +284,21 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						_IJHFileSystemEvents_SinkHelper helper = (_IJHFileSystemEvents_SinkHelper) m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise (helper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize (this);
 		}
 	}
@@ -426,6 +441,21 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						_IJHAxesPositionStreamingEvents_SinkHelper helper = (_IJHAxesPositionStreamingEvents_SinkHelper) m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise (helper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize (this);
 		}
 	}
@@ -799,6 +829,21 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						_IJHErrorEvents2_SinkHelper helper = (_IJHErrorEvents2_SinkHelper) m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise (helper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize (this);
 		}
 	}
@@ -1087,6 +1132,21 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						_DJHFileSystemEvents_SinkHelper helper = (_DJHFileSystemEvents_SinkHelper) m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise (helper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject (m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize (this);
 		}
 	}

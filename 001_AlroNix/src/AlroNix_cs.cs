@@ -326,6 +326,21 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if ((this.m_ConnectionPoint != null))
+				{
+					int count = this.m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						_IJHTestEvents_SinkHelper helper = ((_IJHTestEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+						this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -514,6 +529,21 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if ((this.m_ConnectionPoint != null))
+				{
+					int count = this.m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						_IJHMachineEvents2_SinkHelper helper = ((_IJHMachineEvents2_SinkHelper)(this.m_aEventSinkHelpers[i]));
+						this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -887,6 +917,21 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if ((this.m_ConnectionPoint != null))
+				{
+					int count = this.m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						_DJHTestEvents_SinkHelper helper = ((_DJHTestEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+						this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -1152,6 +1197,21 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if ((this.m_ConnectionPoint != null))
+				{
+					int count = this.m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						_IJHTraceEvents_SinkHelper helper = ((_IJHTraceEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+						this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -1331,6 +1391,21 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if ((m_ConnectionPoint != null))
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						_DJHMachineEvents2_SinkHelper helper = ((_DJHMachineEvents2_SinkHelper)(m_aEventSinkHelpers[i]));
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}

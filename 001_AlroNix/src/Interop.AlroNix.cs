@@ -144,6 +144,21 @@ internal sealed partial class _IJHPlcEvents_EventProvider: _IJHPlcEvents_Event, 
     /// </summary>
     public void Dispose()
     {
+        lock (this)
+        {
+            if (m_ConnectionPoint != null)
+            {
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    _IJHPlcEvents_SinkHelper helper = (_IJHPlcEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                }
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
+        }
         System.GC.SuppressFinalize(this);
     }
 }
@@ -377,6 +392,21 @@ internal sealed partial class _DJHTraceEvents_EventProvider: _DJHTraceEvents_Eve
     /// </summary>
     public void Dispose()
     {
+        lock (this)
+        {
+            if (m_ConnectionPoint != null)
+            {
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    _DJHTraceEvents_SinkHelper helper = (_DJHTraceEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                }
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
+        }
         System.GC.SuppressFinalize(this);
     }
 }
@@ -567,6 +597,21 @@ internal sealed partial class _IJHRemoteErrorEvents_EventProvider: _IJHRemoteErr
     /// </summary>
     public void Dispose()
     {
+        lock (this)
+        {
+            if (m_ConnectionPoint != null)
+            {
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    _IJHRemoteErrorEvents_SinkHelper helper = (_IJHRemoteErrorEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                }
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
+        }
         System.GC.SuppressFinalize(this);
     }
 }

@@ -362,6 +362,21 @@ namespace AlroNix
 		/// </summary>
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						_IJHAutomaticEvents3_SinkHelper helper = (_IJHAutomaticEvents3_SinkHelper)m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 
