@@ -73,9 +73,9 @@ namespace WebAccessCNC.Models
             _param.Clear();
             _param.Add("p1", deviceType);
             _param.Add("p2", paramName);
-            string aaa = GetTableNameByParamType(paramType);
+            string tableName = GetTableNameByParamType(paramType);
            var sql = @"
-                DELETE FROM " + aaa + @" WHERE `DeviceType`=? AND `ParaName`=?
+                DELETE FROM " + tableName + @" WHERE `DeviceType`=? AND `ParaName`=?
             ";
 
             int execNum = _bwCfgSql.ExecuteNonQuery(sql, _param);
