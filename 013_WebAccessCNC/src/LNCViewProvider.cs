@@ -227,7 +227,7 @@ namespace WebAccessCNC
 
         #region Private Methods
 
-        private LNCDevice getDeivceFromSession(WebAccess webaccess, string deviceName)
+        private LNCDevice getDeviceFromSession(WebAccess webaccess, string deviceName)
         {
             LNCDevice device = null;
 
@@ -259,7 +259,7 @@ namespace WebAccessCNC
 
             System.Web.Mvc.ViewResult viewResult = new System.Web.Mvc.ViewResult();
 
-            lncDevice = getDeivceFromSession(webaccess, deviceName);
+            lncDevice = getDeviceFromSession(webaccess, deviceName);
 
             if (lncDevice == null)
             {
