@@ -321,7 +321,7 @@ namespace CloudLib
             get { return _ProcessingTime; }
         }
 
-        private bool CallMelraTix(Package SendData, ref Package ReciveData)
+        private bool CallMelraTix(Package SendData, ref Package ReceiveData)
         {
             Byte[] bQuest = ObjectSerialize(SendData);
             
@@ -338,23 +338,23 @@ namespace CloudLib
 
             if (bResult)
             {
-                ReciveData = (Package)ObjectDeserialize(bAnswer);
+                ReceiveData = (Package)ObjectDeserialize(bAnswer);
             }
             return bResult;
         }
 
-        private short SendAndRecive_MelraTix(Package SendData, ref object[] oStruct)
+        private short SendAndReceive_MelraTix(Package SendData, ref object[] oStruct)
         {
             short iRet = -1;
-            Package ReciveData = null;
-            Boolean bRet = CallMelraTix(SendData, ref ReciveData);
+            Package ReceiveData = null;
+            Boolean bRet = CallMelraTix(SendData, ref ReceiveData);
 
             if (bRet)
             {
-                if (ReciveData != null)
+                if (ReceiveData != null)
                 {
-                    iRet = ReciveData.Ret;
-                    if (ReciveData.oStruct != null && ReciveData.oStruct.Length > 0) oStruct = ReciveData.oStruct;
+                    iRet = ReceiveData.Ret;
+                    if (ReceiveData.oStruct != null && ReceiveData.oStruct.Length > 0) oStruct = ReceiveData.oStruct;
                 }
                 else iRet = -32;
             }
@@ -362,18 +362,18 @@ namespace CloudLib
             return iRet;
         }
 
-        private bool SendAndRecive_MelraTix2(Package SendData, ref object[] oStruct)
+        private bool SendAndReceive_MelraTix2(Package SendData, ref object[] oStruct)
         {
             bool bRet = false;
-            Package ReciveData = null;
-            Boolean bRet2 = CallMelraTix(SendData, ref ReciveData);
+            Package ReceiveData = null;
+            Boolean bRet2 = CallMelraTix(SendData, ref ReceiveData);
 
             if (bRet2)
             {
-                if (ReciveData != null)
+                if (ReceiveData != null)
                 {
-                    bRet = ReciveData.bRet;
-                    if (ReciveData.oStruct != null && ReciveData.oStruct.Length > 0) oStruct = ReciveData.oStruct;
+                    bRet = ReceiveData.bRet;
+                    if (ReceiveData.oStruct != null && ReceiveData.oStruct.Length > 0) oStruct = ReceiveData.oStruct;
                 }
                 else bRet = false;
             }
@@ -381,18 +381,18 @@ namespace CloudLib
             return bRet;
         }
 
-        private StructMsg.SkyException SendAndRecive_MelraTix3(Package SendData, ref object[] oStruct)
+        private StructMsg.SkyException SendAndReceive_MelraTix3(Package SendData, ref object[] oStruct)
         {
             StructMsg.SkyException SE = new StructMsg.SkyException();
-            Package ReciveData = null;
-            Boolean bRet = CallMelraTix(SendData, ref ReciveData);
+            Package ReceiveData = null;
+            Boolean bRet = CallMelraTix(SendData, ref ReceiveData);
 
             if (bRet)
             {
-                if (ReciveData != null)
+                if (ReceiveData != null)
                 {
-                    SE = ReciveData.SkyExceptionRet;
-                    if (ReciveData.oStruct != null && ReciveData.oStruct.Length > 0) oStruct = ReciveData.oStruct;
+                    SE = ReceiveData.SkyExceptionRet;
+                    if (ReceiveData.oStruct != null && ReceiveData.oStruct.Length > 0) oStruct = ReceiveData.oStruct;
                 }
                 else SE = new StructMsg.SkyException();
             }
@@ -433,7 +433,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SKY_conn_count);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.total_count)oStruct[0];
             return iRet;
@@ -443,7 +443,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SKY_Version);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.SkyVersion)oStruct[0];
             return iRet;
@@ -453,7 +453,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SKY_conn_status);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.SkyConn_status)oStruct[0];
             return iRet;
@@ -463,7 +463,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SKY_conn_ip_port);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.SkyConn_ip_port)oStruct[0];
             return iRet;
@@ -473,7 +473,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SKY_nc_filename);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.SkyNc_filename)oStruct[0];
             return iRet;
@@ -483,7 +483,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SKY_readexception);
             object[] oStruct = null;
-            var bRet = SendAndRecive_MelraTix2(SendData, ref oStruct);
+            var bRet = SendAndReceive_MelraTix2(SendData, ref oStruct);
             if (oStruct != null)
                 R = (StructMsg.SkyException)oStruct[0];
             return bRet;
@@ -493,7 +493,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_information);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
             {
                 R = (StructMsg.information)oStruct[0];
@@ -505,7 +505,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_information_heid);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.information_heid)oStruct[0];
             return iRet;
@@ -515,7 +515,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_status);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.status)oStruct[0];
             return iRet;
@@ -525,7 +525,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_position);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
             {
                 R = (StructMsg.position)oStruct[0];
@@ -537,7 +537,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_gcode);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.gcode)oStruct[0];
             return iRet;
@@ -547,7 +547,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_othercode);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.othercode)oStruct[0];
             return iRet;
@@ -557,7 +557,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_feed_spindle);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.feed_spindle)oStruct[0];
             return iRet;
@@ -567,7 +567,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_time);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.time)oStruct[0];
             return iRet;
@@ -577,7 +577,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_time_heid);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.time_heid)oStruct[0];
             return iRet;
@@ -587,7 +587,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_time_cnc);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.time_cnc)oStruct[0];
             return iRet;
@@ -597,7 +597,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_part_count);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.part_count)oStruct[0];
             return iRet;
@@ -607,7 +607,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_part_total);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.part_total)oStruct[0];
             return iRet;
@@ -617,7 +617,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_part_required);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.part_required)oStruct[0];
             return iRet;
@@ -627,7 +627,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_relpos);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -635,7 +635,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_alm_current);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.alm_current)oStruct[0];
             return iRet;
@@ -645,7 +645,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_alm_current2);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.alm_current2)oStruct[0];
             return iRet;
@@ -655,7 +655,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_alm_current_heid);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.alm_current_heid)oStruct[0];
             return iRet;
@@ -665,7 +665,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_alm_history);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.alm_history)oStruct[0];
             return iRet;
@@ -675,7 +675,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_alm_history2);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.alm_history2)oStruct[0];
             return iRet;
@@ -685,7 +685,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_alm_history_heid);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.alm_history_heid)oStruct[0];
             return iRet;
@@ -695,7 +695,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_msg_current);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.msg_current)oStruct[0];
             return iRet;
@@ -705,7 +705,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_msg_history);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.msg_history)oStruct[0];
             return iRet;
@@ -715,7 +715,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_plc_alarm);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.plc_alarm)oStruct[0];
             return iRet;
@@ -725,7 +725,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_servo_current);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.servo_current)oStruct[0];
             return iRet;
@@ -735,7 +735,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_servo_load);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.servo_load)oStruct[0];
             return iRet;
@@ -745,7 +745,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_servo_speed);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.servo_speed)oStruct[0];
             return iRet;
@@ -755,7 +755,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_spindle_load);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.spindle_load)oStruct[0];
             return iRet;
@@ -765,7 +765,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_spindle_speed);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.spindle_speed)oStruct[0];
             return iRet;
@@ -775,7 +775,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_servo_temperature);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.servo_temperature)oStruct[0];
             return iRet;
@@ -785,7 +785,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_spindle_temperature);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.spindle_temperature)oStruct[0];
             return iRet;
@@ -795,7 +795,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_offset_title);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.offset_title)oStruct[0];
             return iRet;
@@ -805,7 +805,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_offset_count);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.total_count)oStruct[0];
             return iRet;
@@ -815,7 +815,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_offset_all);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.offset_all)oStruct[0];
             return iRet;
@@ -825,7 +825,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_offset_scope);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.offset_scope)oStruct[0];
             return iRet;
@@ -835,7 +835,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_offset_single);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.offset_single)oStruct[0];
             return iRet;
@@ -845,7 +845,7 @@ namespace CloudLib
         {
             var SendData = CreateCallAPI(P, R, Package.FunctionName.SET_offset_all);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -853,7 +853,7 @@ namespace CloudLib
         {
             var SendData = CreateCallAPI(P, R, Package.FunctionName.SET_offset_single);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -861,7 +861,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_tool_title);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.tool_title)oStruct[0];
             return iRet;
@@ -871,7 +871,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_tool_count);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.total_count)oStruct[0];
             return iRet;
@@ -881,7 +881,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_tool_data);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.tool_data)oStruct[0];
             return iRet;
@@ -891,7 +891,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_tool_data_mem);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.tool_data_max_index)oStruct[0];
             return iRet;
@@ -901,7 +901,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_tool_data_scope);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.tool_data_scope)oStruct[0];
             return iRet;
@@ -911,7 +911,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_tool_data);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0 && oStruct != null)
                 R = (StructMsg.tool_data)oStruct[0];
             return iRet;
@@ -921,7 +921,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_pocket_title);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.pocket_title)oStruct[0];
             return iRet;
@@ -931,7 +931,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_pocket_count);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.total_count)oStruct[0];
             return iRet;
@@ -941,7 +941,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_pocket_data);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.pocket_data)oStruct[0];
             return iRet;
@@ -951,7 +951,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_pocket_data);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -959,7 +959,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_pocket_data_mem);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.pocket_data_max_index)oStruct[0];
             return iRet;
@@ -969,7 +969,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_pocket_data_scope);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.pocket_data_scope)oStruct[0];
             return iRet;
@@ -979,7 +979,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_work_coord_title);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.work_coord_title)oStruct[0];
             return iRet;
@@ -989,7 +989,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_work_coord_count);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.total_count)oStruct[0];
             return iRet;
@@ -999,7 +999,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_work_coord_all);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.work_coord_all)oStruct[0];
             return iRet;
@@ -1009,7 +1009,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_work_coord_scope);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.work_coord_scope)oStruct[0];
             return iRet;
@@ -1019,7 +1019,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_work_coord_single);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.work_coord_single)oStruct[0];
             return iRet;
@@ -1029,7 +1029,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_work_coord_all);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1037,7 +1037,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_work_coord_single);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
                 
@@ -1045,7 +1045,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_preset_title);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.preset_title)oStruct[0];
             return iRet;
@@ -1055,7 +1055,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_preset_count);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.preset_count)oStruct[0];
             return iRet;
@@ -1065,7 +1065,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_preset_data);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.preset_data)oStruct[0];
             return iRet;
@@ -1075,7 +1075,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_preset_data);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1083,7 +1083,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_preset_data_mem);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.preset_data_max_index)oStruct[0];
             return iRet;
@@ -1093,7 +1093,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_preset_data_scope);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.preset_data_scope)oStruct[0];
             return iRet;
@@ -1103,7 +1103,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_macro_variable);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.macro_variable)oStruct[0];
             return iRet;
@@ -1113,7 +1113,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_macro_all);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.macro_all)oStruct[0];
             return iRet;
@@ -1123,7 +1123,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_macro_scope);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.macro_scope)oStruct[0];
             return iRet;
@@ -1133,7 +1133,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_macro_all);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1141,7 +1141,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_macro_single);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.macro_single)oStruct[0];
             return iRet;
@@ -1151,7 +1151,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_macro_single);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1159,7 +1159,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_nc_mem_list);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.nc_list)oStruct[0];
             return iRet;
@@ -1169,7 +1169,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_nc_ftp_list);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.nc_list)oStruct[0];
             return iRet;
@@ -1179,7 +1179,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_nc_mem_code);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.nc_code)oStruct[0];
             return iRet;
@@ -1189,7 +1189,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_nc_ftp_code);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.nc_code)oStruct[0];
             return iRet;
@@ -1199,7 +1199,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.UPLOAD_nc_mem);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1207,7 +1207,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.UPLOAD_nc_ftp);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1215,7 +1215,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.DEL_nc_mem);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1223,7 +1223,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.DEL_nc_ftp);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1231,7 +1231,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_nc_pointer);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.NcPointer)oStruct[0];
             return iRet;
@@ -1241,7 +1241,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_nc_current_block);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.nc_current_block)oStruct[0];
             return iRet;
@@ -1251,7 +1251,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_nc_freespace);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.nc_freespace)oStruct[0];
             return iRet;
@@ -1261,7 +1261,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_nc_main);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1269,7 +1269,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.UPLOAD_nc_mdi);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1277,7 +1277,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_param_max);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.param_max)oStruct[0];
             return iRet;
@@ -1287,7 +1287,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, SearchNumber, R, Package.FunctionName.GET_param_data);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.param_data[])oStruct[0];
             return iRet;
@@ -1297,7 +1297,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_param_data);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1305,7 +1305,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_plc_status);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.plc_status)oStruct[0];
             return iRet;
@@ -1315,7 +1315,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_plc_status);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1323,7 +1323,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_plc_ver);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.plc_ver)oStruct[0];
             return iRet;
@@ -1333,7 +1333,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_plc_addr);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.plc_addr)oStruct[0];
             return iRet;
@@ -1343,7 +1343,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_ni9233_physical_channels);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.NI9233_PhysicalChannels)oStruct[0];
             return iRet;
@@ -1353,7 +1353,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.START_ni9233_get_data);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1361,14 +1361,14 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, Package.FunctionName.STOP_ni9233_get_data);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
         }
 
         public bool CHECK_ni9233_running(StructMsg.Pwd P)
         {
             Package SendData = CreateCallAPI(P, Package.FunctionName.CHECK_ni9233_running);
             object[] oStruct = null;
-            var bRet = SendAndRecive_MelraTix2(SendData, ref oStruct);
+            var bRet = SendAndReceive_MelraTix2(SendData, ref oStruct);
             return bRet;
         }
 
@@ -1376,7 +1376,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_ni9233_spectrum_data);
             object[] oStruct = null;
-            var bRet = SendAndRecive_MelraTix2(SendData, ref oStruct);
+            var bRet = SendAndReceive_MelraTix2(SendData, ref oStruct);
             if (bRet)
                 R = (StructMsg.NI9233_SpectrumData)oStruct[0];
             return bRet;
@@ -1386,7 +1386,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, Package.FunctionName.GET_ni9233_error);
             object[] oStruct = null;
-            var R = SendAndRecive_MelraTix3(SendData, ref oStruct);
+            var R = SendAndReceive_MelraTix3(SendData, ref oStruct);
             return R;
         }
 
@@ -1394,7 +1394,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_rs232_status);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.RS232_Param[])oStruct[0];
         }
@@ -1403,7 +1403,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, index, R, Package.FunctionName.OPEN_rs232);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0 && oStruct != null)
                 R = (StructMsg.RS232_Param)oStruct[0];
             return iRet;
@@ -1413,7 +1413,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, index, R, Package.FunctionName.SET_rs232);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1421,7 +1421,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, index, Package.FunctionName.CHECK_rs232_data_received);
             object[] oStruct = null;
-            var bRet = SendAndRecive_MelraTix2(SendData, ref oStruct);
+            var bRet = SendAndReceive_MelraTix2(SendData, ref oStruct);
             return bRet;
         }
 
@@ -1429,7 +1429,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, index, R, Package.FunctionName.GET_rs232_data_received);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.RS232_Data)oStruct[0];
             return iRet;
@@ -1439,14 +1439,14 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, index, Package.FunctionName.CLOSE_rs232);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
         }
 
         public StructMsg.SkyException GET_rs232_error(StructMsg.Pwd P, int index)
         {
             Package SendData = CreateCallAPI(P, index, Package.FunctionName.GET_rs232_error);
             object[] oStruct = null;
-            var R = SendAndRecive_MelraTix3(SendData, ref oStruct);
+            var R = SendAndReceive_MelraTix3(SendData, ref oStruct);
             return R;
         }
 
@@ -1454,7 +1454,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.CONNECT_cam);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0 && oStruct != null)
                 R = (StructMsg.Camera_Param)oStruct[0];
             return iRet;
@@ -1464,14 +1464,14 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, Package.FunctionName.DISCONNECT_cam);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
         }
 
         public bool CHECK_cam_running(StructMsg.Pwd P)
         {
             Package SendData = CreateCallAPI(P, Package.FunctionName.CHECK_cam_running);
             object[] oStruct = null;
-            var bRet = SendAndRecive_MelraTix2(SendData, ref oStruct);
+            var bRet = SendAndReceive_MelraTix2(SendData, ref oStruct);
             return bRet;
         }
 
@@ -1479,7 +1479,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_cam_image);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Camera_Image)oStruct[0];
             return iRet;
@@ -1489,7 +1489,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, Package.FunctionName.GET_cam_error);
             object[] oStruct = null;
-            var R = SendAndRecive_MelraTix3(SendData, ref oStruct);
+            var R = SendAndReceive_MelraTix3(SendData, ref oStruct);
             return R;
         }
 
@@ -1497,7 +1497,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_utilization_all_today);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Utilization_Today)oStruct[0];
             return iRet;
@@ -1507,7 +1507,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_utilization_single_time);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Utilization)oStruct[0];
             return iRet;
@@ -1517,7 +1517,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_utilization_single_total);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Utilization)oStruct[0];
             return iRet;
@@ -1527,7 +1527,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_utilization_single_list);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Utilization_List)oStruct[0];
             return iRet;
@@ -1537,7 +1537,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, RList, Package.FunctionName.GET_utilization_single_all);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
             {
                 R = (StructMsg.Utilization)oStruct[0];
@@ -1550,7 +1550,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_maint_count);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.total_count)oStruct[0];
             return iRet;
@@ -1560,7 +1560,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_maint_title);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Maint_Title)oStruct[0];
             return iRet;
@@ -1570,7 +1570,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_maint_all);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Maint_All)oStruct[0];
             return iRet;
@@ -1580,7 +1580,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_maint_all_time);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Maint_All_Time)oStruct[0];
             return iRet;
@@ -1590,7 +1590,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_maint_single);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Maint_Single)oStruct[0];
             return iRet;
@@ -1600,7 +1600,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_maint_single_time);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Maint_Single_Time)oStruct[0];
             return iRet;
@@ -1610,7 +1610,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.ADD_maint_single);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Maint_Single)oStruct[0];
             return iRet;
@@ -1620,7 +1620,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_maint_single);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1628,7 +1628,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.DEL_maint_single);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1636,7 +1636,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_maint_single_usetime);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1644,7 +1644,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_maint_single_zero);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1652,7 +1652,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_toolmanage_count);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.total_count)oStruct[0];
             return iRet;
@@ -1662,7 +1662,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_toolmanage_title);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Toolmanage_Title)oStruct[0];
             return iRet;
@@ -1672,7 +1672,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_toolmanage_all);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Toolmanage_All)oStruct[0];
             return iRet;
@@ -1682,7 +1682,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_toolmanage_all_time);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Toolmanage_All_Time)oStruct[0];
             return iRet;
@@ -1692,7 +1692,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_toolmanage_single);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Toolmanage_Single)oStruct[0];
             return iRet;
@@ -1702,7 +1702,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_toolmanage_single_time);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Toolmanage_Single_Time)oStruct[0];
             return iRet;
@@ -1712,7 +1712,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.ADD_toolmanage_single);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1720,7 +1720,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_toolmanage_single);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1728,7 +1728,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.DEL_toolmanage_single);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1736,7 +1736,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_toolmanage_single_cycletime);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1744,7 +1744,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.SET_toolmanage_single_zero);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             return iRet;
         }
 
@@ -1752,7 +1752,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_ophis_count);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.total_count)oStruct[0];
             return iRet;
@@ -1762,7 +1762,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_ophis_data);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.OpHis_Data)oStruct[0];
             return iRet;
@@ -1772,7 +1772,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_diagnosis_data);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.Diagnosis_Data[])oStruct[0];
             return iRet;
@@ -1782,7 +1782,7 @@ namespace CloudLib
         {
             Package SendData = CreateCallAPI(P, R, Package.FunctionName.GET_pmc_title);
             object[] oStruct = null;
-            var iRet = SendAndRecive_MelraTix(SendData, ref oStruct);
+            var iRet = SendAndReceive_MelraTix(SendData, ref oStruct);
             if (iRet == 0)
                 R = (StructMsg.PMC_Title)oStruct[0];
             return iRet;
