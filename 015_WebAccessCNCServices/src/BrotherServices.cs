@@ -291,7 +291,7 @@ namespace WebAccessCNC.Services
             return deviceInfoList;
         }
 
-        private void _getValidCompotNum(int projId, int nodeId, out int comportNbr, out int numDevice, out int comportId)
+        private void _getValidComportNum(int projId, int nodeId, out int comportNbr, out int numDevice, out int comportId)
         {
             comportId = -1;
             comportNbr = -1;
@@ -419,7 +419,7 @@ namespace WebAccessCNC.Services
                     comportNum = -1;
                     needFindComport = false;
 
-                    _getValidCompotNum(projId, nodeId, out comportNum, out numDevices, out comportId);
+                    _getValidComportNum(projId, nodeId, out comportNum, out numDevices, out comportId);
 
                     if (comportNum < 0)
                     {

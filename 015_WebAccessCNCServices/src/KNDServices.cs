@@ -113,7 +113,7 @@ namespace WebAccessCNC.Services
         /// <param name="comportNbr"></param>
         /// <param name="numDevice"></param>
         /// <param name="comportId"></param>
-        private void _getValidCompotNum(int projId, int nodeId, out int comportNbr, out int numDevice, out int comportId)
+        private void _getValidComportNum(int projId, int nodeId, out int comportNbr, out int numDevice, out int comportId)
         {
             comportId = -1;
             comportNbr = -1;
@@ -225,7 +225,7 @@ namespace WebAccessCNC.Services
                     device_in_com = 0;
                     comportNum = -1;
                     needSearchValidCom = false;
-                    _getValidCompotNum(projId, nodeId, out comportNum, out device_in_com, out comportId);
+                    _getValidComportNum(projId, nodeId, out comportNum, out device_in_com, out comportId);
 
                     if (comportNum < 0)
                     {

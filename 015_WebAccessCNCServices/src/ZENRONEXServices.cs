@@ -191,7 +191,7 @@ namespace WebAccessCNC.Services
             return devInfoList;
         }
 
-        private void _getValidCompotNum(int projId, int nodeId, out int comportNbr, out int numDevice, out int comportId)
+        private void _getValidComportNum(int projId, int nodeId, out int comportNbr, out int numDevice, out int comportId)
         {
             comportId = -1;
             comportNbr = -1;
@@ -293,7 +293,7 @@ namespace WebAccessCNC.Services
                     deviceNums = 0;
                     needFind = false;
 
-                    _getValidCompotNum(projId, nodeId, out comportNum, out deviceNums, out comportid);
+                    _getValidComportNum(projId, nodeId, out comportNum, out deviceNums, out comportid);
 
                     if (comportNum < 0)
                     {
