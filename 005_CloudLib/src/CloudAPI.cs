@@ -63,8 +63,7 @@ namespace CloudLib
             info.ConnectMelraTixUsbId = iConnectMelraTixUsbId;
 
             //解析IP並建立secketAddr
-            string S = iCloudIP;
-            string[] sIP = S.Split('.');
+            string[] sIP = iCloudIP.Split('.');
             Byte[] IP = { Convert.ToByte(sIP[0]), Convert.ToByte(sIP[1]), Convert.ToByte(sIP[2]), Convert.ToByte(sIP[3]) };
             IPAddress iIP = new IPAddress(IP);
             IPEndPoint iep = new IPEndPoint(iIP, 7051);
