@@ -2666,8 +2666,8 @@ namespace EvdaNex
             for (int i = 0; i < strFileList_Info.Length; i++){
                 FilesInfo[i] = new string[4];
                 FilesInfo[i][0] = strFileList_Info[i].cFileName;
-                ulong tmp = ((ulong)strFileList_Info[i].nFileSizeHigh << 32) + strFileList_Info[i].nFileSizeLow;
-                FilesInfo[i][1] = tmp.ToString();
+                ulong fileSize = ((ulong)strFileList_Info[i].nFileSizeHigh << 32) + strFileList_Info[i].nFileSizeLow;
+                FilesInfo[i][1] = fileSize.ToString();
                 Int64 n = strFileList_Info[i].ftLastWriteTime.dwHighDateTime;
                 n = (n << 32);
                 DateTime m_LastWriteTime = DateTime.FromFileTimeUtc(n + (uint)strFileList_Info[i].ftLastWriteTime.dwLowDateTime);
@@ -2954,19 +2954,19 @@ namespace EvdaNex
         /// </summary>
         public Int16 GetCncDirFiles(string DirPath, out String[][] Files) {
             Files = null;
-            String[] Temp;
-            String FilePath;
+            String[] Pieces;
+            String FileList;
             if (m_IsNeedRemoteServer) {
-                FilePath = Calleno.OpenCNC.Cnc.GetCncDirFiles(DirPath);
+                FileList = Calleno.OpenCNC.Cnc.GetCncDirFiles(DirPath);
             } else {
-                FilePath = Calleno.OpenCNC.RemoteCnc.GetCncDirFiles(m_TCPClientLink,DirPath);
+                FileList = Calleno.OpenCNC.RemoteCnc.GetCncDirFiles(m_TCPClientLink,DirPath);
             }
-            if (FilePath == null) return -1;
-            Temp = FilePath.Split('|');
-            Files = new string[Temp.Length - 1][];
-            for (int i = 1; i < Temp.Length; i++) {
+            if (FileList == null) return -1;
+            Pieces = FileList.Split('|');
+            Files = new string[Pieces.Length - 1][];
+            for (int i = 1; i < Pieces.Length; i++) {
                 Files[i - 1] = new string[1];
-                Files[i - 1][0] = Temp[i];
+                Files[i - 1][0] = Pieces[i];
             }
             return 0;
         }
@@ -3048,8 +3048,8 @@ namespace EvdaNex
             for (int i = 0; i < strFileList_Info.Length; i++){
                 USBFilesInfo[i] = new string[4];
                 USBFilesInfo[i][0] = strFileList_Info[i].cFileName;
-                ulong tmp = ((ulong)strFileList_Info[i].nFileSizeHigh << 32) + strFileList_Info[i].nFileSizeLow;
-                USBFilesInfo[i][1] = tmp.ToString();
+                ulong fileSize = ((ulong)strFileList_Info[i].nFileSizeHigh << 32) + strFileList_Info[i].nFileSizeLow;
+                USBFilesInfo[i][1] = fileSize.ToString();
                 Int64 n = strFileList_Info[i].ftLastWriteTime.dwHighDateTime;
                 n = (n << 32);
                 DateTime m_LastWriteTime = DateTime.FromFileTimeUtc(n + (uint)strFileList_Info[i].ftLastWriteTime.dwLowDateTime);
