@@ -2670,8 +2670,8 @@ namespace EvdaNex
                 FilesInfo[i][1] = fileSize.ToString();
                 Int64 n = strFileList_Info[i].ftLastWriteTime.dwHighDateTime;
                 n = (n << 32);
-                DateTime m_LastWriteTime = DateTime.FromFileTimeUtc(n + (uint)strFileList_Info[i].ftLastWriteTime.dwLowDateTime);
-                FilesInfo[i][2] = m_LastWriteTime.ToShortTimeString() + " " + m_LastWriteTime.ToShortDateString();
+                DateTime lastWriteTime = DateTime.FromFileTimeUtc(n + (uint)strFileList_Info[i].ftLastWriteTime.dwLowDateTime);
+                FilesInfo[i][2] = lastWriteTime.ToShortTimeString() + " " + lastWriteTime.ToShortDateString();
                 // Bit 0x10 of the attributes is the Windows directory flag; anything without it is
                 // reported as FILE.
                 if ((strFileList_Info[i].dwFileAttributes & 0x00000010) != 0){
@@ -3052,8 +3052,8 @@ namespace EvdaNex
                 USBFilesInfo[i][1] = fileSize.ToString();
                 Int64 n = strFileList_Info[i].ftLastWriteTime.dwHighDateTime;
                 n = (n << 32);
-                DateTime m_LastWriteTime = DateTime.FromFileTimeUtc(n + (uint)strFileList_Info[i].ftLastWriteTime.dwLowDateTime);
-                USBFilesInfo[i][2] = m_LastWriteTime.ToShortTimeString() + " " + m_LastWriteTime.ToShortDateString();
+                DateTime lastWriteTime = DateTime.FromFileTimeUtc(n + (uint)strFileList_Info[i].ftLastWriteTime.dwLowDateTime);
+                USBFilesInfo[i][2] = lastWriteTime.ToShortTimeString() + " " + lastWriteTime.ToShortDateString();
                 if ((strFileList_Info[i].dwFileAttributes & 0x00000010) != 0){
                     USBFilesInfo[i][3] = "DIRECTORY";
                 }else{
