@@ -612,7 +612,7 @@ namespace WebAccessCNC.Services
             bwCfgDao.GetParaAnalog(deviceType, blockTypeName, ref paraAnalogs);
             foreach (AnalogVo analog in paraAnalogs)
             {
-                TAnalogVo temp = new TAnalogVo
+                TAnalogVo tAnalogVo = new TAnalogVo
                 {
                     ProjNodeIdbw = nodeId,
                     TagName = equipName + ":" + analog.ParaName,
@@ -650,14 +650,14 @@ namespace WebAccessCNC.Services
                     ArrayItemNumber = analog.ArrayItemNumber,
                 };
 
-                bwCfgDao.InsertTAnalog(temp);
+                bwCfgDao.InsertTAnalog(tAnalogVo);
             }
 
             List<DiscreteVo> paraDiscretes = new List<DiscreteVo>();
             bwCfgDao.GetParaDiscrete(deviceType, blockTypeName, ref paraDiscretes);
             foreach (DiscreteVo discrete in paraDiscretes)
             {
-                TDiscreteVo temp = new TDiscreteVo
+                TDiscreteVo tDiscreteVo = new TDiscreteVo
                 {
                     ProjNodeIdbw = nodeId,
                     TagName = equipName + ":" + discrete.ParaName,
@@ -692,14 +692,14 @@ namespace WebAccessCNC.Services
                     ReservedText2 = discrete.ReservedText2,
                     ArrayItemNumber = discrete.ArrayItemNumber,
                 };
-                bwCfgDao.InsertTDiscrete(temp);
+                bwCfgDao.InsertTDiscrete(tDiscreteVo);
             }
 
             List<TextVo> paraTexts = new List<TextVo>();
             bwCfgDao.GetParaText(deviceType, blockTypeName, ref paraTexts);
             foreach (TextVo text in paraTexts)
             {
-                TTextVo tmp = new TTextVo
+                TTextVo tTextVo = new TTextVo
                 {
                     ProjNodeIdbw = nodeId,
                     TagName = equipName + ":" + text.ParaName,
@@ -723,7 +723,7 @@ namespace WebAccessCNC.Services
                     ArrayItemNumber = text.ArrayItemNumber,
                 };
 
-                bwCfgDao.InsertTText(tmp);
+                bwCfgDao.InsertTText(tTextVo);
             }
 
             logger.Info("[_addTagsData] brother Insert Tags End.");
