@@ -103,9 +103,9 @@ namespace WebAccessCNC.Services
                         LNCDeviceInfo devInfo = new LNCDeviceInfo();
                         devInfo.DeviceName = dev.Name;
                         devInfo.DeviceIP = dev.IP;
-                        // The numeric type reported by the repository is cast straight to
-                        // LNCDeviceType, so any number is accepted without a range check.
-                        devInfo.DeviceType = (LNCDeviceType)dev.Type;
+                        // The device type reported by the repository is copied as it is,
+                        // without a range check.
+                        devInfo.DeviceType = dev.Type;
 
                         list2.Add(devInfo);
                     }
@@ -118,7 +118,7 @@ namespace WebAccessCNC.Services
                     LNCDeviceInfo devInfo = new LNCDeviceInfo();
                     devInfo.DeviceName = dev.Name;
                     devInfo.DeviceIP = dev.IP;
-                    devInfo.DeviceType = (LNCDeviceType)dev.Type;
+                    devInfo.DeviceType = dev.Type;
 
                     list3.Add(devInfo);
                 }

@@ -364,7 +364,7 @@ namespace EvdaNex
             try
             {
                 if (IsNeedRemoteServer == true)
-                    isReturn = m_RemoteObj.OCAPIInit(m_Host, (int)m_TimeOut);
+                    isReturn = m_RemoteObj.OCAPIInit(m_Host, m_TimeOut);
                 else
                     isReturn = m_RemoteObj.Connect();
             }
@@ -417,7 +417,7 @@ namespace EvdaNex
                 return false;
             }
             if (IsNeedRemoteServer == true)
-                return m_RemoteObj.IsConnected(m_Host, (int)m_TimeOut);
+                return m_RemoteObj.IsConnected(m_Host, m_TimeOut);
             return m_RemoteObj.IsConnected();
         }
         public string MainBoardPlatformName
