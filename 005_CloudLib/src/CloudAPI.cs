@@ -94,11 +94,11 @@ namespace CloudLib
             newThread.IsBackground = true;
             newThread.Start();
 
-            DateTime ConncetStart = DateTime.Now;
+            DateTime ConnectStart = DateTime.Now;
             short iRet = 0;
             while (true)
             {
-                if (ConncetStart.AddSeconds(7) < DateTime.Now) { iRet = 2; _IsConnect = false; break; } //連線失敗:連線逾時
+                if (ConnectStart.AddSeconds(7) < DateTime.Now) { iRet = 2; _IsConnect = false; break; } //連線失敗:連線逾時
 
                 if (IsCheckFinish)
                 {
