@@ -1114,11 +1114,11 @@ namespace EvdaNex
         /// returns 0 whenever the name resolved.
         /// </summary>
         public Int16 SetRelativPosition(string AxisName, double Position) {
-            int i = GetIDFromAxisName(AxisName);
-            if (i < 0) return -1;
+            int axisID = GetIDFromAxisName(AxisName);
+            if (axisID < 0) return -1;
             if (m_IsNeedRemoteServer) //移動相對座標歸零
             {
-                Calleno.OpenCNC.Cnc.State.RelativePosition[i] = (int)(Position * Math.Pow(10, DecPoint));
+                Calleno.OpenCNC.Cnc.State.RelativePosition[axisID] = (int)(Position * Math.Pow(10, DecPoint));
             }
             return 0;
         }

@@ -29,7 +29,7 @@ namespace WebAccessCNC.Services
 
         private BaseDeviceInfo myCreateDeviceInfo(bool beConflict, WebAccessCNC.Models.BaseInfo info)
         {
-            var d = new KNDDeviceInfo()
+            var deviceInfo = new KNDDeviceInfo()
             {
                 DeviceName = info.DeviceName,
                 DeviceIP = info.IP,
@@ -41,14 +41,14 @@ namespace WebAccessCNC.Services
             KNDInfo knd_info = info as WebAccessCNC.Models.KNDInfo;
             if (knd_info != null)
             {
-                d.Version = knd_info.Version;
+                deviceInfo.Version = knd_info.Version;
             }
             else
             {
                 logger.Error("cannot case BaseInfo to KNDInfo");
             }
 
-            return d;
+            return deviceInfo;
         }
 
         public ImportDBOutput ImportDB(string projName, string nodeName, List<KNDDeviceInfo> deviceInfoList)
