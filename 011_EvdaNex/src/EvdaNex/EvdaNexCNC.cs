@@ -768,7 +768,7 @@ namespace EvdaNex
             GData = null;
             try
             {
-                List<string> g = new List<string>();
+                List<string> gCodes = new List<string>();
                 //若斷線, 則回應斷線錯誤, 並離開函式
                 if (IsConnected == false)
                 {
@@ -787,7 +787,7 @@ namespace EvdaNex
                 {
                     for (int i = 0; i < SystemVariable.Length; i = i + 2)
                     {
-                        g.Add("G" + ((int)SystemVariable[i]).ToString("00"));
+                        gCodes.Add("G" + ((int)SystemVariable[i]).ToString("00"));
                     }
                 }
 
@@ -802,20 +802,20 @@ namespace EvdaNex
                 {
                     if (SystemVariable[0] <= 6)
                     {
-                        g.Add("G" + (54+(int)SystemVariable[0]).ToString());
+                        gCodes.Add("G" + (54+(int)SystemVariable[0]).ToString());
 
                     }
                     else
                     {
-                        g.Add("G54P" + ((int)SystemVariable[0]).ToString());
+                        gCodes.Add("G54P" + ((int)SystemVariable[0]).ToString());
                     }
                 }
 
                 // GData stays null when nothing was collected, not an empty array.
-                if (g.Count > 0)
+                if (gCodes.Count > 0)
                 {
-                    GData = new string[g.Count];
-                    g.CopyTo(GData);
+                    GData = new string[gCodes.Count];
+                    gCodes.CopyTo(GData);
                 }
 
                 return (short)ErrorCode.NormalTermination;
