@@ -266,7 +266,7 @@ namespace WebAccessCNC.Models
         /// <returns></returns>
         public bool CheckParaExistInDB(string deviceName, string ParaName,string[] chktableName)
         {
-            bool flag = false;
+            bool exists = false;
             for (int i = 0; i < chktableName.Length;i++)
             {
                 _param.Clear();
@@ -276,11 +276,11 @@ namespace WebAccessCNC.Models
                 _param.Add("p2", deviceName);
                 _param.Add("p3", ParaName);
 
-                flag = (_bwCfgSql.ExecuteQuerySingleResult(sql, _param).Count > 0);
-                if (flag == true)
-                    return flag;
+                exists = (_bwCfgSql.ExecuteQuerySingleResult(sql, _param).Count > 0);
+                if (exists == true)
+                    return exists;
             }
-            return flag;
+            return exists;
         }
         /// <summary>
         /// 檢查區塊類型名稱是否已存在
@@ -290,18 +290,18 @@ namespace WebAccessCNC.Models
         /// <returns></returns>
         public bool CheckBlockTypeNameExistInDB(string deviceName, string BlockTypeName)
         {
-            bool flag = false;
+            bool exists = false;
             _param.Clear();
             var sql = @"SELECT * FROM  pBlockTypeCfg WHERE DeviceType = ? AND BlockTypeName = ?";
 
             _param.Add("p2", deviceName);
             _param.Add("p3", BlockTypeName);
 
-            flag = (_bwCfgSql.ExecuteQuerySingleResult(sql, _param).Count > 0);
-            if (flag == true)
-                return flag;
+            exists = (_bwCfgSql.ExecuteQuerySingleResult(sql, _param).Count > 0);
+            if (exists == true)
+                return exists;
             else
-                return flag;
+                return exists;
         }
         /// <summary>
         /// 取得原始參數資訊
