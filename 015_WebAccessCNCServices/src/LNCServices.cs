@@ -60,17 +60,16 @@ namespace WebAccessCNC.Services
 
             try
             {
-                // list1 holds saved devices, list2 devices found at the given addresses, and list3
-                // devices found by broadcast. All three use the same shape so they can be merged
-                // with one comparer.
-                List<LNCDeviceInfo> list1 = new List<LNCDeviceInfo>();
-                List<LNCDeviceInfo> list2 = new List<LNCDeviceInfo>();
-                List<LNCDeviceInfo> list3 = new List<LNCDeviceInfo>();
+                // Saved devices, devices found at the given addresses and devices found by
+                // broadcast all use the same shape, so they can be merged with one comparer.
+                List<LNCDeviceInfo> savedDevices = new List<LNCDeviceInfo>();
+                List<LNCDeviceInfo> addressedDevices = new List<LNCDeviceInfo>();
+                List<LNCDeviceInfo> broadcastDevices = new List<LNCDeviceInfo>();
 
                 /*取出已存在專案的設備列表*/
                 if (!string.IsNullOrEmpty(input.ProjectName) && !string.IsNullOrEmpty(input.NodeName))
                 {
-                    list1 = getExistDeviceList(input.ProjectName, input.NodeName);
+                    savedDevices = getExistDeviceList(input.ProjectName, input.NodeName);
                 }
 
                 LNCRepository repository = new LNCRepository();
@@ -107,7 +106,7 @@ namespace WebAccessCNC.Services
                         // without a range check.
                         devInfo.DeviceType = dev.Type;
 
-                        list2.Add(devInfo);
+                        addressedDevices.Add(devInfo);
                     }
                 }
 
@@ -120,7 +119,7 @@ namespace WebAccessCNC.Services
                     devInfo.DeviceIP = dev.IP;
                     devInfo.DeviceType = dev.Type;
 
-                    list3.Add(devInfo);
+                    broadcastDevices.Add(devInfo);
                 }
 
                 }
@@ -134,7 +133,7 @@ namespace WebAccessCNC.Services
                 // equal, so a saved device (IsExist true) wins over the same device found again.
                 // An address match wins over a broadcast match. For example, a device found in
                 // both the database and the broadcast appears once, flagged as existing.
-                output.DeviceInfoList = list1.Union(list2, new LNCDeviceInfoComparer()).Union(list3, new LNCDeviceInfoComparer()).ToList();
+                output.DeviceInfoList = savedDevices.Union(addressedDevices, new LNCDeviceInfoComparer()).Union(broadcastDevices, new LNCDeviceInfoComparer()).ToList();
             }
             catch (Exception exp)
             {
