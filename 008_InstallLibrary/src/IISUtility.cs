@@ -224,12 +224,12 @@ namespace InstallLibrary
             }
             try
             {
-                string p = Environment.SystemDirectory == "" ? "" : Path.GetPathRoot(Environment.SystemDirectory);// maybe not C (Mono has no system folder: the current one)
+                string systemDrive = Environment.SystemDirectory == "" ? "" : Path.GetPathRoot(Environment.SystemDirectory);// maybe not C (Mono has no system folder: the current one)
                 Process process = new Process();
                 process.StartInfo.FileName = "aspnet_regiis.exe";
 
                 process.StartInfo.Arguments = "-s " + metabasePath + dirName;
-                process.StartInfo.WorkingDirectory = Path.Combine(p, "windows", "microsoft.net", "framework", version);
+                process.StartInfo.WorkingDirectory = Path.Combine(systemDrive, "windows", "microsoft.net", "framework", version);
                 process.StartInfo.UseShellExecute = true;
                 process.StartInfo.CreateNoWindow = true;
                 process.Start();
@@ -245,7 +245,7 @@ namespace InstallLibrary
         {
             try
             {
-                string p = Environment.SystemDirectory == "" ? "" : Path.GetPathRoot(Environment.SystemDirectory);// maybe not C (Mono has no system folder: the current one)
+                string systemDrive = Environment.SystemDirectory == "" ? "" : Path.GetPathRoot(Environment.SystemDirectory);// maybe not C (Mono has no system folder: the current one)
                 Process process = new Process();
                 process.StartInfo.FileName = "appcmd.exe";
                 
@@ -254,7 +254,7 @@ namespace InstallLibrary
                 else if (category == "recycling")
                     process.StartInfo.Arguments = "set apppool \"" + poolName + "\" /recycling." + parameter + ":" + value;                
 
-                process.StartInfo.WorkingDirectory = Path.Combine(p, "windows", "system32", "inetsrv");
+                process.StartInfo.WorkingDirectory = Path.Combine(systemDrive, "windows", "system32", "inetsrv");
                 process.StartInfo.UseShellExecute = true;
                 process.StartInfo.CreateNoWindow = true;
                 process.Start();
