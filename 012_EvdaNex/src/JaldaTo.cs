@@ -1114,11 +1114,11 @@ namespace EvdaNex
         /// returns 0 whenever the name resolved.
         /// </summary>
         public Int16 SetRelativPosition(string AxisName, double Position) {
-            int i = GetIDFromAxisName(AxisName);
-            if (i < 0) return -1;
+            int axisID = GetIDFromAxisName(AxisName);
+            if (axisID < 0) return -1;
             if (m_IsNeedRemoteServer) //移動相對座標歸零
             {
-                Calleno.OpenCNC.Cnc.State.RelativePosition[i] = (int)(Position * Math.Pow(10, DecPoint));
+                Calleno.OpenCNC.Cnc.State.RelativePosition[axisID] = (int)(Position * Math.Pow(10, DecPoint));
             }
             return 0;
         }
@@ -2666,12 +2666,12 @@ namespace EvdaNex
             for (int i = 0; i < strFileList_Info.Length; i++){
                 FilesInfo[i] = new string[4];
                 FilesInfo[i][0] = strFileList_Info[i].cFileName;
-                ulong tmp = ((ulong)strFileList_Info[i].nFileSizeHigh << 32) + strFileList_Info[i].nFileSizeLow;
-                FilesInfo[i][1] = tmp.ToString();
+                ulong fileSize = ((ulong)strFileList_Info[i].nFileSizeHigh << 32) + strFileList_Info[i].nFileSizeLow;
+                FilesInfo[i][1] = fileSize.ToString();
                 Int64 n = strFileList_Info[i].ftLastWriteTime.dwHighDateTime;
                 n = (n << 32);
-                DateTime m_LastWriteTime = DateTime.FromFileTimeUtc(n + (uint)strFileList_Info[i].ftLastWriteTime.dwLowDateTime);
-                FilesInfo[i][2] = m_LastWriteTime.ToShortTimeString() + " " + m_LastWriteTime.ToShortDateString();
+                DateTime lastWriteTime = DateTime.FromFileTimeUtc(n + (uint)strFileList_Info[i].ftLastWriteTime.dwLowDateTime);
+                FilesInfo[i][2] = lastWriteTime.ToShortTimeString() + " " + lastWriteTime.ToShortDateString();
                 // Bit 0x10 of the attributes is the Windows directory flag; anything without it is
                 // reported as FILE.
                 if ((strFileList_Info[i].dwFileAttributes & 0x00000010) != 0){
@@ -2954,19 +2954,19 @@ namespace EvdaNex
         /// </summary>
         public Int16 GetCncDirFiles(string DirPath, out String[][] Files) {
             Files = null;
-            String[] Temp;
-            String FilePath;
+            String[] Pieces;
+            String FileList;
             if (m_IsNeedRemoteServer) {
-                FilePath = Calleno.OpenCNC.Cnc.GetCncDirFiles(DirPath);
+                FileList = Calleno.OpenCNC.Cnc.GetCncDirFiles(DirPath);
             } else {
-                FilePath = Calleno.OpenCNC.RemoteCnc.GetCncDirFiles(m_TCPClientLink,DirPath);
+                FileList = Calleno.OpenCNC.RemoteCnc.GetCncDirFiles(m_TCPClientLink,DirPath);
             }
-            if (FilePath == null) return -1;
-            Temp = FilePath.Split('|');
-            Files = new string[Temp.Length - 1][];
-            for (int i = 1; i < Temp.Length; i++) {
+            if (FileList == null) return -1;
+            Pieces = FileList.Split('|');
+            Files = new string[Pieces.Length - 1][];
+            for (int i = 1; i < Pieces.Length; i++) {
                 Files[i - 1] = new string[1];
-                Files[i - 1][0] = Temp[i];
+                Files[i - 1][0] = Pieces[i];
             }
             return 0;
         }
@@ -3048,12 +3048,12 @@ namespace EvdaNex
             for (int i = 0; i < strFileList_Info.Length; i++){
                 USBFilesInfo[i] = new string[4];
                 USBFilesInfo[i][0] = strFileList_Info[i].cFileName;
-                ulong tmp = ((ulong)strFileList_Info[i].nFileSizeHigh << 32) + strFileList_Info[i].nFileSizeLow;
-                USBFilesInfo[i][1] = tmp.ToString();
+                ulong fileSize = ((ulong)strFileList_Info[i].nFileSizeHigh << 32) + strFileList_Info[i].nFileSizeLow;
+                USBFilesInfo[i][1] = fileSize.ToString();
                 Int64 n = strFileList_Info[i].ftLastWriteTime.dwHighDateTime;
                 n = (n << 32);
-                DateTime m_LastWriteTime = DateTime.FromFileTimeUtc(n + (uint)strFileList_Info[i].ftLastWriteTime.dwLowDateTime);
-                USBFilesInfo[i][2] = m_LastWriteTime.ToShortTimeString() + " " + m_LastWriteTime.ToShortDateString();
+                DateTime lastWriteTime = DateTime.FromFileTimeUtc(n + (uint)strFileList_Info[i].ftLastWriteTime.dwLowDateTime);
+                USBFilesInfo[i][2] = lastWriteTime.ToShortTimeString() + " " + lastWriteTime.ToShortDateString();
                 if ((strFileList_Info[i].dwFileAttributes & 0x00000010) != 0){
                     USBFilesInfo[i][3] = "DIRECTORY";
                 }else{

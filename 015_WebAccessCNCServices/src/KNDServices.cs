@@ -29,7 +29,7 @@ namespace WebAccessCNC.Services
 
         private BaseDeviceInfo myCreateDeviceInfo(bool beConflict, WebAccessCNC.Models.BaseInfo info)
         {
-            var d = new KNDDeviceInfo()
+            var deviceInfo = new KNDDeviceInfo()
             {
                 DeviceName = info.DeviceName,
                 DeviceIP = info.IP,
@@ -41,14 +41,14 @@ namespace WebAccessCNC.Services
             KNDInfo knd_info = info as WebAccessCNC.Models.KNDInfo;
             if (knd_info != null)
             {
-                d.Version = knd_info.Version;
+                deviceInfo.Version = knd_info.Version;
             }
             else
             {
                 logger.Error("cannot case BaseInfo to KNDInfo");
             }
 
-            return d;
+            return deviceInfo;
         }
 
         public ImportDBOutput ImportDB(string projName, string nodeName, List<KNDDeviceInfo> deviceInfoList)
@@ -113,7 +113,7 @@ namespace WebAccessCNC.Services
         /// <param name="comportNbr"></param>
         /// <param name="numDevice"></param>
         /// <param name="comportId"></param>
-        private void _getValidCompotNum(int projId, int nodeId, out int comportNbr, out int numDevice, out int comportId)
+        private void _getValidComportNum(int projId, int nodeId, out int comportNbr, out int numDevice, out int comportId)
         {
             comportId = -1;
             comportNbr = -1;
@@ -225,7 +225,7 @@ namespace WebAccessCNC.Services
                     device_in_com = 0;
                     comportNum = -1;
                     needSearchValidCom = false;
-                    _getValidCompotNum(projId, nodeId, out comportNum, out device_in_com, out comportId);
+                    _getValidComportNum(projId, nodeId, out comportNum, out device_in_com, out comportId);
 
                     if (comportNum < 0)
                     {
