@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Stands in for IIS hosting the web app 013_WebAccessCNC: lays down the SCADA node stand-in (stubs/scada-node),
+# Stands in for IIS hosting the web app WebAccessCNC: lays down the SCADA node stand-in (stubs/scada-node),
 # writes the Autofac choice, then runs mono-fastcgi-server4 (with the node's ODBC and registry environment) behind
 # nginx on 127.0.0.1:<port> until stopped (Ctrl-C or SIGTERM stops both).
 # Usage: stubs/iis/start.sh [melratix|lnc] [port] [run dir]     (defaults: melratix 8080 /tmp/webaccesscnc-<port>)
@@ -8,14 +8,14 @@ set -euo pipefail
 export PATH="$PATH:/usr/sbin"   # nginx
 here="$(cd "$(dirname "$0")" && pwd)"
 repo="$(cd "$here/../.." && pwd)"
-site="$repo/013_WebAccessCNC"
+site="$repo/WebAccessCNC"
 autofac="${1:-melratix}"
 port="${2:-8080}"
 fcgi_port=$((port + 1))
 run="${3:-/tmp/webaccesscnc-$port}"
 
 case "$autofac" in melratix|lnc) ;; *) echo "usage: $0 [melratix|lnc] [port] [run dir]" >&2; exit 2 ;; esac
-[ -f "$site/bin/WebAccessCNC.dll" ] || dotnet build "$site/013_WebAccessCNC.csproj"
+[ -f "$site/bin/WebAccessCNC.dll" ] || dotnet build "$site/WebAccessCNC.csproj"
 
 mkdir -p "$run/tmp" "$site/App_Data"
 run="$(cd "$run" && pwd)"

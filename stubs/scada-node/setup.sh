@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Stands in for the SCADA node install on this machine: lays down in <dir> what the install writes on Windows.
-#   bwcfg.db            the node's configuration database (SQLite, built from 006_DatabaseManager/bwcfg.sql)
+#   bwcfg.db            the node's configuration database (SQLite, built from DatabaseManager/bwcfg.sql)
 #   odbcinst.ini        the SQLite3 ODBC driver (Debian libsqliteodbc)
 #   odbc.ini            DSN bwdb_access -> bwcfg.db
 #   registry/           Mono file registry (HKLM): the install's Uninstall key with InstallLocation -> node/
@@ -10,7 +10,7 @@
 set -euo pipefail
 [ $# -eq 1 ] || { echo "usage: $0 <dir>" >&2; exit 2; }
 here="$(cd "$(dirname "$0")" && pwd)"
-schema="$here/../../006_DatabaseManager/bwcfg.sql"
+schema="$here/../../DatabaseManager/bwcfg.sql"
 mkdir -p "$1"
 dir="$(cd "$1" && pwd)"
 

@@ -4,7 +4,7 @@
 #   -> <dir>/MelraTixSet.xml (copied once from the sample stubs/MelraTix/MelraTixSet.xml), controller.xml in the
 #   working folder <dir>, the runtime folder C:\WebAccessCNC Runtime (under Mono a folder of that literal name in
 #   the working folder) -> the MelraTix runtime stand-in's build (stubs/MelraTix), and the cmd.exe stand-in on PATH.
-# Usage: 007_WebAccessCNCDeviceSetting/start.sh <dir>      (needs a display: xvfb-run -a ... without one)
+# Usage: WebAccessCNC.DeviceSetting/start.sh <dir>      (needs a display: xvfb-run -a ... without one)
 set -euo pipefail
 [ $# -eq 1 ] || { echo "usage: $0 <dir>" >&2; exit 2; }
 here="$(cd "$(dirname "$0")" && pwd)"
@@ -12,7 +12,7 @@ root="$(cd "$here/.." && pwd)"
 mkdir -p "$1"
 dir="$(cd "$1" && pwd)"
 
-dotnet build "$here/007_WebAccessCNCDeviceSetting.csproj" -nologo -v q >&2
+dotnet build "$here/WebAccessCNC.DeviceSetting.csproj" -nologo -v q >&2
 dotnet build "$root/stubs/MelraTix/MelraTix.csproj" -nologo -v q >&2
 ln -sfn "$root/stubs/MelraTix/bin/Debug/net48" "$dir/C:\\WebAccessCNC Runtime"
 
