@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts the device settings program (007) with what a SCADA node install gives it on Windows, laid down in <dir>:
+# Starts the device settings program (WebAccessCNC.DeviceSetting) with what a SCADA node install gives it on Windows, laid down in <dir>:
 #   the node's Mono registry (stubs/scada-node/setup.sh) with HKLM\SOFTWARE\WebAccessSDK\PMC_MelraTix\NoUI_FilePath
 #   -> <dir>/MelraTixSet.xml (copied once from the sample stubs/MelraTix/MelraTixSet.xml), controller.xml in the
 #   working folder <dir>, the runtime folder C:\WebAccessCNC Runtime (under Mono a folder of that literal name in

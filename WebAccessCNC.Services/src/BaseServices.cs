@@ -66,7 +66,7 @@ namespace WebAccessCNC.Services
         #region Node path
 
         /// <summary>
-        /// WebAccess 安裝位置 (registry InstallLocation)，同 013 Extension.getNodeRootPath。
+        /// WebAccess 安裝位置 (registry InstallLocation)，同 WebAccessCNC Extension.getNodeRootPath。
         /// </summary>
         protected static string getNodeRootPath()
         {

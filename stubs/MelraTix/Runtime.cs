@@ -41,7 +41,7 @@ namespace MelraTix
         int Listen(int port, Machine machine)
         {
             var listener = new TcpListener(IPAddress.Loopback, port);
-            // a restart (007's Start Runtime) binds again while the last answers' connections are still in TIME_WAIT
+            // a restart (WebAccessCNC.DeviceSetting's Start Runtime) binds again while the last answers' connections are still in TIME_WAIT
             listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             listener.Start();
             listeners.Add(listener);

@@ -1,5 +1,5 @@
 // Stands in for the MelraTix CNC runtime (MelraTix.exe): reads the runtime's settings XML, the file the settings program
-// (007) edits: root MelraTixSet, PlugInSet (StartXmlPort, ConnectPwd, WritePwd) and one CNC entry per machine.
+// (WebAccessCNC.DeviceSetting) edits: root MelraTixSet, PlugInSet (StartXmlPort, ConnectPwd, WritePwd) and one CNC entry per machine.
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;

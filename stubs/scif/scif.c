@@ -1,5 +1,5 @@
 /*
- * Stands in for the LNC controller library (scif) that 014's scif_dll imports: a native shared library (libscif.so)
+ * Stands in for the LNC controller library (scif) that WebAccessCNC.Models' scif_dll imports: a native shared library (libscif.so)
  * exporting the scif_* functions the code calls. It simulates the controllers of a table file (SCIF_CONTROLLERS, else
  * scif-controllers.txt beside the library), one controller a line:
  *     ip  lan(1 answers the LAN broadcast, 0 only by IP)  name  R<code>=<word>...  file:size...

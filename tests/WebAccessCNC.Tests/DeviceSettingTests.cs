@@ -12,7 +12,7 @@ using Xunit;
 
 namespace WebAccessCNC.Tests
 {
-    // 007 DeviceSetting on a copy of the sample settings XML it shares with the runtime stand-in (named by the node
+    // WebAccessCNC.DeviceSetting on a copy of the sample settings XML it shares with the runtime stand-in (named by the node
     // registry's PMC_MelraTix/NoUI_FilePath; Lathe1 given an image name) and its controller.xml, both copied beside
     // the tests by the build. Forms need an X display: without DISPLAY the
     // tests start their own Xvfb, stopped after the test process ends.

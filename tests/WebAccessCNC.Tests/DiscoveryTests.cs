@@ -12,7 +12,7 @@ using Xunit;
 namespace WebAccessCNC.Tests
 {
     /// <summary>
-    /// The setup wizard's jobs (013 SettingController api/setting/discover/{brand} and api/setting/import), called on the
+    /// The setup wizard's jobs (WebAccessCNC SettingController api/setting/discover/{brand} and api/setting/import), called on the
     /// controller in-process, against the SCADA node stand-in and the MelraTix runtime stand-in.
     /// </summary>
     [Collection(ScadaNode.Collection)]

@@ -14,7 +14,7 @@ using Xunit;
 namespace WebAccessCNC.Tests
 {
     /// <summary>
-    /// The web app 013 as the README starts it (stubs/iis/start.sh: nginx + mono-fastcgi-server4, Autofac = melratix)
+    /// The web app WebAccessCNC as the README starts it (stubs/iis/start.sh: nginx + mono-fastcgi-server4, Autofac = melratix)
     /// on a free loopback port, over the test process's SCADA node stand-in; stopped when the tests end.
     /// </summary>
     public class WebSite : IDisposable
