@@ -497,7 +497,7 @@ namespace WebAccessCNC.Services
                 bool found = false;
                 foreach ( BrotherDeviceInfo info in deviceInfolist )
                 {
-                    if (info.DeviceIP == IP && info.DeviceName == vo.DeviceName)
+                    if (info.DeviceIP == IP && (info.DeviceName.Length > 12 ? info.DeviceName.Substring(0, 12) : info.DeviceName) == vo.DeviceName)
                     {
                         found = true;
                         break;

@@ -305,7 +305,7 @@ namespace WebAccessCNC.Services
                 bool find = false;
                 foreach (var info in deviceInfolist)
                 {
-                    if (info.DeviceIP == ip && info.DeviceName == devicevo.DeviceName)
+                    if (info.DeviceIP == ip && (info.DeviceName.Length > 12 ? info.DeviceName.Substring(0, 12) : info.DeviceName) == devicevo.DeviceName)
                     {
                         find = true;
                         break;

@@ -359,7 +359,7 @@ namespace WebAccessCNC.Services
                 bool found = false;
                 foreach (var info in deviceInfolist)
                 {
-                    if (info.DeviceIP == ip && info.DeviceName == deviceVo.DeviceName)
+                    if (info.DeviceIP == ip && (info.DeviceName.Length > 12 ? info.DeviceName.Substring(0, 12) : info.DeviceName) == deviceVo.DeviceName)
                     {
                         found = true;
                         break;

@@ -118,6 +118,30 @@ namespace WebAccessCNC.Tests
         }
 
         [Fact]
+        public void KNDImportKeepsADeviceWhoseNameItCut()
+        {
+            var dao = new BwCfgDao(new OdbcSqlManager(ScadaNode.ConnectionString));
+            dao.Open();
+            try
+            {
+                var knd = new KNDDeviceInfo { DeviceName = "KNDLATHE12345", DeviceIP = "127.0.0.1", DevicePort = 8193 };
+                Assert.True(new KNDServices(dao).ImportDB(proj, Node, new List<KNDDeviceInfo> { knd }).Result);
+                var first = new List<DeviceVo>();
+                dao.GetDeviceDataListByName(proj, Node, ref first);
+
+                knd = new KNDDeviceInfo { DeviceName = "KNDLATHE12345", DeviceIP = "127.0.0.1", DevicePort = 8193, IsExist = true };
+                Assert.True(new KNDServices(dao).ImportDB(proj, Node, new List<KNDDeviceInfo> { knd }).Result);
+                var again = new List<DeviceVo>();
+                dao.GetDeviceDataListByName(proj, Node, ref again);
+                Assert.Equal(first.Select(d => d.DeviceName + " " + d.DeviceIdbw), again.Select(d => d.DeviceName + " " + d.DeviceIdbw));
+            }
+            finally
+            {
+                dao.Close();
+            }
+        }
+
+        [Fact]
         public void GenericDiscoveryUsesTheBrandsCreateHook()
         {
             var existing = new ImportDBInput { ProjectName = proj, NodeName = Node };
