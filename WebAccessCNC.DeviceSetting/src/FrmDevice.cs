@@ -213,6 +213,12 @@ namespace WebAccessCNC.DeviceSetting
                 return;
             }
 
+            if (palParam.Controls.Contains(UscModuleInfo) && UscModuleInfo.ModuleInfo.Split(',').Length != 5)
+            {
+                MessageBox.Show("Module info can not contain ',' !", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             DialogResult = DialogResult.OK;
         }
 

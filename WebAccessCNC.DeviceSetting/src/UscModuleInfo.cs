@@ -52,7 +52,7 @@ namespace WebAccessCNC.DeviceSetting
 
                 string[] moduleInfo = value.Split(',');
                 // Null, empty, or anything not splitting into exactly five parts leaves every box
-                // unchanged, so no field may contain a comma.
+                // unchanged, so no field may contain a comma (FrmDevice refuses to save one).
                 if (moduleInfo.Length != 5)
                     return;
 

@@ -269,6 +269,21 @@ namespace WebAccessCNC.Tests
         }
 
         [Fact]
+        public void FrmDevice_Save_RefusesACommaInTheModuleInfo()
+        {
+            _ = Xvfb.Value;
+            using (var form = new FrmDevice(Catalog()))
+            {
+                form.DeviceName = "Name";
+                form.DeviceIP = "127.0.0.1";
+                form.DeviceType = "SIEMENS-OPC";
+                Field<TextBox>(form.UscModuleInfo, "txtOpcPassword").Text = "pass,word";
+                Assert.Equal(new[] { "Module info can not contain ',' !" }, WithDialogs(() => Call(form, "btnSave_Click")));
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+        }
+
+        [Fact]
         public void FrmDevice_Type_ChoosesPanelPortAndVelvitraDriver()
         {
             _ = Xvfb.Value;
