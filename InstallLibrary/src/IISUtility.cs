@@ -139,7 +139,7 @@ namespace InstallLibrary
             DirectoryEntry dirEntry = null;
             Process process = new Process();
             process.StartInfo.FileName = "iisvds.exe";
-            process.StartInfo.Arguments = "-c " + dirName + " " + physicalPath + " " + dirName;
+            process.StartInfo.Arguments = "-c " + dirName + " \"" + physicalPath + "\" " + dirName;
             process.StartInfo.WorkingDirectory = ".";
             process.StartInfo.UseShellExecute = true;
             process.StartInfo.CreateNoWindow = true;

@@ -71,6 +71,10 @@ namespace WebAccessCNC.Tests
             Assert.Equal("/WebAccessCNC", (string)app.Element("vpath"));
             Assert.Equal(site, (string)app.Element("path"));
 
+            string spaced = Directory.CreateDirectory(Path.Combine(StateDir, "Program Files", "site")).FullName;
+            Assert.Null(IISUtility.GetOrCreateVirtualDir(IISUtility.IISRootPath, "/WebAccessCNC", spaced));
+            Assert.Equal(spaced, (string)XElement.Load(apps).Elements("web-application").Single().Element("path"));
+
             Assert.Null(IISUtility.GetOrCreateVirtualDir(IISUtility.IISRootPath, "/Missing", Path.Combine(StateDir, "none")));
             Assert.Single(XElement.Load(apps).Elements("web-application"));
             Assert.Contains(Log.Logs, l => l.StartsWith("physical path not existed"));
