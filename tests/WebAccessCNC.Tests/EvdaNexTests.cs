@@ -263,6 +263,46 @@ namespace WebAccessCNC.Tests
                     cnc.WRITE_param_single(1001, 1234), SpinWait.SpinUntil(() => Helpers() == 0, 5000)));
         }
 
+        [Fact]
+        public void HelperThatExitsIsStartedAgainOnTheNextCall()
+        {
+            string bin = Path.GetDirectoryName(typeof(EvdaNexHelperModeTests).Assembly.Location);
+            string dir = Path.Combine(Path.GetTempPath(), "evdanex-helper-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (string f in Directory.GetFiles(bin, "*.dll")) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+            File.WriteAllText(Path.Combine(dir, "Calleno.RemoteCNC.dll.config"), "<configuration><dllmap dll=\"OCAPI.dll\" target=\"libc.so.6\"/></configuration>");
+            AppDomain domain = AppDomain.CreateDomain("helper mode", null, new AppDomainSetup { ApplicationBase = dir });
+            try
+            {
+                domain.DoCallBack(KillHelperThenCall);
+                Assert.Equal("0 True 1", domain.GetData("result"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        static void KillHelperThenCall()
+        {
+            using (var cnc = new EvdaNexCNC("127.0.0.1"))
+            {
+                short first = cnc.READ_param_max(out int max);
+                foreach (Process p in HelperProcesses()) { p.Kill(); p.WaitForExit(); }
+                // calls fail until the exit is noticed, then one starts a new helper
+                bool back = SpinWait.SpinUntil(() => { try { return cnc.READ_param_max(out max) == 0; } catch (System.Runtime.Remoting.RemotingException) { return false; } }, 5000);
+                AppDomain.CurrentDomain.SetData("result", first + " " + back + " " + Helpers());
+            }
+        }
+
+        static Process[] HelperProcesses()
+        {
+            string me = Process.GetCurrentProcess().Id.ToString();
+            return Directory.GetDirectories("/proc").Where(d => { try { return File.ReadAllText(d + "/cmdline").Contains("EvdaNexServer") && File.ReadAllText(d + "/stat").Split(' ')[3] == me; } catch { return false; } })
+                .Select(d => Process.GetProcessById(int.Parse(Path.GetFileName(d)))).ToArray();
+        }
+
         /// <summary>EvdaNexServer processes started by this process that still run.</summary>
         static int Helpers()
         {
