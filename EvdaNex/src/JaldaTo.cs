@@ -1909,8 +1909,8 @@ namespace EvdaNex
 
         #region 由軸名稱轉成內定ID
         /// <summary>
-        /// Finds the first index whose AllAxisName entry equals the text exactly, then returns the
-        /// EnableAxisMappingID entry at that same index. Returns -1 when no name matches.
+        /// Finds the first index whose AllAxisName entry equals the text exactly; AllAxisName is
+        /// indexed by axis ID, so that index is the ID returned. Returns -1 when no name matches.
         /// </summary>
         private int GetIDFromAxisName(string AxisName) {
             int ra_idx = -1;
@@ -1921,7 +1921,7 @@ namespace EvdaNex
                 }
             }
             if (ra_idx == -1) return -1;
-            return EnableAxisMappingID[ra_idx];
+            return ra_idx;
         }
         #endregion 由軸名稱轉成內定ID
 

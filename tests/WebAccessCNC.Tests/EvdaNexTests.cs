@@ -82,6 +82,23 @@ namespace WebAccessCNC.Tests
         }
 
         [Fact]
+        public void RelativePositionOfAnAxisWhoseIdIsNotItsPosition()
+        {
+            SimController.PowerOn(Host);
+            using (var cnc = new EvdaNexCNC(Host))
+            {
+                Assert.Equal(0, cnc.WRITE_param_single(26, 6));     // axis ID 5 in use
+                Assert.Equal(0, cnc.WRITE_param_single(326, 400));  // named A
+            }
+            using (var cnc = new EvdaNexCNC(Host))
+            {
+                cnc.READ_information(out _, out _, out _, out _, out _, out string[] names);
+                Assert.Equal(new[] { "X", "Y", "Z", "A" }, names);
+                Assert.Equal(0, cnc.WRITE_relpos("A", 1.5));
+            }
+        }
+
+        [Fact]
         public void MacrosWriteThenRead()
         {
             SimController.PowerOn(Host);
