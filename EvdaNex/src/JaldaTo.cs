@@ -2334,8 +2334,8 @@ namespace EvdaNex
         public Int16 GetToolOffsetData(Int16 StartNumber, Int16 EndNumber, out double[][] OffsetData) {
             OffsetData = null;
             int ToolCount;
-            // StartNumber must be 1 or more and EndNumber must not be below it. A range past the
-            // table Length returns -1 below, with OffsetData still null.
+            // StartNumber must be 1 or more and EndNumber must not be below it. A range reaching
+            // the table Length returns -1 below, with OffsetData still null.
             if (StartNumber < 1 || EndNumber < 0 || EndNumber < StartNumber) return -1;
             switch (MachineType.ToUpper())
             {
@@ -2349,7 +2349,7 @@ namespace EvdaNex
                         ToolCount = Calleno.OpenCNC.RemoteCnc.ToolTable.Lathe.Length;
                     }
 
-                    if (EndNumber > ToolCount)
+                    if (EndNumber >= ToolCount)
                         return -1;
                     object LatheToolAry = null;
                     OffsetData = new Double[EndNumber - StartNumber + 1][];
@@ -2421,7 +2421,7 @@ namespace EvdaNex
                     {
                         ToolCount = Calleno.OpenCNC.RemoteCnc.ToolTable.Mill.Length;
                     }
-                    if (EndNumber > ToolCount)
+                    if (EndNumber >= ToolCount)
                         return -1;
                     object MillToolAry = null;
                     OffsetData = new Double[EndNumber - StartNumber + 1][];
@@ -2486,7 +2486,7 @@ namespace EvdaNex
                 case "LATHE":
                     if (m_IsNeedRemoteServer)
                     {
-                        if (EndNumber > Calleno.OpenCNC.Cnc.ToolTable.Lathe.Length)
+                        if (EndNumber >= Calleno.OpenCNC.Cnc.ToolTable.Lathe.Length)
                             return -1;
                         for (int i = StartNumber; i <= EndNumber; i++)
                         {
@@ -2519,7 +2519,7 @@ namespace EvdaNex
                     }
                     else
                     {
-                        if (EndNumber > Calleno.OpenCNC.RemoteCnc.ToolTable.Lathe.Length)
+                        if (EndNumber >= Calleno.OpenCNC.RemoteCnc.ToolTable.Lathe.Length)
                             return -1;
                         for (int i = StartNumber; i <= EndNumber; i++)
                         {
@@ -2549,7 +2549,7 @@ namespace EvdaNex
                 case "MILL":
                     if (m_IsNeedRemoteServer)
                     {
-                        if (EndNumber > Calleno.OpenCNC.Cnc.ToolTable.Mill.Length)
+                        if (EndNumber >= Calleno.OpenCNC.Cnc.ToolTable.Mill.Length)
                             return -1;
                         for (int i = StartNumber; i <= EndNumber; i++)
                         {
@@ -2570,7 +2570,7 @@ namespace EvdaNex
                     }
                     else
                     {
-                        if (EndNumber > Calleno.OpenCNC.RemoteCnc.ToolTable.Mill.Length)
+                        if (EndNumber >= Calleno.OpenCNC.RemoteCnc.ToolTable.Mill.Length)
                             return -1;
                         for (int i = StartNumber; i <= EndNumber; i++)
                         {

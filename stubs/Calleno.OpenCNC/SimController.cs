@@ -74,8 +74,8 @@ namespace Calleno.OpenCNC
         internal readonly Dictionary<int, double> GlobalVars = new Dictionary<int, double>();
         internal readonly Dictionary<long, double> SystemVars = new Dictionary<long, double>();
         internal readonly TWorkpieceFrame[] WorkFrames = new TWorkpieceFrame[Frames];
-        internal readonly Cnc.TMillTool[] MillTable = new Cnc.TMillTool[MillTools + 1];
-        internal readonly Cnc.TLatheTool[] LatheTable = new Cnc.TLatheTool[LatheTools + 1];
+        internal readonly Cnc.TMillTool[] MillTable = new Cnc.TMillTool[MillTools];
+        internal readonly Cnc.TLatheTool[] LatheTable = new Cnc.TLatheTool[LatheTools];
         internal readonly List<TAlarmInfo> Pending = new List<TAlarmInfo>(), History = new List<TAlarmInfo>();
         internal readonly List<Cnc.TOPLog> OpLog = new List<Cnc.TOPLog>();
         readonly Dictionary<string, string> m_res = new Dictionary<string, string>();
@@ -116,8 +116,8 @@ namespace Calleno.OpenCNC
             AddSpec(701, 720, "Axis group", 0, 4);
             AddSpec(1001, 1100, "Machine data", -99999999, 99999999);
             for (int i = 0; i < Frames; i++) WorkFrames[i].Origin = new double[AxisSlots];
-            for (int i = 0; i <= MillTools; i++) MillTable[i] = new Cnc.TMillTool();
-            for (int i = 0; i <= LatheTools; i++) LatheTable[i] = new Cnc.TLatheTool { LengthWear = new double[AxisSlots], LengthGeometry = new double[AxisSlots] };
+            for (int i = 0; i < MillTools; i++) MillTable[i] = new Cnc.TMillTool();
+            for (int i = 0; i < LatheTools; i++) LatheTable[i] = new Cnc.TLatheTool { LengthWear = new double[AxisSlots], LengthGeometry = new double[AxisSlots] };
             m_res["MMI::Alarm::Axis"] = " axis ";
             m_res["MMI::Alarm::The"] = "The ";
             m_res["MMI::Alarm::NcProgram"] = " NC program ";

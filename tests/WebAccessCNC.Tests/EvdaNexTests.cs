@@ -178,6 +178,19 @@ namespace WebAccessCNC.Tests
         }
 
         [Fact]
+        public void ToolOffsetAtTheTableLengthIsRefused()
+        {
+            SimController.PowerOn(Host);
+            using (var cnc = new EvdaNexCNC(Host))
+            {
+                Assert.Equal(0, cnc.READ_offset_count(out short count));
+                Assert.Equal(0, cnc.READ_offset_single((short)(count - 1), out double[] last));
+                Assert.Equal(-1, cnc.READ_offset_single(count, out double[] row));
+                Assert.Equal(-1, cnc.WRITE_offset_single(count, last));
+            }
+        }
+
+        [Fact]
         public void FileUploadListDownloadDelete()
         {
             SimController.PowerOn(Host);
