@@ -3614,12 +3614,14 @@ namespace EvdaNex
             if (count <= 0) {
                 return -1;
             }
-            // One ReadNext call fetches up to count entries, and a null result returns -1. Each
+            // One ReadNext call fetches up to count entries, and a null result returns -1; count
+            // then becomes the number it returned, which can be below the estimate. Each
             // entry becomes display text through MMICommon's Log.GetLogDisplay.
             Calleno.OpenCNC.Cnc.TOPLog[] obLog = OPLogReader.ReadNext((uint)count);
             if (obLog == null) {
                 return -1;
             }
+            count = obLog.Length;
             OPLog = new String[count];
             for (; i < count; i++) {
                 OPLog[i] = Calleno.MMICommon.Log.GetLogDisplay(obLog[i]);
