@@ -1909,8 +1909,8 @@ namespace EvdaNex
 
         #region 由軸名稱轉成內定ID
         /// <summary>
-        /// Finds the first index whose AllAxisName entry equals the text exactly, then returns the
-        /// EnableAxisMappingID entry at that same index. Returns -1 when no name matches.
+        /// Finds the first index whose AllAxisName entry equals the text exactly; AllAxisName is
+        /// indexed by axis ID, so that index is the ID returned. Returns -1 when no name matches.
         /// </summary>
         private int GetIDFromAxisName(string AxisName) {
             int ra_idx = -1;
@@ -1921,7 +1921,7 @@ namespace EvdaNex
                 }
             }
             if (ra_idx == -1) return -1;
-            return EnableAxisMappingID[ra_idx];
+            return ra_idx;
         }
         #endregion 由軸名稱轉成內定ID
 
@@ -2334,8 +2334,8 @@ namespace EvdaNex
         public Int16 GetToolOffsetData(Int16 StartNumber, Int16 EndNumber, out double[][] OffsetData) {
             OffsetData = null;
             int ToolCount;
-            // StartNumber must be 1 or more and EndNumber must not be below it. A range past the
-            // table Length returns -1 below, with OffsetData still null.
+            // StartNumber must be 1 or more and EndNumber must not be below it. A range reaching
+            // the table Length returns -1 below, with OffsetData still null.
             if (StartNumber < 1 || EndNumber < 0 || EndNumber < StartNumber) return -1;
             switch (MachineType.ToUpper())
             {
@@ -2349,7 +2349,7 @@ namespace EvdaNex
                         ToolCount = Calleno.OpenCNC.RemoteCnc.ToolTable.Lathe.Length;
                     }
 
-                    if (EndNumber > ToolCount)
+                    if (EndNumber >= ToolCount)
                         return -1;
                     object LatheToolAry = null;
                     OffsetData = new Double[EndNumber - StartNumber + 1][];
@@ -2421,7 +2421,7 @@ namespace EvdaNex
                     {
                         ToolCount = Calleno.OpenCNC.RemoteCnc.ToolTable.Mill.Length;
                     }
-                    if (EndNumber > ToolCount)
+                    if (EndNumber >= ToolCount)
                         return -1;
                     object MillToolAry = null;
                     OffsetData = new Double[EndNumber - StartNumber + 1][];
@@ -2486,7 +2486,7 @@ namespace EvdaNex
                 case "LATHE":
                     if (m_IsNeedRemoteServer)
                     {
-                        if (EndNumber > Calleno.OpenCNC.Cnc.ToolTable.Lathe.Length)
+                        if (EndNumber >= Calleno.OpenCNC.Cnc.ToolTable.Lathe.Length)
                             return -1;
                         for (int i = StartNumber; i <= EndNumber; i++)
                         {
@@ -2519,7 +2519,7 @@ namespace EvdaNex
                     }
                     else
                     {
-                        if (EndNumber > Calleno.OpenCNC.RemoteCnc.ToolTable.Lathe.Length)
+                        if (EndNumber >= Calleno.OpenCNC.RemoteCnc.ToolTable.Lathe.Length)
                             return -1;
                         for (int i = StartNumber; i <= EndNumber; i++)
                         {
@@ -2549,7 +2549,7 @@ namespace EvdaNex
                 case "MILL":
                     if (m_IsNeedRemoteServer)
                     {
-                        if (EndNumber > Calleno.OpenCNC.Cnc.ToolTable.Mill.Length)
+                        if (EndNumber >= Calleno.OpenCNC.Cnc.ToolTable.Mill.Length)
                             return -1;
                         for (int i = StartNumber; i <= EndNumber; i++)
                         {
@@ -2570,7 +2570,7 @@ namespace EvdaNex
                     }
                     else
                     {
-                        if (EndNumber > Calleno.OpenCNC.RemoteCnc.ToolTable.Mill.Length)
+                        if (EndNumber >= Calleno.OpenCNC.RemoteCnc.ToolTable.Mill.Length)
                             return -1;
                         for (int i = StartNumber; i <= EndNumber; i++)
                         {
@@ -3614,12 +3614,14 @@ namespace EvdaNex
             if (count <= 0) {
                 return -1;
             }
-            // One ReadNext call fetches up to count entries, and a null result returns -1. Each
+            // One ReadNext call fetches up to count entries, and a null result returns -1; count
+            // then becomes the number it returned, which can be below the estimate. Each
             // entry becomes display text through MMICommon's Log.GetLogDisplay.
             Calleno.OpenCNC.Cnc.TOPLog[] obLog = OPLogReader.ReadNext((uint)count);
             if (obLog == null) {
                 return -1;
             }
+            count = obLog.Length;
             OPLog = new String[count];
             for (; i < count; i++) {
                 OPLog[i] = Calleno.MMICommon.Log.GetLogDisplay(obLog[i]);

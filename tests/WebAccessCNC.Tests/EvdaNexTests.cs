@@ -82,6 +82,23 @@ namespace WebAccessCNC.Tests
         }
 
         [Fact]
+        public void RelativePositionOfAnAxisWhoseIdIsNotItsPosition()
+        {
+            SimController.PowerOn(Host);
+            using (var cnc = new EvdaNexCNC(Host))
+            {
+                Assert.Equal(0, cnc.WRITE_param_single(26, 6));     // axis ID 5 in use
+                Assert.Equal(0, cnc.WRITE_param_single(326, 400));  // named A
+            }
+            using (var cnc = new EvdaNexCNC(Host))
+            {
+                cnc.READ_information(out _, out _, out _, out _, out _, out string[] names);
+                Assert.Equal(new[] { "X", "Y", "Z", "A" }, names);
+                Assert.Equal(0, cnc.WRITE_relpos("A", 1.5));
+            }
+        }
+
+        [Fact]
         public void MacrosWriteThenRead()
         {
             SimController.PowerOn(Host);
@@ -157,6 +174,19 @@ namespace WebAccessCNC.Tests
                 Assert.Equal(written, rows);
                 Assert.Equal(0, cnc.READ_offset_single(2, out double[] second));
                 Assert.Equal(written[1], second);
+            }
+        }
+
+        [Fact]
+        public void ToolOffsetAtTheTableLengthIsRefused()
+        {
+            SimController.PowerOn(Host);
+            using (var cnc = new EvdaNexCNC(Host))
+            {
+                Assert.Equal(0, cnc.READ_offset_count(out short count));
+                Assert.Equal(0, cnc.READ_offset_single((short)(count - 1), out double[] last));
+                Assert.Equal(-1, cnc.READ_offset_single(count, out double[] row));
+                Assert.Equal(-1, cnc.WRITE_offset_single(count, last));
             }
         }
 
@@ -261,6 +291,46 @@ namespace WebAccessCNC.Tests
             using (var cnc = new EvdaNexCNC("cnc-offline.invalid"))
                 AppDomain.CurrentDomain.SetData("offline", string.Join(" ", cnc.WRITE_param_single(1001, 1234), cnc.READ_param_data(1, 2, out int[] data),
                     cnc.WRITE_param_single(1001, 1234), SpinWait.SpinUntil(() => Helpers() == 0, 5000)));
+        }
+
+        [Fact]
+        public void HelperThatExitsIsStartedAgainOnTheNextCall()
+        {
+            string bin = Path.GetDirectoryName(typeof(EvdaNexHelperModeTests).Assembly.Location);
+            string dir = Path.Combine(Path.GetTempPath(), "evdanex-helper-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (string f in Directory.GetFiles(bin, "*.dll")) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+            File.WriteAllText(Path.Combine(dir, "Calleno.RemoteCNC.dll.config"), "<configuration><dllmap dll=\"OCAPI.dll\" target=\"libc.so.6\"/></configuration>");
+            AppDomain domain = AppDomain.CreateDomain("helper mode", null, new AppDomainSetup { ApplicationBase = dir });
+            try
+            {
+                domain.DoCallBack(KillHelperThenCall);
+                Assert.Equal("0 True 1", domain.GetData("result"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        static void KillHelperThenCall()
+        {
+            using (var cnc = new EvdaNexCNC("127.0.0.1"))
+            {
+                short first = cnc.READ_param_max(out int max);
+                foreach (Process p in HelperProcesses()) { p.Kill(); p.WaitForExit(); }
+                // calls fail until the exit is noticed, then one starts a new helper
+                bool back = SpinWait.SpinUntil(() => { try { return cnc.READ_param_max(out max) == 0; } catch (System.Runtime.Remoting.RemotingException) { return false; } }, 5000);
+                AppDomain.CurrentDomain.SetData("result", first + " " + back + " " + Helpers());
+            }
+        }
+
+        static Process[] HelperProcesses()
+        {
+            string me = Process.GetCurrentProcess().Id.ToString();
+            return Directory.GetDirectories("/proc").Where(d => { try { return File.ReadAllText(d + "/cmdline").Contains("EvdaNexServer") && File.ReadAllText(d + "/stat").Split(' ')[3] == me; } catch { return false; } })
+                .Select(d => Process.GetProcessById(int.Parse(Path.GetFileName(d)))).ToArray();
         }
 
         /// <summary>EvdaNexServer processes started by this process that still run.</summary>
