@@ -1589,6 +1589,7 @@ namespace WebAccessCNC.Services
                         path = Path.Combine(nodePath, device.Name);
                     }
 
+                    this.checkInProgramDir(device, path);
                     if (!Directory.Exists(path)) Directory.CreateDirectory(path);
 
                     LocalNcListOutput localNcListOutput = new LocalNcListOutput();
@@ -1742,7 +1743,7 @@ namespace WebAccessCNC.Services
                         path = Path.Combine(nodePath, device.Name);
                     }
                     string localFileName = Path.Combine(path, input.FileName);
-                    if (!Path.GetFullPath(localFileName).StartsWith(Path.GetFullPath(path).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar)) throw new UnauthorizedAccessException("The file is outside of the folder.");
+                    this.checkInProgramDir(device, localFileName);
                     File.Delete(localFileName);
 
                     intErrCode = 0;
@@ -1869,6 +1870,7 @@ namespace WebAccessCNC.Services
                         string nodePath = this.getProgramDirPath(WebAccess.ProjName, WebAccess.NodeName);
                         path = Path.Combine(nodePath, device.Name);
                     }
+                    this.checkInProgramDir(device, Path.Combine(path, input.FileName));
                 }
                 else if (source == "memory")
                 {
@@ -1920,6 +1922,7 @@ namespace WebAccessCNC.Services
                 var repository = new MelraTixRepository(device.IP, device.Port, device.ConnKey, device.WriteKey);
                 if (source == "local")
                 {
+                    this.checkInProgramDir(device, Path.Combine(path, input.FileName));
                     var success = repository.UpdateNcContent(input.FileName, path, input.Content, ProgramSource.Disk);
                     if (success)
                     {
@@ -4034,6 +4037,13 @@ namespace WebAccessCNC.Services
         {
             string nodePath = BaseServices.getScadaNodePath(projName, nodeName);
             return Path.Combine(nodePath, "pgm");
+        }
+
+        private void checkInProgramDir(MelraTixDevice device, string path)
+        {
+            string root = Path.GetFullPath(Path.Combine(this.getProgramDirPath(WebAccess.ProjName, WebAccess.NodeName), device.Name)).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            if (!(Path.GetFullPath(path).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar).StartsWith(root, StringComparison.OrdinalIgnoreCase))
+                throw new UnauthorizedAccessException("The file is outside of the folder.");
         }
 
 

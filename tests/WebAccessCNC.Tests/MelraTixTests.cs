@@ -203,6 +203,23 @@ namespace WebAccessCNC.Tests
         }
 
         [Fact]
+        public void LocalProgramsStayInTheDevicesFolder()
+        {
+            string folder = Path.Combine(BaseServices.getScadaNodePath(fixture.WebAccess.ProjName, fixture.WebAccess.NodeName), "pgm", "Lathe1");
+            Assert.True(services.GetNcListData("local", lathe, new GetNcListInput { Path = folder }).Result);
+
+            // the node stand-in's folder holds the runtime settings; it is outside the lathe's program folder
+            string outside = ScadaNode.Folder;
+            File.WriteAllText(Path.Combine(outside, "Keep.nc"), "O9999");
+            Assert.False(services.GetNcListData("local", lathe, new GetNcListInput { Path = outside }).Result);
+            Assert.Equal(string.Empty, services.GetNcContentData("local", lathe, new GetNcContentInput { Path = outside, FileName = "MelraTixSet.xml" }));
+            Assert.False(services.UpdateNcContentData("local", lathe, new UpdateNcContentInput { Path = outside, FileName = "Keep.nc", Content = "O0000" }).Result);
+            Assert.Equal("O9999", File.ReadAllText(Path.Combine(outside, "Keep.nc")));
+            Assert.False(services.DeleteNcFile("local", lathe, new DeleteNcInput { Path = outside, FileName = "Keep.nc" }).Result);
+            Assert.True(File.Exists(Path.Combine(outside, "Keep.nc")));
+        }
+
+        [Fact]
         public void SpindleAndServoData()
         {
             SpindleDataOutput spindle = services.GetSpindleData(lathe).Result;
