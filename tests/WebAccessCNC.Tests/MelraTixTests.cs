@@ -220,6 +220,22 @@ namespace WebAccessCNC.Tests
         }
 
         [Fact]
+        public void ResumedDownloadOfAFileOverOneChunk()
+        {
+            string code = "O0003\n" + string.Concat(Enumerable.Repeat("G01 X10.000 Y20.000 F500\n", 100)) + "M30";
+            Assert.True(services.UpdateNcContentData("local", lathe, new UpdateNcContentInput { FileName = "O0003", Content = code }).Result);
+            Assert.True(services.UploadNcFile("memory", lathe, new UploadNcInput { FileName = "O0003" }).Result);
+
+            MelraTixDevice d = fixture.WebAccess.DeviceList.OfType<MelraTixDevice>().Single(x => x.Id == lathe);
+            var repository = new WebAccessCNC.Services.Repository.MelraTixRepository(d.IP, d.Port, d.ConnKey, d.WriteKey);
+            string folder = Path.Combine(ScadaNode.Folder, "resume");
+            var download = System.Threading.Tasks.Task.Run(() => repository.DownloadNcResume("O0003", folder, ProgramSource.HMI));
+            Assert.True(download.Wait(TimeSpan.FromSeconds(10)));
+            Assert.Equal(0, download.Result);
+            Assert.Equal(code + Environment.NewLine, File.ReadAllText(Path.Combine(folder, "O0003")));
+        }
+
+        [Fact]
         public void SpindleAndServoData()
         {
             SpindleDataOutput spindle = services.GetSpindleData(lathe).Result;

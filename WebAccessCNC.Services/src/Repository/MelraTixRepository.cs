@@ -531,6 +531,7 @@ namespace WebAccessCNC.Services.Repository
 
                         byte[] transferByte = Convert.FromBase64String(response.TransferByte);
                         fs.Write(transferByte, 0, transferByte.Length);
+                        req.Para.Token = response.Token;
                     }
                     result = 0;
                 }
