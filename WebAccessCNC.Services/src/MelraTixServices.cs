@@ -232,7 +232,14 @@ namespace WebAccessCNC.Services
                     var pSourceWritekey = pSourceArr[1];
 
                     var melraTixRepo = new MelraTixRepository(iSourceIp, iSourcePort, pSourceConnkey, pSourceWritekey);
-                    var skyConnIpPortOutput = melraTixRepo.GetConnIpPort();
+                    SKYConnIpPortXmlOutput skyConnIpPortOutput = null;
+                    try
+                    {
+                        skyConnIpPortOutput = melraTixRepo.GetConnIpPort();
+                    }
+                    catch (Exception)
+                    {
+                    }
 
                     foreach (DeviceVo deviceVo in devList)
                     {

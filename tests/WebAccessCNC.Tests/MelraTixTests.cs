@@ -248,6 +248,21 @@ namespace WebAccessCNC.Tests
         }
 
         [Fact]
+        public void UnreachableMachineIsAFailure()
+        {
+            var closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            closed.Start();
+            int port = ((System.Net.IPEndPoint)closed.LocalEndpoint).Port;
+            closed.Stop();
+            var webAccess = new WebAccess { ProjName = fixture.WebAccess.ProjName, NodeName = fixture.WebAccess.NodeName };
+            webAccess.DeviceList.Add(new MelraTixDevice { Id = lathe, Name = "Lathe1", IP = "127.0.0.1", Port = port, ConnKey = "conn", WriteKey = "write" });
+            var offline = new MelraTixServices { WebAccess = webAccess };
+
+            Assert.False(offline.GetSpindleData(lathe).Result.Result);
+            Assert.False(offline.GetStatusBarData(lathe).Result.Result);
+        }
+
+        [Fact]
         public void ParametersSetThenGetAndExport()
         {
             Assert.True(services.SetToolOffsetData(lathe, new SetOffsetInput { OfNumber = 2, Data = new[] { 111.5, 0.2, 6, 0.1 } }).Result);

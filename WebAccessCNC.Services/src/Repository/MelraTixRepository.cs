@@ -1464,7 +1464,7 @@ namespace WebAccessCNC.Services.Repository
         }
 
         /// <summary>
-        /// 執行 Service 可回傳 Null. 如發生錯誤.
+        /// 執行 Service 可回傳 Null. 如回覆無法解析. 連線發生錯誤時擲回例外.
         /// </summary>
         /// <typeparam name="T"></typeparam>
         /// <param name="input"></param>
@@ -1511,26 +1511,20 @@ namespace WebAccessCNC.Services.Repository
             input.WriteKey = _writeKey;
 
             string strRequest = XmlParser.Serialize(input);
+            IPAddress ipAddress = IPAddress.Parse(_ip);
+            IPEndPoint remoteEP = new IPEndPoint(ipAddress, _port);
 
-            try
+            using (Socket sender = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
             {
-                IPAddress ipAddress = IPAddress.Parse(_ip);
-                IPEndPoint remoteEP = new IPEndPoint(ipAddress, _port);
+                sender.Connect(remoteEP);
 
-                using (Socket sender = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+                if (sender.Connected)
                 {
-                    sender.Connect(remoteEP);
-
-                    if (sender.Connected)
-                    {
-                        sendMessage(strRequest, sender);
-                        strResult = receiveMessage(sender);
-                    }
-                    sender.Close();
+                    sendMessage(strRequest, sender);
+                    strResult = receiveMessage(sender);
                 }
+                sender.Close();
             }
-            catch { }
-
             return strResult;
         }
         private static string combineInFolder(string basePath, string file)
