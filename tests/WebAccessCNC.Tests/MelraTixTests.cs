@@ -241,6 +241,7 @@ namespace WebAccessCNC.Tests
             SpindleDataOutput spindle = services.GetSpindleData(lathe).Result;
             Assert.True(spindle.Result);
             Assert.True(spindle.Spindle1Temp >= 32);
+            Assert.Equal(spindle.Spindle1Temp - 2, spindle.Spindle2Temp, 1);
             ServoDataOutput servo = services.GetServoData(mill).Result;
             Assert.Equal(5, servo.ServoLoad.Length);
             Assert.All(servo.ServoTemp, t => Assert.True(t >= 28));
