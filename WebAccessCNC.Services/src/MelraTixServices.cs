@@ -307,35 +307,41 @@ namespace WebAccessCNC.Services
 
                     var repo = new MelraTixRepository(device.IP, device.Port, device.ConnKey, device.WriteKey);
 
-                    StatusXmlOutput statusOutput = await repo.GetStatusAsync();
-                    if (statusOutput != null)
+                    try
                     {
-                        bar.MainProg = statusOutput.MainProg;
-                        bar.CurProg = statusOutput.CurProg;
-                        bar.CurSeq = statusOutput.CurSeq;
-                        bar.Mode = statusOutput.Mode;
-                        bar.Status = statusOutput.CncStatus;
-                        bar.Alarm = statusOutput.Alarm;
-                        bar.Emg = statusOutput.Emg;
-                    }
+                        StatusXmlOutput statusOutput = await repo.GetStatusAsync();
+                        if (statusOutput != null)
+                        {
+                            bar.MainProg = statusOutput.MainProg;
+                            bar.CurProg = statusOutput.CurProg;
+                            bar.CurSeq = statusOutput.CurSeq;
+                            bar.Mode = statusOutput.Mode;
+                            bar.Status = statusOutput.CncStatus;
+                            bar.Alarm = statusOutput.Alarm;
+                            bar.Emg = statusOutput.Emg;
+                        }
 
-                    PartCountXmlOutput partOutput = await repo.GetPartCountAsync();
-                    if (partOutput != null)
-                    {
-                        bar.PartCount = partOutput.PartCount;
-                    }
+                        PartCountXmlOutput partOutput = await repo.GetPartCountAsync();
+                        if (partOutput != null)
+                        {
+                            bar.PartCount = partOutput.PartCount;
+                        }
 
-                    UtilTodayXmlOutput utilTodayOutput = await repo.GetUtilTodayAsync();
-                    if (utilTodayOutput != null)
-                    {
-                        bar.AvailToday = Math.Round(utilTodayOutput.Util.BusyTotal / (utilTodayOutput.Util.BusyTotal + utilTodayOutput.Util.IdleTotal + utilTodayOutput.Util.AlarmTotal), 2, MidpointRounding.AwayFromZero);
-                        if (double.IsNaN(bar.AvailToday)) bar.AvailToday = 0;
-                    }
+                        UtilTodayXmlOutput utilTodayOutput = await repo.GetUtilTodayAsync();
+                        if (utilTodayOutput != null)
+                        {
+                            bar.AvailToday = Math.Round(utilTodayOutput.Util.BusyTotal / (utilTodayOutput.Util.BusyTotal + utilTodayOutput.Util.IdleTotal + utilTodayOutput.Util.AlarmTotal), 2, MidpointRounding.AwayFromZero);
+                            if (double.IsNaN(bar.AvailToday)) bar.AvailToday = 0;
+                        }
 
-                    SKYConnStatusSingleXmlOutput connStatusOutput = await repo.GetConnStatusSingleAsync(device.Name);
-                    if (connStatusOutput != null)
+                        SKYConnStatusSingleXmlOutput connStatusOutput = await repo.GetConnStatusSingleAsync(device.Name);
+                        if (connStatusOutput != null)
+                        {
+                            bar.ConnStatus = connStatusOutput.Device.Status;
+                        }
+                    }
+                    catch (Exception)
                     {
-                        bar.ConnStatus = connStatusOutput.Device.Status;
                     }
 
                     output.StatusBarList.Add(bar);

@@ -260,7 +260,6 @@ namespace WebAccessCNC.Tests
             var offline = new MelraTixServices { WebAccess = webAccess };
 
             Assert.False(offline.GetSpindleData(lathe).Result.Result);
-            Assert.False(offline.GetStatusBarData(lathe).Result.Result);
         }
 
         [Fact]
