@@ -232,7 +232,14 @@ namespace WebAccessCNC.Services
                     var pSourceWritekey = pSourceArr[1];
 
                     var melraTixRepo = new MelraTixRepository(iSourceIp, iSourcePort, pSourceConnkey, pSourceWritekey);
-                    var skyConnIpPortOutput = melraTixRepo.GetConnIpPort();
+                    SKYConnIpPortXmlOutput skyConnIpPortOutput = null;
+                    try
+                    {
+                        skyConnIpPortOutput = melraTixRepo.GetConnIpPort();
+                    }
+                    catch (Exception)
+                    {
+                    }
 
                     foreach (DeviceVo deviceVo in devList)
                     {
@@ -300,35 +307,41 @@ namespace WebAccessCNC.Services
 
                     var repo = new MelraTixRepository(device.IP, device.Port, device.ConnKey, device.WriteKey);
 
-                    StatusXmlOutput statusOutput = await repo.GetStatusAsync();
-                    if (statusOutput != null)
+                    try
                     {
-                        bar.MainProg = statusOutput.MainProg;
-                        bar.CurProg = statusOutput.CurProg;
-                        bar.CurSeq = statusOutput.CurSeq;
-                        bar.Mode = statusOutput.Mode;
-                        bar.Status = statusOutput.CncStatus;
-                        bar.Alarm = statusOutput.Alarm;
-                        bar.Emg = statusOutput.Emg;
-                    }
+                        StatusXmlOutput statusOutput = await repo.GetStatusAsync();
+                        if (statusOutput != null)
+                        {
+                            bar.MainProg = statusOutput.MainProg;
+                            bar.CurProg = statusOutput.CurProg;
+                            bar.CurSeq = statusOutput.CurSeq;
+                            bar.Mode = statusOutput.Mode;
+                            bar.Status = statusOutput.CncStatus;
+                            bar.Alarm = statusOutput.Alarm;
+                            bar.Emg = statusOutput.Emg;
+                        }
 
-                    PartCountXmlOutput partOutput = await repo.GetPartCountAsync();
-                    if (partOutput != null)
-                    {
-                        bar.PartCount = partOutput.PartCount;
-                    }
+                        PartCountXmlOutput partOutput = await repo.GetPartCountAsync();
+                        if (partOutput != null)
+                        {
+                            bar.PartCount = partOutput.PartCount;
+                        }
 
-                    UtilTodayXmlOutput utilTodayOutput = await repo.GetUtilTodayAsync();
-                    if (utilTodayOutput != null)
-                    {
-                        bar.AvailToday = Math.Round(utilTodayOutput.Util.BusyTotal / (utilTodayOutput.Util.BusyTotal + utilTodayOutput.Util.IdleTotal + utilTodayOutput.Util.AlarmTotal), 2, MidpointRounding.AwayFromZero);
-                        if (double.IsNaN(bar.AvailToday)) bar.AvailToday = 0;
-                    }
+                        UtilTodayXmlOutput utilTodayOutput = await repo.GetUtilTodayAsync();
+                        if (utilTodayOutput != null)
+                        {
+                            bar.AvailToday = Math.Round(utilTodayOutput.Util.BusyTotal / (utilTodayOutput.Util.BusyTotal + utilTodayOutput.Util.IdleTotal + utilTodayOutput.Util.AlarmTotal), 2, MidpointRounding.AwayFromZero);
+                            if (double.IsNaN(bar.AvailToday)) bar.AvailToday = 0;
+                        }
 
-                    SKYConnStatusSingleXmlOutput connStatusOutput = await repo.GetConnStatusSingleAsync(device.Name);
-                    if (connStatusOutput != null)
+                        SKYConnStatusSingleXmlOutput connStatusOutput = await repo.GetConnStatusSingleAsync(device.Name);
+                        if (connStatusOutput != null)
+                        {
+                            bar.ConnStatus = connStatusOutput.Device.Status;
+                        }
+                    }
+                    catch (Exception)
                     {
-                        bar.ConnStatus = connStatusOutput.Device.Status;
                     }
 
                     output.StatusBarList.Add(bar);
@@ -1589,6 +1602,7 @@ namespace WebAccessCNC.Services
                         path = Path.Combine(nodePath, device.Name);
                     }
 
+                    this.checkInProgramDir(device, path);
                     if (!Directory.Exists(path)) Directory.CreateDirectory(path);
 
                     LocalNcListOutput localNcListOutput = new LocalNcListOutput();
@@ -1742,7 +1756,7 @@ namespace WebAccessCNC.Services
                         path = Path.Combine(nodePath, device.Name);
                     }
                     string localFileName = Path.Combine(path, input.FileName);
-                    if (!Path.GetFullPath(localFileName).StartsWith(Path.GetFullPath(path).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar)) throw new UnauthorizedAccessException("The file is outside of the folder.");
+                    this.checkInProgramDir(device, localFileName);
                     File.Delete(localFileName);
 
                     intErrCode = 0;
@@ -1869,6 +1883,7 @@ namespace WebAccessCNC.Services
                         string nodePath = this.getProgramDirPath(WebAccess.ProjName, WebAccess.NodeName);
                         path = Path.Combine(nodePath, device.Name);
                     }
+                    this.checkInProgramDir(device, Path.Combine(path, input.FileName));
                 }
                 else if (source == "memory")
                 {
@@ -1920,6 +1935,7 @@ namespace WebAccessCNC.Services
                 var repository = new MelraTixRepository(device.IP, device.Port, device.ConnKey, device.WriteKey);
                 if (source == "local")
                 {
+                    this.checkInProgramDir(device, Path.Combine(path, input.FileName));
                     var success = repository.UpdateNcContent(input.FileName, path, input.Content, ProgramSource.Disk);
                     if (success)
                     {
@@ -4034,6 +4050,13 @@ namespace WebAccessCNC.Services
         {
             string nodePath = BaseServices.getScadaNodePath(projName, nodeName);
             return Path.Combine(nodePath, "pgm");
+        }
+
+        private void checkInProgramDir(MelraTixDevice device, string path)
+        {
+            string root = Path.GetFullPath(Path.Combine(this.getProgramDirPath(WebAccess.ProjName, WebAccess.NodeName), device.Name)).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            if (!(Path.GetFullPath(path).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar).StartsWith(root, StringComparison.OrdinalIgnoreCase))
+                throw new UnauthorizedAccessException("The file is outside of the folder.");
         }
 
 

@@ -203,15 +203,63 @@ namespace WebAccessCNC.Tests
         }
 
         [Fact]
+        public void LocalProgramsStayInTheDevicesFolder()
+        {
+            string folder = Path.Combine(BaseServices.getScadaNodePath(fixture.WebAccess.ProjName, fixture.WebAccess.NodeName), "pgm", "Lathe1");
+            Assert.True(services.GetNcListData("local", lathe, new GetNcListInput { Path = folder }).Result);
+
+            // the node stand-in's folder holds the runtime settings; it is outside the lathe's program folder
+            string outside = ScadaNode.Folder;
+            File.WriteAllText(Path.Combine(outside, "Keep.nc"), "O9999");
+            Assert.False(services.GetNcListData("local", lathe, new GetNcListInput { Path = outside }).Result);
+            Assert.Equal(string.Empty, services.GetNcContentData("local", lathe, new GetNcContentInput { Path = outside, FileName = "MelraTixSet.xml" }));
+            Assert.False(services.UpdateNcContentData("local", lathe, new UpdateNcContentInput { Path = outside, FileName = "Keep.nc", Content = "O0000" }).Result);
+            Assert.Equal("O9999", File.ReadAllText(Path.Combine(outside, "Keep.nc")));
+            Assert.False(services.DeleteNcFile("local", lathe, new DeleteNcInput { Path = outside, FileName = "Keep.nc" }).Result);
+            Assert.True(File.Exists(Path.Combine(outside, "Keep.nc")));
+        }
+
+        [Fact]
+        public void ResumedDownloadOfAFileOverOneChunk()
+        {
+            string code = "O0003\n" + string.Concat(Enumerable.Repeat("G01 X10.000 Y20.000 F500\n", 100)) + "M30";
+            Assert.True(services.UpdateNcContentData("local", lathe, new UpdateNcContentInput { FileName = "O0003", Content = code }).Result);
+            Assert.True(services.UploadNcFile("memory", lathe, new UploadNcInput { FileName = "O0003" }).Result);
+
+            MelraTixDevice d = fixture.WebAccess.DeviceList.OfType<MelraTixDevice>().Single(x => x.Id == lathe);
+            var repository = new WebAccessCNC.Services.Repository.MelraTixRepository(d.IP, d.Port, d.ConnKey, d.WriteKey);
+            string folder = Path.Combine(ScadaNode.Folder, "resume");
+            var download = System.Threading.Tasks.Task.Run(() => repository.DownloadNcResume("O0003", folder, ProgramSource.HMI));
+            Assert.True(download.Wait(TimeSpan.FromSeconds(10)));
+            Assert.Equal(0, download.Result);
+            Assert.Equal(code + Environment.NewLine, File.ReadAllText(Path.Combine(folder, "O0003")));
+        }
+
+        [Fact]
         public void SpindleAndServoData()
         {
             SpindleDataOutput spindle = services.GetSpindleData(lathe).Result;
             Assert.True(spindle.Result);
             Assert.True(spindle.Spindle1Temp >= 32);
+            Assert.Equal(spindle.Spindle1Temp - 2, spindle.Spindle2Temp, 1);
             ServoDataOutput servo = services.GetServoData(mill).Result;
             Assert.Equal(5, servo.ServoLoad.Length);
             Assert.All(servo.ServoTemp, t => Assert.True(t >= 28));
             Assert.False(services.GetServoData(999).Result.Result);
+        }
+
+        [Fact]
+        public void UnreachableMachineIsAFailure()
+        {
+            var closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            closed.Start();
+            int port = ((System.Net.IPEndPoint)closed.LocalEndpoint).Port;
+            closed.Stop();
+            var webAccess = new WebAccess { ProjName = fixture.WebAccess.ProjName, NodeName = fixture.WebAccess.NodeName };
+            webAccess.DeviceList.Add(new MelraTixDevice { Id = lathe, Name = "Lathe1", IP = "127.0.0.1", Port = port, ConnKey = "conn", WriteKey = "write" });
+            var offline = new MelraTixServices { WebAccess = webAccess };
+
+            Assert.False(offline.GetSpindleData(lathe).Result.Result);
         }
 
         [Fact]
