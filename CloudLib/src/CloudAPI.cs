@@ -42,7 +42,7 @@ namespace CloudLib
                 
         private object SyncLock = new object();
                        
-        private BinaryFormatter myBinaryFormatter = new BinaryFormatter();
+        private BinaryFormatter myBinaryFormatter = new BinaryFormatter { Binder = new PackageBinder() };
 
         private int _ProcessingTime = 0;
 

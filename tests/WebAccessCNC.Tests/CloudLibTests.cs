@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using CloudLib;
 using CloudRelay;
@@ -213,6 +216,46 @@ namespace WebAccessCNC.Tests
             Assert.InRange(u.OffTotal, 3590, 3600);
             var bad = new StructMsg.Utilization { StDate = start, EndDate = start };
             Assert.Equal(-1, c.GET_utilization_single_time(P, ref bad));
+        }
+
+        // In the relay's place on its port: admits one device, then answers its first request with the reply (in two parts if asked).
+        void PlayRelayOnce(Package reply, bool inTwoParts)
+        {
+            relay.Stop();
+            var l = new TcpListener(IPAddress.Loopback, Relay.Port);
+            l.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            l.Start();
+            new Thread(() =>
+            {
+                using (var c = l.AcceptTcpClient())
+                {
+                    l.Stop();
+                    var s = c.GetStream();
+                    var bf = new BinaryFormatter();
+                    var info = (AppInfo)bf.Deserialize(s);
+                    info.IsAllowConnect = true;
+                    var ms = new MemoryStream();
+                    bf.Serialize(ms, info);
+                    s.Write(ms.ToArray(), 0, (int)ms.Length);
+                    bf.Deserialize(s);
+                    ms = new MemoryStream();
+                    bf.Serialize(ms, reply);
+                    int half = inTwoParts ? (int)ms.Length / 2 : (int)ms.Length;
+                    s.Write(ms.ToArray(), 0, half);
+                    Thread.Sleep(300);
+                    s.Write(ms.ToArray(), half, (int)ms.Length - half);
+                    s.Read(new byte[1], 0, 1);
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        [Fact]
+        public void ReplyCarryingATypeOutsideTheMessagesIsRefused()
+        {
+            PlayRelayOnce(new Package { Ret = 0, oPwd = new Uri("http://127.0.0.1/") }, false);
+            var c = Open();
+            Assert.Equal(0, c.Connect());
+            Assert.Equal(-32, c.SET_nc_main(P, new StructMsg.NcName { Name = "O0001" }));
         }
 
         [Fact]
