@@ -128,12 +128,12 @@ namespace CloudLib
 
         private void ThreadGetRemoteReturn()
         {
-            Byte[] ReceiveData = null ;
+            object ReceiveData = null ;
             if (ReadControl(TC, ref ReceiveData))
             {
                 try
                 {
-                    AppInfo AI = (AppInfo)ObjectDeserialize(ReceiveData);
+                    AppInfo AI = (AppInfo)ReceiveData;
                     _IsConnect = AI.IsAllowConnect;
                     ConnectErrCode = AI.ErrCode;
                     AI = null;
@@ -177,7 +177,7 @@ namespace CloudLib
             }
         }
 
-        private bool ReadControl(TcpClient client, ref  byte[] bObject)
+        private bool ReadControl(TcpClient client, ref object oObject)
         {
             if (!_IsConnect) return false;
 
@@ -185,23 +185,14 @@ namespace CloudLib
             try
             {
                 NetworkStream nws = client.GetStream();
-                List<byte> bList = new List<byte>();
 
                 if (nws.CanRead && nws.CanWrite)
                 {
-                    int iByte;
-                    do
-                    {
-                        if ((iByte = nws.ReadByte()) != -1)
-                        {
-                            bList.Add((byte)iByte);
-                        }
-                    } while (nws.DataAvailable);
+                    //訊息無長度欄位, 由 BinaryFormatter 讀到訊息結尾為止 (分段到達時會等候其餘部分)
+                    oObject = myBinaryFormatter.Deserialize(nws);
                 }
 
                 nws.Flush();
-                bObject = bList.ToArray();
-                bList = null;
                 bRet = true;
             }
             catch (Exception ex)
@@ -326,18 +317,18 @@ namespace CloudLib
             
             int iTicountCount = Environment.TickCount;
 
-            Byte[] bAnswer = null;
+            object oAnswer = null;
             Boolean bResult = false;
             lock (SyncLock)
             {
                 SendMsgToClient(bQuest, TC);                
-                bResult = ReadControl(TC, ref bAnswer);                
+                bResult = ReadControl(TC, ref oAnswer);                
             }
             _ProcessingTime = Environment.TickCount - iTicountCount;
 
             if (bResult)
             {
-                ReceiveData = (Package)ObjectDeserialize(bAnswer);
+                ReceiveData = (Package)oAnswer;
             }
             return bResult;
         }

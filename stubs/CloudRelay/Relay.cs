@@ -109,7 +109,7 @@ namespace CloudRelay
         {
             var ms = new MemoryStream();
             bf.Serialize(ms, o);
-            s.Write(ms.ToArray(), 0, (int)ms.Length); // one write per answer: the client reads until no more data is waiting
+            s.Write(ms.ToArray(), 0, (int)ms.Length); // one write per answer: the client reads one whole BinaryFormatter message
             s.Flush();
         }
 

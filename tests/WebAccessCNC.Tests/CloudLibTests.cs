@@ -250,6 +250,17 @@ namespace WebAccessCNC.Tests
         }
 
         [Fact]
+        public void ReplyArrivingInTwoPartsIsReadWhole()
+        {
+            PlayRelayOnce(new Package { Ret = 0, oStruct = new object[] { new StructMsg.status { Mode = "MEM", Status = "RESET" } } }, true);
+            var c = Open();
+            Assert.Equal(0, c.Connect());
+            var st = new StructMsg.status();
+            Assert.Equal(0, c.GET_status(P, ref st));
+            Assert.Equal("RESET", st.Status);
+        }
+
+        [Fact]
         public void ReplyCarryingATypeOutsideTheMessagesIsRefused()
         {
             PlayRelayOnce(new Package { Ret = 0, oPwd = new Uri("http://127.0.0.1/") }, false);
