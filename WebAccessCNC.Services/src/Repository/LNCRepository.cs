@@ -163,7 +163,7 @@ namespace WebAccessCNC.Services.Repository
             bool recv = client.TryReceiveFrameBytes(TimeSpan.FromMilliseconds(5000), out replyBytes);
             if (recv)
             {
-                var output = new BinaryFormatter().Deserialize(new System.IO.MemoryStream(replyBytes)) as GetFtpNcListOutput;
+                var output = new BinaryFormatter { Binder = new ReconReplyBinder() }.Deserialize(new System.IO.MemoryStream(replyBytes)) as GetFtpNcListOutput;
                 if (output != null) list = output.NcInfoList;
             }
             client.Dispose();
@@ -191,6 +191,18 @@ namespace WebAccessCNC.Services.Repository
             byte[] tranId = socket.Socket.ReceiveFrameBytes();
             Console.WriteLine("C: Malformed reply from server: {0}",
                               Encoding.ASCII.GetString(tranId));
+        }
+
+        // 回覆只准帶 Recon 訊息的型別 (WebAccessCNC.Models 的類別及其 List); 其餘拒絕
+        private class ReconReplyBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type t = Type.GetType(typeName + ", " + assemblyName);
+                if (t != null && (t.Assembly == typeof(GetFtpNcListOutput).Assembly || t == typeof(List<LNCFtpNcInfo>)))
+                    return t;
+                throw new System.Runtime.Serialization.SerializationException("not a message type: " + typeName);
+            }
         }
     }
 }
