@@ -269,6 +269,9 @@ namespace WebAccessCNC.Tests
                 Assert.Equal("0 0 X,Y,Z 3 12.5,0,0 0,0,0 DT_InTimeLimit 0 5", domain.GetData("result"));
                 // a host that does not answer: SocketError on every call, as in direct mode, and no helper left running
                 Assert.Equal("-16 -16 -16 True", domain.GetData("offline"));
+                // a helper that exits after the first connect is started again by the next call
+                domain.DoCallBack(KillHelperThenCall);
+                Assert.Equal("0 True 1", domain.GetData("result"));
             }
             finally
             {
@@ -293,27 +296,6 @@ namespace WebAccessCNC.Tests
                     cnc.WRITE_param_single(1001, 1234), SpinWait.SpinUntil(() => Helpers() == 0, 5000)));
         }
 
-        [Fact]
-        public void HelperThatExitsIsStartedAgainOnTheNextCall()
-        {
-            string bin = Path.GetDirectoryName(typeof(EvdaNexHelperModeTests).Assembly.Location);
-            string dir = Path.Combine(Path.GetTempPath(), "evdanex-helper-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            foreach (string f in Directory.GetFiles(bin, "*.dll")) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
-            File.WriteAllText(Path.Combine(dir, "Calleno.RemoteCNC.dll.config"), "<configuration><dllmap dll=\"OCAPI.dll\" target=\"libc.so.6\"/></configuration>");
-            AppDomain domain = AppDomain.CreateDomain("helper mode", null, new AppDomainSetup { ApplicationBase = dir });
-            try
-            {
-                domain.DoCallBack(KillHelperThenCall);
-                Assert.Equal("0 True 1", domain.GetData("result"));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-                Directory.Delete(dir, true);
-            }
-        }
-
         static void KillHelperThenCall()
         {
             using (var cnc = new EvdaNexCNC("127.0.0.1"))
@@ -336,8 +318,7 @@ namespace WebAccessCNC.Tests
         /// <summary>EvdaNexServer processes started by this process that still run.</summary>
         static int Helpers()
         {
-            string me = Process.GetCurrentProcess().Id.ToString();
-            return Directory.GetDirectories("/proc").Count(d => { try { return File.ReadAllText(d + "/cmdline").Contains("EvdaNexServer") && File.ReadAllText(d + "/stat").Split(' ')[3] == me; } catch { return false; } });
+            return HelperProcesses().Length;
         }
     }
 }
