@@ -223,6 +223,7 @@ namespace WebAccessCNC.Tests
         public void ResumedDownloadOfAFileOverOneChunk()
         {
             string code = "O0003\n" + string.Concat(Enumerable.Repeat("G01 X10.000 Y20.000 F500\n", 100)) + "M30";
+            Assert.True(services.GetNcListData("local", lathe, new GetNcListInput()).Result);   // as the Program page does first: makes the device's folder
             Assert.True(services.UpdateNcContentData("local", lathe, new UpdateNcContentInput { FileName = "O0003", Content = code }).Result);
             Assert.True(services.UploadNcFile("memory", lathe, new UploadNcInput { FileName = "O0003" }).Result);
 
