@@ -293,19 +293,6 @@ namespace CloudLib
             }
         }
 
-        private object ObjectDeserialize(byte[] buffer)
-        {
-            try
-            {
-                System.IO.MemoryStream ms = new MemoryStream(buffer);
-                return myBinaryFormatter.Deserialize(ms);
-            }
-            catch
-            {
-                return null;
-            }
-        }
-
         public int ProcessingTime
         {
             get { return _ProcessingTime; }
